@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text;
+
+using jalneLin.Filing.CommonLayer.Core.Utility;
+using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
+
+namespace jalneLin.Filing.DataLayer.SQL.Tables
+{
+    public class UserDB : BaseSQLTable 
+    { 
+		public const string TABLE_NAME = "User";
+
+       	private User ToModel(DataRow row)
+        {
+			User model = new User();
+			try
+			{
+				model.UserID = Convert.ToInt32(row["UserId"]);
+				model.LoginId = Convert.ToString(row["LoginId"]);
+				model.Password = Convert.ToString(row["Password"]);
+				model.FirstName = Convert.ToString(row["FirstName"]);
+				model.LastName = Convert.ToString(row["LastName"]);
+				model.SSN = Convert.ToInt32(row["SSN"]);
+				model.EmailAddress = Convert.ToString(row["Email"]);
+				model.PhoneNumber = Convert.ToString(row["Phone"]);
+				model.PTIN = Convert.ToString(row["PTIN"]);
+				model.EROPIN = Convert.ToString(row["EROPIN"]);
+				model.SelfEmployed = Convert.ToBoolean(row["SelfEmployed"]);
+				model.DefaultOfficeId = Convert.ToInt32(row["DefaultOfficeId"]);
+				model.IsServiceBureauUser = Convert.ToBoolean(row["IsSvbUser"]);
+				model.IsActive = Convert.ToBoolean(row["IsActive"]);
+				model.IsPredefined = Convert.ToBoolean(row["IsPredefined"]);
+				model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+				model.PreferedLanguage = Convert.ToString(row["PreferedLanguage"]);
+				model.SecurityQuestion = Convert.ToString(row["SecurityQuestion"]);
+				model.SecurityAnswer = Convert.ToString(row["SecurityAnswer"]);
+				model.ServiceBureauID = Convert.ToInt32(row["ServiceBureauId"]);
+				model.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+				model.EULA = Convert.ToString(row["EULA"]);
+				model.InvalidLogins = Convert.ToInt32(row["InvalidLogins"]);
+				model.InterviewStartupMode = Convert.ToBoolean(row["InterviewStartupMode"]);
+				model.NavID = Convert.ToString(row["NAVID"]);
+				model.SecurityLevel = Convert.ToInt32(row["SECURITY_LEVEL"]);
+				model.SecurityGroup = Convert.ToString(row["SECURITY_GROUP"]);
+				model.LastLogin = Convert.ToDateTime(row["LASTLOGIN"]);
+				model.BrowserInfo = Convert.ToString(row["BROWSER_INFO"]);
+				model.IPAddress = Convert.ToString(row["IP_ADDRESS"]);
+				model.PrimaryOfficeLogin = Convert.ToInt32(row["PRIMARY_OFFICE_LOGIN"]);
+				model.ClientPortalLoginAllowed = Convert.ToInt32(row["CLIENT_PORTAL_LOGIN_ALLOWED"]);
+				model.ClientPortalLastLogin = Convert.ToDateTime(row["CLIENT_PORTAL_LAST_LOGIN"]);
+				model.PasswordResetCount = Convert.ToInt32(row["PASSWORD_RESET_COUNT"]);
+				model.AddInt = Convert.ToString(row["ADDINT"]);
+				model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				model.UpdateInt = Convert.ToString(row["UPDINT"]);
+				model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				model.Notes = Convert.ToString(row["NOTES"]);
+				model.Comments = Convert.ToString(row["COMMENTS"]);
+				model.AllowedIP = Convert.ToString(row["AllowedIP"]);
+				model.PermIgnoreButton = Convert.ToInt32(row["PERM_IGNORE_BUTTON"]);
+				model.PreparerType = Convert.ToString(row["PREPARER_TYPE"]);
+				model.TwoFactorEnabled = Convert.ToString(row["TWO_FACTOR_ENABLED"]);
+				model.TwoFactorCommunicationMethod = Convert.ToString(row["TWO_FACTOR_COMMUNICATION_METHOD"]);
+				model.LockoutEnabled = Convert.ToString(row["LOCKOUT_ENABLED"]);
+				model.AccessFailedCount = Convert.ToInt32(row["ACCESS_FAILED_COUNT"]);
+				model.LockoutEndDate = Convert.ToDateTime(row["LOCKOUT_END_DATE"]);
+				model.LastSuccessfulTwoFactorLogin = Convert.ToDateTime(row["LAST_SUCCESSFUL_TWO_FACTOR_LOGIN"]);
+			} catch (System.Exception e)
+            {
+				System.Console.WriteLine(e.Message);
+			}
+			
+			return model;
+        }
+
+
+		
+        public IEnumerable<User> GetPage(int pageSize, int pageNumber)
+        {
+			string SQL = "SELECT * FROM [User]";
+
+			DataTable table = GetData(SQL);
+
+			foreach( DataRow row in table.Rows)
+            {
+				yield return ToModel(row);
+            }
+		}
+
+		public long GetSize()
+        {
+			return GetCount(TABLE_NAME);
+		}
+
+        public IEnumerable<User> Search(jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.User filter)
+        {
+            return GetPage(0,0);
+        }
+
+        public User Get(int userID, string loginId)
+        {
+			string SQL = $"SELECT * FROM [User] WHERE ";
+			SQL += $"[UserId] = {userID}";
+			SQL += " AND ";
+			SQL += $"[LoginId] = '{loginId?.Replace("'", "''")}'";
+
+
+			DataTable table = GetData(SQL);
+
+			if (table.Rows.Count == 0)
+				return null;
+
+			DataRow row = table.Rows[0];
+			return ToModel(row);
+		}
+
+		public User Add(User User)
+        {
+			StringBuilder SQL = new StringBuilder("INSERT INTO [User] (");
+			SQL.Append("{Password}");
+			SQL.Append("{FirstName}");
+			SQL.Append("{LastName}");
+			SQL.Append("{SSN}");
+			SQL.Append("{Email}");
+			SQL.Append("{Phone}");
+			SQL.Append("{PTIN}");
+			SQL.Append("{EROPIN}");
+			SQL.Append("{SelfEmployed}");
+			SQL.Append("{DefaultOfficeId}");
+			SQL.Append("{IsSvbUser}");
+			SQL.Append("{IsActive}");
+			SQL.Append("{IsPredefined}");
+			SQL.Append("{UpdatedSessionId}");
+			SQL.Append("{PreferedLanguage}");
+			SQL.Append("{SecurityQuestion}");
+			SQL.Append("{SecurityAnswer}");
+			SQL.Append("{ServiceBureauId}");
+			SQL.Append("{TimeStamp}");
+			SQL.Append("{EULA}");
+			SQL.Append("{InvalidLogins}");
+			SQL.Append("{InterviewStartupMode}");
+			SQL.Append("{NAVID}");
+			SQL.Append("{SECURITY_LEVEL}");
+			SQL.Append("{SECURITY_GROUP}");
+			SQL.Append("{LASTLOGIN}");
+			SQL.Append("{BROWSER_INFO}");
+			SQL.Append("{IP_ADDRESS}");
+			SQL.Append("{PRIMARY_OFFICE_LOGIN}");
+			SQL.Append("{CLIENT_PORTAL_LOGIN_ALLOWED}");
+			SQL.Append("{CLIENT_PORTAL_LAST_LOGIN}");
+			SQL.Append("{PASSWORD_RESET_COUNT}");
+			SQL.Append("{ADDINT}");
+			SQL.Append("{ADDDTE}");
+			SQL.Append("{UPDINT}");
+			SQL.Append("{UPDDTE}");
+			SQL.Append("{NOTES}");
+			SQL.Append("{COMMENTS}");
+			SQL.Append("{AllowedIP}");
+			SQL.Append("{PERM_IGNORE_BUTTON}");
+			SQL.Append("{PREPARER_TYPE}");
+			SQL.Append("{TWO_FACTOR_ENABLED}");
+			SQL.Append("{TWO_FACTOR_COMMUNICATION_METHOD}");
+			SQL.Append("{LOCKOUT_ENABLED}");
+			SQL.Append("{ACCESS_FAILED_COUNT}");
+			SQL.Append("{LOCKOUT_END_DATE}");
+			SQL.Append("{LAST_SUCCESSFUL_TWO_FACTOR_LOGIN}");
+			SQL.Append(") VALUES (");
+			SQL.Append($"'{User.SSN.ToString()}', ");
+			SQL.Append($"'{User.DefaultOfficeId.ToString()}', ");
+			SQL.Append($"'{User.UpdatedSessionID.ToString()}', ");
+			SQL.Append($"'{User.ServiceBureauID.ToString()}', ");
+			SQL.Append($"'{User.InvalidLogins.ToString()}', ");
+			SQL.Append($"'{User.SecurityLevel.ToString()}', ");
+			SQL.Append($"'{User.PrimaryOfficeLogin.ToString()}', ");
+			SQL.Append($"'{User.ClientPortalLoginAllowed.ToString()}', ");
+			SQL.Append($"'{User.PasswordResetCount.ToString()}', ");
+			SQL.Append($"'{User.PermIgnoreButton.ToString()}', ");
+			SQL.Append($"'{User.AccessFailedCount.ToString()}', ");
+
+			SQL.Append(")");
+
+			string SQLQuery = SQL.ToString();
+
+			ExecuteNonQuery(SQLQuery);
+
+			return null;
+		}
+
+        public int Add(List<User> list)
+        {
+            foreach (var user in list)
+                Add(user);
+            return list.Count;
+		}
+
+		#region "Updates"
+
+		public void UpdateField(int userID, string loginId, string fieldName, string value)
+        {
+			string SQL = $"UPDATE [{TABLE_NAME}] SET [{fieldName?.Replace("]", "]]")}] = '{value?.Replace("'", "''")}' WHERE ";
+			SQL += $"[UserId] = {userID}";
+			SQL += " AND ";
+			SQL += $"[LoginId] = '{loginId?.Replace("'", "''")}'";
+			ExecuteNonQuery(SQL);
+		}
+
+		public void UpdateField(int userID, string loginId, ChangeRequest change)
+        {
+			UpdateField(userID, loginId, change.FieldName, change.Data);
+		}
+
+		public void Update(int userID, string loginId, BatchUpdateModel<User> update)
+        {
+			foreach (string field in update.FieldUpdates)
+            {
+				UpdateField(userID, loginId, field, update.Item.GetValue(field));
+			}
+        }
+		#endregion
+
+		public void Delete(int userID, string loginId)
+        {
+			string SQL = $"DELETE FROM [User] WHERE ";
+			SQL += $"[UserId] = {userID}";
+			SQL += " AND ";
+			SQL += $"[LoginId] = '{loginId?.Replace("'", "''")}'";
+			ExecuteNonQuery(SQL);
+		}
+	}
+}

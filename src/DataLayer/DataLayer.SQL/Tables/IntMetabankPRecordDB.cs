@@ -1,0 +1,213 @@
+using jalneLin.Filing.CommonLayer.Core.Utility;
+using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+
+namespace jalneLin.Filing.DataLayer.SQL.Tables
+{
+    public class IntMetabankPRecordDB : BaseSQLTable
+    {
+        public const string TABLE_NAME = "INT_METABANK_P_RECORD";
+
+        private IntMetabankPRecord ToModel(DataRow row)
+        {
+            IntMetabankPRecord intmetabankprecord = new IntMetabankPRecord();
+            try
+            {
+        
+                intmetabankprecord.IntMetabankPRecordID = Convert.ToInt32(row["INT_METABANK_P_RECORDID"]);
+                intmetabankprecord.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
+                intmetabankprecord.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
+                intmetabankprecord.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                intmetabankprecord.ReturnID = Convert.ToInt32(row["RETURNID"]);
+                intmetabankprecord.Type = Convert.ToString(row["TYPE"]);
+                intmetabankprecord.SubType = Convert.ToString(row["SUBTYPE"]);
+                intmetabankprecord.EpsProgram = Convert.ToString(row["EPS_PROGRAM"]);
+                intmetabankprecord.OriginalDisbursementType = Convert.ToString(row["ORIGINAL_DISBURSEMENT_TYPE"]);
+                intmetabankprecord.DisbursementDate = Convert.ToDateTime(row["DISBURSEMENT_DATE"]);
+                intmetabankprecord.DisbursementDepositAmount = Convert.ToSingle(row["DISBURSEMENT_DEPOSIT_AMOUNT"]);
+                intmetabankprecord.EffectiveDate = Convert.ToDateTime(row["EFFECTIVE_DATE"]);
+                intmetabankprecord.CustomerId = Convert.ToInt32(row["CUSTOMER_ID"]);
+                intmetabankprecord.SocialSecurityNumber = Convert.ToString(row["SOCIAL_SECURITY_NUMBER"]);
+                intmetabankprecord.AuthorizationNumber = Convert.ToInt32(row["AUTHORIZATION_NUMBER"]);
+                intmetabankprecord.PriorAuthorizationNumber = Convert.ToInt32(row["PRIOR_AUTHORIZATION_NUMBER"]);
+                intmetabankprecord.CheckAmount = Convert.ToSingle(row["CHECK_AMOUNT"]);
+                intmetabankprecord.BarCodeData = Convert.ToString(row["BAR_CODE_DATA"]);
+                intmetabankprecord.EfileFee = Convert.ToSingle(row["EFILE_FEE"]);
+                intmetabankprecord.Ero3Fee = Convert.ToSingle(row["ERO3_FEE"]);
+                intmetabankprecord.Ero4Fee = Convert.ToSingle(row["ERO4_FEE"]);
+                intmetabankprecord.IvrPhone = Convert.ToString(row["IVR_PHONE"]);
+                intmetabankprecord.OfficeEfin = Convert.ToString(row["OFFICE_EFIN"]);
+                intmetabankprecord.ParentOfficeEfin = Convert.ToString(row["PARENT_OFFICE_EFIN"]);
+                intmetabankprecord.TaxPreparationFeeAmount = Convert.ToSingle(row["TAX_PREPARATION_FEE_AMOUNT"]);
+                intmetabankprecord.ParentOfficeFeeAmount = Convert.ToSingle(row["PARENT_OFFICE_FEE_AMOUNT"]);
+                intmetabankprecord.TransmitterFeeAmount = Convert.ToSingle(row["TRANSMITTER_FEE_AMOUNT"]);
+                intmetabankprecord.EpsFeeAmount = Convert.ToSingle(row["EPS_FEE_AMOUNT"]);
+                intmetabankprecord.AdvanceICarePaymentAmount = Convert.ToSingle(row["ADVANCE_ICARE_PAYMENT_AMOUNT"]);
+                intmetabankprecord.PaymentSource = Convert.ToString(row["PAYMENT_SOURCE"]);
+                intmetabankprecord.AuditProtectionProgramFee = Convert.ToSingle(row["AUDIT_PROTECTION_PROGRAM_FEE"]);
+                intmetabankprecord.Correction = Convert.ToString(row["CORRECTION"]);
+                intmetabankprecord.PayeeName = Convert.ToString(row["PAYEE_NAME"]);
+                intmetabankprecord.PayeeAddressLine1 = Convert.ToString(row["PAYEE_ADDRESS_LINE1"]);
+                intmetabankprecord.PayeeAddressLine2 = Convert.ToString(row["PAYEE_ADDRESS_LINE2"]);
+                intmetabankprecord.PayeeCity = Convert.ToString(row["PAYEE_CITY"]);
+                intmetabankprecord.PayeeState = Convert.ToString(row["PAYEE_STATE"]);
+                intmetabankprecord.PayeeZip = Convert.ToString(row["PAYEE_ZIP"]);
+                intmetabankprecord.PayeePhoneNumber = Convert.ToString(row["PAYEE_PHONE_NUMBER"]);
+                intmetabankprecord.AncillaryProduct2FeeAmount = Convert.ToSingle(row["ANCILLARY_PRODUCT_2_FEE_AMOUNT"]);
+                intmetabankprecord.AncillaryProduct3FeeAmount = Convert.ToSingle(row["ANCILLARY_PRODUCT_3_FEE_AMOUNT"]);
+                intmetabankprecord.AlternateTaxpayerId = Convert.ToString(row["ALTERNATE_TAXPAYER_ID"]);
+                intmetabankprecord.TotalFeesPaidToEro = Convert.ToSingle(row["TOTAL_FEES_PAID_TO_ERO"]);
+                intmetabankprecord.CheckPrintingPlatform = Convert.ToString(row["CHECK_PRINTING_PLATFORM"]);
+                intmetabankprecord.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
+                intmetabankprecord.AddInt = Convert.ToString(row["ADDINT"]);
+                intmetabankprecord.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                intmetabankprecord.UpdateInt = Convert.ToString(row["UPDINT"]);
+                intmetabankprecord.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                intmetabankprecord.Notes = Convert.ToString(row["NOTES"]);
+        	} catch(Exception ex) {
+                Console.WriteLine(ex.Message);
+            }
+            return intmetabankprecord;
+        }
+
+        public IEnumerable<IntMetabankPRecord> GetPage(int pageSize, int pageNumber)
+        {
+            string sql = "SELECT * FROM [INT_METABANK_P_RECORD]";
+
+            DataTable dt = GetData(sql);
+
+            foreach (DataRow row in dt.Rows)
+            {
+                yield return ToModel(row);
+            }
+        }
+
+        public long GetSize()
+        {
+            return base.GetCount(TABLE_NAME);
+        }
+
+        public IEnumerable<IntMetabankPRecord> Search(jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.IntMetabankPRecord filter)
+        {
+            return GetPage(0, 0);
+        }
+
+        public IntMetabankPRecord Get(int intMetabankPRecordID)
+        {
+            string sql = "SELECT * FROM [INT_METABANK_P_RECORD] WHERE ";
+            sql += $"[INT_METABANK_P_RECORDID] = {intMetabankPRecordID}";
+            DataTable dt = GetData(sql);
+            if(dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            DataRow row = dt.Rows[0];
+            return ToModel(row);
+        }
+
+        public IntMetabankPRecord Add(IntMetabankPRecord Intmetabankprecord)
+        {
+            StringBuilder sbSql = new StringBuilder("INSERT INTO [INT_METABANK_P_RECORD] (");
+            	sbSql.Append("{PROCSTAT}");
+	sbSql.Append("{PROCDTE}");
+	sbSql.Append("{OFFICEID}");
+	sbSql.Append("{RETURNID}");
+	sbSql.Append("{TYPE}");
+	sbSql.Append("{SUBTYPE}");
+	sbSql.Append("{EPS_PROGRAM}");
+	sbSql.Append("{ORIGINAL_DISBURSEMENT_TYPE}");
+	sbSql.Append("{DISBURSEMENT_DATE}");
+	sbSql.Append("{DISBURSEMENT_DEPOSIT_AMOUNT}");
+	sbSql.Append("{EFFECTIVE_DATE}");
+	sbSql.Append("{CUSTOMER_ID}");
+	sbSql.Append("{SOCIAL_SECURITY_NUMBER}");
+	sbSql.Append("{AUTHORIZATION_NUMBER}");
+	sbSql.Append("{PRIOR_AUTHORIZATION_NUMBER}");
+	sbSql.Append("{CHECK_AMOUNT}");
+	sbSql.Append("{BAR_CODE_DATA}");
+	sbSql.Append("{EFILE_FEE}");
+	sbSql.Append("{ERO3_FEE}");
+	sbSql.Append("{ERO4_FEE}");
+	sbSql.Append("{IVR_PHONE}");
+	sbSql.Append("{OFFICE_EFIN}");
+	sbSql.Append("{PARENT_OFFICE_EFIN}");
+	sbSql.Append("{TAX_PREPARATION_FEE_AMOUNT}");
+	sbSql.Append("{PARENT_OFFICE_FEE_AMOUNT}");
+	sbSql.Append("{TRANSMITTER_FEE_AMOUNT}");
+	sbSql.Append("{EPS_FEE_AMOUNT}");
+	sbSql.Append("{ADVANCE_ICARE_PAYMENT_AMOUNT}");
+	sbSql.Append("{PAYMENT_SOURCE}");
+	sbSql.Append("{AUDIT_PROTECTION_PROGRAM_FEE}");
+	sbSql.Append("{CORRECTION}");
+	sbSql.Append("{PAYEE_NAME}");
+	sbSql.Append("{PAYEE_ADDRESS_LINE1}");
+	sbSql.Append("{PAYEE_ADDRESS_LINE2}");
+	sbSql.Append("{PAYEE_CITY}");
+	sbSql.Append("{PAYEE_STATE}");
+	sbSql.Append("{PAYEE_ZIP}");
+	sbSql.Append("{PAYEE_PHONE_NUMBER}");
+	sbSql.Append("{ANCILLARY_PRODUCT_2_FEE_AMOUNT}");
+	sbSql.Append("{ANCILLARY_PRODUCT_3_FEE_AMOUNT}");
+	sbSql.Append("{ALTERNATE_TAXPAYER_ID}");
+	sbSql.Append("{TOTAL_FEES_PAID_TO_ERO}");
+	sbSql.Append("{CHECK_PRINTING_PLATFORM}");
+	sbSql.Append("{XMLRESPONSE}");
+	sbSql.Append("{ADDINT}");
+	sbSql.Append("{ADDDTE}");
+	sbSql.Append("{UPDINT}");
+	sbSql.Append("{UPDDTE}");
+	sbSql.Append("{NOTES}");
+            sbSql.Append(") VALUES (");
+            	sbSql.Append($"'{Intmetabankprecord.OfficeID.ToString()}', ");
+	sbSql.Append($"'{Intmetabankprecord.ReturnID.ToString()}', ");
+	sbSql.Append($"'{Intmetabankprecord.CustomerId.ToString()}', ");
+	sbSql.Append($"'{Intmetabankprecord.AuthorizationNumber.ToString()}', ");
+	sbSql.Append($"'{Intmetabankprecord.PriorAuthorizationNumber.ToString()}', ");
+            sbSql.Append(")");
+
+            string sql = sbSql.ToString();
+
+            ExecuteNonQuery(sql);
+            return null;
+        }
+
+        public int Add(List<IntMetabankPRecord> list)
+        {
+            foreach (IntMetabankPRecord row in list)
+            {
+                Add(row);
+            }
+            return list.Count;
+        }
+
+        public void UpdateField(int intMetabankPRecordID, string fieldName, string value)
+        {
+            string sql = $"UPDATE [{TABLE_NAME}] SET [{fieldName?.Replace("]", "]]")}] = '{value?.Replace("'", "''")}' WHERE ";
+            sql += $"[INT_METABANK_P_RECORDID] = {intMetabankPRecordID}";
+            ExecuteNonQuery(sql);
+        }
+
+        public void UpdateField(int intMetabankPRecordID, ChangeRequest change)
+        {
+            UpdateField(intMetabankPRecordID, change.FieldName, change.Data);
+        }
+
+        public void Update(int intMetabankPRecordID, BatchUpdateModel<IntMetabankPRecord> update)
+        {
+            foreach(var fieldName in update.FieldUpdates)
+            {
+                UpdateField(intMetabankPRecordID, fieldName, update.Item.GetValue(fieldName));
+            }
+        }
+
+        public void Delete(int intMetabankPRecordID)
+        {
+            string sql = "DELETE FROM [INT_METABANK_P_RECORD] WHERE ";
+            sql += $"[INT_METABANK_P_RECORDID] = {intMetabankPRecordID}";
+            ExecuteNonQuery(sql);
+        }
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using ReturnLogFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.ReturnLog;
+using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
+using jalneLin.Filing.CommonLayer.Core.Utility;
+
+namespace jalneLin.Filing.DataLayer.SQL.Tables
+{
+    /// <summary>Provides a data table object for ReturnLog data.</summary>
+    public class ReturnLogDB : BaseSQLTable
+    {
+        /// <summary>Table name</summary>
+        public const string TABLE_NAME = "ReturnLog";
+
+        private ReturnLog ToModel(DataRow row)
+        {
+            ReturnLog model = new ReturnLog();
+
+            try
+            {
+                model.ReturnLogID = Convert.ToInt32(row["ReturnLogId"]);
+                model.ReturnID = Convert.ToInt32(row["ReturnId"]);
+                model.ClientID = Convert.ToInt32(row["ClientId"]);
+                model.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
+                model.SSN = Convert.ToInt32(row["SSN"]);
+                model.LogType = Convert.ToString(row["LogType"])!;
+                model.TransmissionStatus = Convert.ToInt32(row["TransmissionStatus"]);
+                model.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+            }
+            catch(Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+            return model;
+        }
+
+        public IEnumerable<ReturnLog> GetPage(int pageSize, int pageNumber)
+        {
+            string sql = $"SELECT * FROM [ReturnLog]";
+
+            DataTable result = GetData(sql);
+
+            foreach(DataRow row in result.Rows)
+            {
+                yield return ToModel(row);
+            }
+        }
+
+        public long GetSize()
+        {
+            return GetCount(TABLE_NAME);
+        }
+
+        public IEnumerable<ReturnLog> Search(ReturnLogFilter filter)
+        {
+            return GetPage(0, 0);
+        }
+
+        public ReturnLog? Get(int returnLogID, int returnID, int clientID, int returnTypeID)
+        {
+            string sql = $"SELECT * FROM [ReturnLog] WHERE ";
+
+            sql += $"[ReturnLogId] = {returnLogID} AND [ReturnId] = {returnID} AND [ClientId] = {clientID} AND [ReturnTypeId] = {returnTypeID}";
+
+            DataTable dt = GetData(sql);
+            if (dt.Rows.Count == 0)
+                return null;
+
+            DataRow row = dt.Rows[0];
+
+            return ToModel(row);
+        }
+
+        public ReturnLog? Add(ReturnLog Returnlog)
+        {
+            StringBuilder builder = new StringBuilder("INSERT INTO [ReturnLog] (");
+            builder.Append("{SSN}");
+            builder.Append("{LogType}");
+            builder.Append("{TransmissionStatus}");
+            builder.Append("{TimeStamp}");
+            builder.Append(") VALUES (");
+            builder.Append($"'{Returnlog.SSN.ToString()}', ");
+            builder.Append($"'{Returnlog.TransmissionStatus.ToString()}', ");
+            builder.Append(")");
+
+            string sql = builder.ToString();
+            ExecuteNonQuery(sql);
+            return null;
+        }
+
+        public int Add(List<ReturnLog> list)
+        {
+            foreach (ReturnLog item in list)
+                Add(item);
+            return list.Count;
+        }
+
+        public void UpdateField(int returnLogID, int returnID, int clientID, int returnTypeID, string fieldName, string value)
+        {
+            string sql = $"UPDATE [{TABLE_NAME}] SET [{fieldName?.Replace("]", "]]")}] = '{value?.Replace("'", "''")}' WHERE ";
+            sql += $"[ReturnLogId] = {returnLogID} AND [ReturnId] = {returnID} AND [ClientId] = {clientID} AND [ReturnTypeId] = {returnTypeID}";
+            ExecuteNonQuery(sql);
+        }
+
+        public void UpdateField(int returnLogID, int returnID, int clientID, int returnTypeID, ChangeRequest change)
+        {
+            UpdateField(returnLogID, returnID, clientID, returnTypeID, change.FieldName, change.Data);
+        }
+
+        public void Update(int returnLogID, int returnID, int clientID, int returnTypeID, BatchUpdateModel<ReturnLog> update)
+        {
+            foreach (string field in update.FieldUpdates)
+            {
+                UpdateField(returnLogID, returnID, clientID, returnTypeID, field, update.Item.GetValue(field));
+            }
+        }
+
+        public void Delete(int returnLogID, int returnID, int clientID, int returnTypeID)
+        {
+            string sql = $"DELETE FROM [ReturnLog] WHERE ";
+            sql += $"[ReturnLogId] = {returnLogID} AND [ReturnId] = {returnID} AND [ClientId] = {clientID} AND [ReturnTypeId] = {returnTypeID}";
+            ExecuteNonQuery(sql);
+        }
+    }
+
+}

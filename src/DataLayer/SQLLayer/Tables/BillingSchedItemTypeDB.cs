@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Text;
+using jalneLin.Filing.CommonLayer.Core.Logger;
+using jalneLin.Filing.CommonLayer.Core.Utility;
+using jalneLin.Filing.CommonLayer.Data.Connection;
+using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
+
+
+namespace jalneLin.Filing.DataLayer.SQL.Tables
+{
+	public class BillingSchedItemTypeDB : BaseSQLTable
+	{
+		public const string TABLE_NAME = "BillingSchedItemType";
+		
+		#region " To Model"    
+		
+		/// <summary>
+		///  this method create a model filled from DataRow
+		/// </summary>
+		/// <param name="row">Data row from a Data rows collection</param>
+		/// <returns>returns a filled model</returns>
+		private BillingSchedItemType ToModel(DataRow row)
+		{
+			var model = new BillingSchedItemType();
+			        
+			try
+			{
+				model.ItemTypeID = Convert.ToInt32(row["ItemTypeID"]);
+				model.Description = Convert.ToString(row["Description"]);
+            }
+			catch(Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+			}
+            
+			return model;
+		}
+
+		#endregion
+
+		#region " Get"
+
+		/// <summary>
+		/// get all billings_sched_item_types from the DB
+		/// </summary>
+		/// <param name="pageSize">not used</param>
+		/// <param name="pageNumber">not used</param>
+		/// <returns>a list of billings_sched_item_types</returns>
+		public IEnumerable<BillingSchedItemType> GetPage(int pageSize, int pageNumber)
+		{
+			const string query = "SELECT * FROM [BillingSchedItemType]";
+
+            var dt = GetData(query);
+
+            foreach (DataRow loRow in dt.Rows)
+				yield return ToModel(loRow);
+		}
+		
+          
+          /// <summary>
+          /// get the size of the billings_sched_item_types 
+          /// </summary>
+          /// <returns>number of rows in billings_sched_item_types table</returns>
+          public long GetSize()
+          {
+              return GetCount(TABLE_NAME);
+          }
+
+		/// <summary>
+		/// get all billings_sched_item_types, the filter is not applied
+		/// </summary>
+		/// <param name="filter">not used</param>
+		/// <returns>a list of billings_sched_item_types</returns>
+		public IEnumerable<BillingSchedItemType> Search(jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.BillingSchedItemType filter)
+		{
+			return GetPage(0, 0);
+		}
+
+		/// <summary>
+		/// get a billings_sched_item_types by key fields
+		/// </summary>
+          /// <param name="itemTypeID">local variable for ItemTypeID</param>
+		/// <returns>a model billings_sched_item_types object</returns>
+		public BillingSchedItemType Get(int itemTypeID)
+		{
+            var query = "SELECT * FROM [BillingSchedItemType] WHERE ";
+			query += $"[ItemTypeID] = {itemTypeID}";
+
+			var dt = GetData(query);
+
+			//If we didn't get anything return null
+            if (dt.Rows.Count == 0)
+                return null;
+
+            var loRow = dt.Rows[0];
+
+            return ToModel(loRow);
+		}
+		
+		#endregion
+
+		#region " Set "
+
+		/// <summary>
+		/// add a row with the billings_sched_item_types model
+		/// </summary>
+		/// <param name="Billingscheditemtype">model billings_sched_item_types</param>
+		/// <returns>null</returns>
+		public BillingSchedItemType Add(BillingSchedItemType Billingscheditemtype)
+		{
+            var sb = new StringBuilder("INSERT INTO [BillingSchedItemType] (");
+
+			sb.Append("{Description}");
+
+			sb.Append(") VALUES (");
+			
+			
+			sb.Append(")");
+
+            var query = sb.ToString();
+
+            ExecuteNonQuery(query);
+
+			return null;
+		}
+
+		/// <summary>
+		/// add a list of billings_sched_item_types
+		/// </summary>
+		/// <param name="list">List of billings_sched_item_types</param>
+		/// <returns>number of items in the list</returns>
+		public int Add(List<BillingSchedItemType> list)
+		{
+			foreach (var item in list)
+			{
+				Add(item);
+			}
+
+			return list.Count;
+		}
+
+		public void UpdateField(int itemTypeID, string fieldName, string value)
+		{
+            var safeFieldName = fieldName?.Replace("]", "]]");
+            var safeValue = value?.Replace("'", "''");
+
+            // Build query statement
+		    string query = $"UPDATE [{TABLE_NAME}] SET [{safeFieldName}] = '{safeValue}' WHERE ";
+		    query += $"[ItemTypeID] = {itemTypeID}";
+
+			//execute query statement
+            ExecuteNonQuery(query);
+		}
+
+        public void UpdateField(int itemTypeID, ChangeRequest change)
+        {
+			UpdateField(itemTypeID, change.FieldName, change.Data);
+        }
+
+        public void Update(int itemTypeID, BatchUpdateModel<BillingSchedItemType> update)
+		{
+			// for each item on the Item Updates go to the UpdateField method
+			foreach (string fieldName in update.FieldUpdates)
+			{
+				// for each one of the items we are inside of the field item go to UpdateField method
+				UpdateField(itemTypeID, fieldName, update.Item.GetValue(fieldName));
+	        }
+		}
+		
+		#endregion
+		
+		#region " Delete"
+		
+		/// <summary>
+		/// Deletes a row from the DB
+		/// </summary>
+		/// <param name="itemTypeID">Primary Key</param>
+		public void Delete(int itemTypeID)
+		{
+			string query = "DELETE FROM [BillingSchedItemType] WHERE ";
+			query += $"[ItemTypeID] = {itemTypeID}";
+
+            ExecuteNonQuery(query);
+		}
+		
+		#endregion
+	}
+}

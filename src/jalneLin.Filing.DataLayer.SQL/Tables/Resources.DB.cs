@@ -1,0 +1,182 @@
+using jalneLin.Filing.CommonLayer.Core.Utility;
+using jalneLin.Filing.CommonLayer.Data;
+using ResourcesFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.Resources;
+using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
+using System.Data;
+using System.Text;
+
+namespace jalneLin.Filing.DataLayer.SQL.Tables
+{
+    public class ResourcesDB : BaseSQLTable
+    {
+        #region properties
+        public const string TABLE_NAME = "Resources";
+        #endregion
+
+        #region Private Methods
+        private Resources ToModel(DataRow row)
+        {
+            Resources dataModel = new Resources();
+
+            try
+            {
+               dataModel.UniqueID = Convert.ToInt64(row["UniqueID"]);
+               dataModel.ResourceID = Convert.ToInt32(row["ResourceID"]);
+               dataModel.ResourceName = Convert.ToString(row["ResourceName"]);
+               dataModel.Color = Convert.ToInt32(row["Color"]);
+               dataModel.Image = row["Image"];
+               dataModel.CustomField1 = Convert.ToString(row["CustomField1"]);
+            }
+            catch (Exception ex) { Console.WriteLine(ex.Message); }
+            return dataModel;
+        }
+        #endregion
+
+     
+
+        #region Public Methods
+        /// <summary>
+        /// Returns all records from the Resources table.  Paging is not applied.
+        /// </summary>
+        /// <param name="pageSize">Not used.</param>
+        /// <param name="pageNumber">Not used.</param>
+        /// <returns>An IEnumerable list of Resources model objects.</returns>
+        public IEnumerable<Resources> GetPage(int pageSize, int pageNumber)
+        {
+            string query = $"SELECT * FROM [{TABLE_NAME}]";
+
+            DataTable data = GetData(query);
+            foreach (DataRow row in data.Rows) yield return ToModel(row); 
+        }
+
+        /// <summary>
+        /// Returns the number of records in the Resources table.
+        /// </summary>
+        /// <returns>An long value representing the number of records in the table.</returns>
+        public long GetSize()
+        {
+            return GetCount(TABLE_NAME);
+        }
+
+        /// <summary>
+        /// Returns all Resources model objects.  The filter is not applied.
+        /// </summary>
+        /// <param name="filter">A Resources filter object; not used.</param>
+        /// <returns>An IEnumerable list of Resources model objects.</returns>
+        public IEnumerable<Resources> Search(ResourcesFilter filter)
+        {
+            return GetPage(0,0);
+        }
+
+        /// <summary>
+        /// Returns a specific record from the Resources table.
+        /// </summary>
+        /// <param name="uniqueID">UniqueID_PK</param>
+        /// <param name="resourceID">ResourceID_PK</param>
+        /// <returns>A Resources model object if found, null if not found.</returns>
+        public Resources? Get(Int64 uniqueID, Int32 resourceID)
+        {
+            string query = $"SELECT * FROM [{TABLE_NAME}] WHERE ";
+            query+= $"[UniqueID] = {uniqueID} AND [ResourceID] = {resourceID}";
+
+            DataTable dt = GetData(query);
+            if (dt.Rows.Count == 0) return null;
+            DataRow dr = dt.Rows[0];
+
+            return ToModel(dr);
+        }
+
+        /// <summary>
+        /// Adds a single new record to the Resources table.
+        /// </summary>
+        /// <param name="Resources">The Resources model object to add to the table.</param>
+        /// <returns>Always null.</returns>
+        public Resources? Add(Resources Resources)
+        {
+            StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append($"{{ResourceName}}");
+            sb.Append($"{{Color}}");
+            sb.Append($"{{Image}}");
+            sb.Append($"{{CustomField1}}");
+            sb.Append($") VALUES (");
+            sb.Append($"'{Resources.Color.ToString()}', ");
+            sb.Append($")");
+
+            string query = sb.ToString();
+
+            ExecuteNonQuery(query);
+
+            return null;
+        }
+
+        /// <summary>
+        /// Adds a list of new records to the Resources table.
+        /// </summary>
+        /// <param name="list">A list of Resources model objects to add.</param>
+        /// <returns>The number of records in the list.</returns>
+        public int Add(List<Resources> list)
+        {
+            foreach (Resources obj in list)
+            {
+                Add(obj);
+            }
+            return list.Count;
+        }
+
+
+        /// <summary>
+        /// Updates a field in the Resources table.  NOT transaction safe.
+        /// </summary>
+        /// <param name="uniqueID">The UniqueID_PK.</param>
+        /// <param name="resourceID">The ResourceID_PK.</param>
+        /// <param name="fieldName">The name of the field to update.</param>
+        /// <param name="value">The new value for the field.</param>
+        public void UpdateField(Int64 uniqueID, Int32 resourceID, string fieldName, string value)
+        {
+            string query = $"UPDATE [{TABLE_NAME}] SET [{fieldName?.Replace("]", "]]")}] = '{value?.Replace("'", "''")}' WHERE ";
+            query+= $"[UniqueID] = {uniqueID} AND [ResourceID] = {resourceID}";
+
+            ExecuteNonQuery(query);
+        }
+
+        /// <summary>
+        /// Updates a field in the Resources table.  NOT transaction safe.
+        /// </summary>
+        /// <param name="uniqueID">The UniqueID_PK.</param>
+        /// <param name="resourceID">The ResourceID_PK.</param>
+        /// <param name="change">The change request holding the field name and the new value.</param>
+        public void UpdateField(Int64 uniqueID, Int32 resourceID, ChangeRequest change)
+        {
+            UpdateField(uniqueID, resourceID, change.FieldName, change.Data);
+        }
+
+        /// <summary>
+        /// Updates a single batch of updated fields in the Resources table.   NOT transaction safe.
+        /// </summary>
+        /// <param name="uniqueID">The UniqueID_PK.</param>
+        /// <param name="resourceID">The ResourceID_PK.</param>
+        /// <param name="update">The update object that contains the updated fields and new values.</param>
+        public void Update(Int64 uniqueID, Int32 resourceID, BatchUpdateModel<Resources> update)
+        {
+            foreach (string fielddName in update.FieldUpdates)
+            {
+                UpdateField(uniqueID, resourceID, fielddName, update.Item.GetValue(fielddName));
+            }
+        }
+
+
+        /// <summary>
+        /// Delete the specific record the Resources table.
+        /// </summary>
+        /// <param name="uniqueID">The UniqueID_PK.</param>
+        /// <param name="resourceID">The ResourceID_PK.</param>
+        public void Delete(Int64 uniqueID, Int32 resourceID)
+        {
+            string query = $"DELETE FROM [{TABLE_NAME}] WHERE ";
+            query+= $"[UniqueID] = {uniqueID} AND [ResourceID] = {resourceID}";
+
+            ExecuteNonQuery(query);
+        }
+        #endregion
+    }
+}
