@@ -43,14 +43,14 @@ namespace jalneLin.Filing.DataLayer.SQL
             return Convert.ToInt32(command.ExecuteScalar());
         }
 
-        public void ExecuteNonQuery(string sql)
+        public int ExecuteNonQuery(string sql)
         {
             using SqlConnection connection = Connection();
             using SqlCommand command = connection.CreateCommand();
 
             command.CommandText = sql;
             connection.Open();
-            command.ExecuteNonQuery();
+            return command.ExecuteNonQuery();
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
-using jalneLin.Filing.CommonLayer.Core;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables

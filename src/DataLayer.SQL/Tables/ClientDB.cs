@@ -1,4 +1,3 @@
-using jalneLin.Filing.CommonLayer.Core.Data;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using System;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using jalneLin.Filing.CommonLayer.Data;
 using IntMetabankRRecordFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.IntMetabankRRecord;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using jalneLin.Filing.CommonLayer.Data;
 using IntMetabankXRecordFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.IntMetabankXRecord;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;

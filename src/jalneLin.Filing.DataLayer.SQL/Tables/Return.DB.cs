@@ -1,5 +1,4 @@
 using jalneLin.Filing.CommonLayer.Core.Utility;
-using jalneLin.Filing.CommonLayer.Data;
 using ReturnFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.Return;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using System.Data;

@@ -3,9 +3,7 @@ using System.Data;
 using System.Text;
 using System.Collections.Generic;
 
-using jalneLin.Filing.CommonLayer.Core.Data;
 using jalneLin.Filing.CommonLayer.Core.Utility;
-using jalneLin.Filing.CommonLayer.Data.Filter;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables

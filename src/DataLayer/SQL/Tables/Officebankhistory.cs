@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Data;
-using jalneLin.Filing.CommonLayer.Data.Interface;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
-using jalneLin.Filing.CommonLayer.Data.SQL;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables

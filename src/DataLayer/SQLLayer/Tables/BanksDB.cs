@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using jalneLin.Filing.CommonLayer.Core.Logger;
 using jalneLin.Filing.CommonLayer.Core.Utility;
-using jalneLin.Filing.CommonLayer.Data.Connection;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
 

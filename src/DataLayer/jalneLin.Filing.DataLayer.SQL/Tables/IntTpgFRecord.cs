@@ -2,7 +2,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
     using System.Data.SqlClient;
     using jalneLin.Filing.CommonLayer.Core.Utility;
-    using jalneLin.Filing.CommonLayer.Data;
     using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
     using System;
     using System.Collections.Generic;

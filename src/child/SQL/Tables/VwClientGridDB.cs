@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using jalneLin.Filing.CommonLayer.Core.Logging;
 using jalneLin.Filing.CommonLayer.Core.Utility;
-using jalneLin.Filing.CommonLayer.Data;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using VwClientGridFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.VwClientGrid;
 

@@ -1,8 +1,5 @@
-using jalneLin.Filing.CommonLayer.Data.Core;
 using jalneLin.Filing.CommonLayer.Core.Utility;
-using jalneLin.Filing.CommonLayer.Data.Converter.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
-using jalneLin.Filing.CommonLayer.Data.Query.SQL;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using jalneLin.Filing.CommonLayer.Core.Utility;
-    using jalneLin.Filing.CommonLayer.Data;
     using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
     using System.Linq;
     using ReturnTypeFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.ReturnType;

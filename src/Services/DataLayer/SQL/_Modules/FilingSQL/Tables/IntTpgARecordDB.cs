@@ -1,11 +1,5 @@
 using jalneLin.Filing.CommonLayer.Core.Utility;
-using jalneLin.Filing.CommonLayer.Data.CoreModel.Finance;
-using jalneLin.Filing.CommonLayer.Data.CoreModel.User;
-using jalneLin.Filing.CommonLayer.Data.CoreModel.Utility;
-using jalneLin.Filing.CommonLayer.Data.Filter.SQL.Loan;
-using jalneLin.Filing.CommonLayer.Data.Model.SQL;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
-using jalneLin.Filing.DataLayer.SQL.Loan;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,0 +1,9 @@
+namespace jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables
+{
+    /// <summary>
+    /// The filter IntRcb7BRecordDB.Search takes; Search applies none
+    /// </summary>
+    public class IntRcb7BRecord
+    {
+    }
+}

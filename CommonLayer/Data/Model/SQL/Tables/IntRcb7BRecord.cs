@@ -1,0 +1,50 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables
+{
+    /// <summary>
+    /// A row of the [INT_RCB_7B_RECORD] table
+    /// </summary>
+    public class IntRcb7BRecord : BaseTableModel
+    {
+        [Column("INT_RCB_7B_RECORDID")]
+        public int IntRcb7BRecordID { get; set; }
+        [Column("PROCSTAT")]
+        public string ProcessStatus { get; set; }
+        [Column("PROCDTE")]
+        public DateTime ProcessDate { get; set; }
+        public int OfficeID { get; set; }
+        [Column("RECTYPE")]
+        public string RecordType { get; set; }
+        public string SubType { get; set; }
+        public string Filler0 { get; set; }
+        public string Master { get; set; }
+        public string EFIN { get; set; }
+        public string PSSN { get; set; }
+        public string HDRFiller { get; set; }
+        [Column("SRVCID")]
+        public string ServiceID { get; set; }
+        [Column("SRVCPAYEEID")]
+        public string ServicePayeeID { get; set; }
+        [Column("ACCAMT")]
+        public string AccAmount { get; set; }
+        [Column("PMTAMT")]
+        public string PaymentAmount { get; set; }
+        [Column("PMTDATE")]
+        public string PaymentDate { get; set; }
+        [Column("RECDATE")]
+        public string RecordDate { get; set; }
+        public string CycleID { get; set; }
+        public string Filler1 { get; set; }
+        [Column("RECORD_DATA")]
+        public string RecordData { get; set; }
+        public string AddInt { get; set; }
+        [Column("ADDDTE")]
+        public DateTime AddDate { get; set; }
+        [Column("UPDINT")]
+        public string UpdateInt { get; set; }
+        [Column("UPDDTE")]
+        public DateTime UpdateDate { get; set; }
+        public string Notes { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables
+{
+    /// <summary>
+    /// A row of the [TEMP_TPG_REJECT_DATA] table
+    /// </summary>
+    public class TempTpgRejectData : BaseTableModel
+    {
+        [Column("ERROR_CODE")]
+        public string ErrorCode { get; set; }
+        [Column("ERROR_DESC")]
+        public string ErrorDesc { get; set; }
+    }
+}

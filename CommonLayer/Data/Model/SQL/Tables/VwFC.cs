@@ -1,0 +1,28 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables
+{
+    /// <summary>
+    /// A row of the [VW_FC] table
+    /// </summary>
+    public class VwFC : BaseTableModel
+    {
+        public int ReturnID { get; set; }
+        public int ReturnTypeID { get; set; }
+        public int OfficeID { get; set; }
+        public string EFIN { get; set; }
+        public int TradingPID { get; set; }
+        public string SubmissionID { get; set; }
+        public int TradingPStatus { get; set; }
+        public long SentTransmissionID { get; set; }
+        [Column("RecdTransmissionID")]
+        public long RecordedTransmissionID { get; set; }
+        public string AckResponse { get; set; }
+        public string SubResponse { get; set; }
+        public string PackResponse { get; set; }
+        public int RetryCount { get; set; }
+        public DateTime Timestamp { get; set; }
+        public DateTime CreatedTimestamp { get; set; }
+        public string UpdateSource { get; set; }
+    }
+}

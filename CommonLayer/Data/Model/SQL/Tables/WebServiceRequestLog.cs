@@ -1,0 +1,33 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables
+{
+    /// <summary>
+    /// A row of the [WEB_SERVICE_REQUEST_LOG] table
+    /// </summary>
+    public class WebServiceRequestLog : BaseTableModel
+    {
+        [Column("WEB_SERVICE_REQUEST_LOGID")]
+        public int WebServiceRequestLogID { get; set; }
+        public string Username { get; set; }
+        public string ServiceType { get; set; }
+        public string MethodType { get; set; }
+        [Column("IPADDRESS_CLIENT")]
+        public string IpaddressClient { get; set; }
+        [Column("IPADDRESS_SERVER")]
+        public string IpaddressServer { get; set; }
+        public string RequestType { get; set; }
+        public string XMLRequest { get; set; }
+        public string XMLResponse { get; set; }
+        public string JsonRequest { get; set; }
+        public string JsonResponse { get; set; }
+        public string AddInt { get; set; }
+        [Column("ADDDTE")]
+        public DateTime AddDate { get; set; }
+        [Column("UPDINT")]
+        public string UpdateInt { get; set; }
+        [Column("UPDDTE")]
+        public DateTime UpdateDate { get; set; }
+        public string Notes { get; set; }
+    }
+}
