@@ -123,7 +123,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwClientReport Get(int returnID, String officeID, String returnTypeID, String invoiceID)
 		{
 			string sql = "SELECT * FROM [VW_CLIENTREPORT] WHERE ";
-			sql += "[ReturnID] = returnID AND [OfficeID] = 'officeID' AND [ReturnTypeID] = 'returnTypeID' AND [InvoiceID] = 'invoiceID'";
+			sql += $"[ReturnID] = {returnID} AND [OfficeID] = '{officeID?.Replace("'", "''")}' AND [ReturnTypeID] = '{returnTypeID?.Replace("'", "''")}' AND [InvoiceID] = '{invoiceID?.Replace("'", "''")}'";
 			DataTable table = GetData(sql);
 			if (table.Rows.Count == 0)
 				return null;
@@ -214,7 +214,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			string safeField = fieldName?.Replace("]", "]]");
 			string safeValue = value?.Replace("'", "''");
 			StringBuilder sql = new StringBuilder($"UPDATE [{TABLE_NAME}] SET [{safeField}] = '{safeValue}' WHERE ");
-			sql.Append("[ReturnID] = returnID AND [OfficeID] = 'officeID' AND [ReturnTypeID] = 'returnTypeID' AND [InvoiceID] = 'invoiceID'");
+			sql.Append($"[ReturnID] = {returnID} AND [OfficeID] = '{officeID?.Replace("'", "''")}' AND [ReturnTypeID] = '{returnTypeID?.Replace("'", "''")}' AND [InvoiceID] = '{invoiceID?.Replace("'", "''")}'");
 			this.ExecuteNonQuery(sql.ToString());
 		}
 
@@ -243,7 +243,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public void Delete(int returnID, String officeID, String returnTypeID, String invoiceID)
 		{
 			string sql = $"DELETE FROM [VW_CLIENTREPORT] WHERE ";
-			sql += "[ReturnID] = returnID AND [OfficeID] = 'officeID' AND [ReturnTypeID] = 'returnTypeID' AND [InvoiceID] = 'invoiceID'";
+			sql += $"[ReturnID] = {returnID} AND [OfficeID] = '{officeID?.Replace("'", "''")}' AND [ReturnTypeID] = '{returnTypeID?.Replace("'", "''")}' AND [InvoiceID] = '{invoiceID?.Replace("'", "''")}'";
 			this.ExecuteNonQuery(sql);
 		}
 	}

@@ -99,7 +99,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwClientSummaryInfo Get(int returnID)
 		{
 			string sql = "SELECT * FROM [VW_ClientSummaryInfo] WHERE ";
-			sql += "[ReturnID] = returnID";
+			sql += $"[ReturnID] = {returnID}";
 			DataTable table = GetData(sql);
 			if (table.Rows.Count == 0)
 				return null;
@@ -169,7 +169,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			string safeField = fieldName?.Replace("]", "]]");
 			string safeValue = value?.Replace("'", "''");
 			StringBuilder sql = new StringBuilder($"UPDATE [{TABLE_NAME}] SET [{safeField}] = '{safeValue}' WHERE ");
-			sql.Append("[ReturnID] = returnID");
+			sql.Append($"[ReturnID] = {returnID}");
 			this.ExecuteNonQuery(sql.ToString());
 		}
 
@@ -198,7 +198,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public void Delete(int returnID)
 		{
 			string sql = $"DELETE FROM [VW_ClientSummaryInfo] WHERE ";
-			sql += "[ReturnID] = returnID";
+			sql += $"[ReturnID] = {returnID}";
 			this.ExecuteNonQuery(sql);
 		}
 	}

@@ -90,7 +90,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwFC Get(int returnID, int returnTypeID, int officeID)
 		{
 			string sql = "SELECT * FROM [VW_FC] WHERE ";
-			sql += "[ReturnId] = returnID AND [ReturnTypeId] = returnTypeID AND [OfficeId] = officeID";
+			sql += $"[ReturnId] = {returnID} AND [ReturnTypeId] = {returnTypeID} AND [OfficeId] = {officeID}";
 			DataTable table = GetData(sql);
 			if (table.Rows.Count == 0)
 				return null;
@@ -155,7 +155,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			string safeField = fieldName?.Replace("]", "]]");
 			string safeValue = value?.Replace("'", "''");
 			StringBuilder sql = new StringBuilder($"UPDATE [{TABLE_NAME}] SET [{safeField}] = '{safeValue}' WHERE ");
-			sql.Append("[ReturnId] = returnID AND [ReturnTypeId] = returnTypeID AND [OfficeId] = officeID");
+			sql.Append($"[ReturnId] = {returnID} AND [ReturnTypeId] = {returnTypeID} AND [OfficeId] = {officeID}");
 			this.ExecuteNonQuery(sql.ToString());
 		}
 
@@ -184,7 +184,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public void Delete(int returnID, int returnTypeID, int officeID)
 		{
 			string sql = $"DELETE FROM [VW_FC] WHERE ";
-			sql += "[ReturnId] = returnID AND [ReturnTypeId] = returnTypeID AND [OfficeId] = officeID";
+			sql += $"[ReturnId] = {returnID} AND [ReturnTypeId] = {returnTypeID} AND [OfficeId] = {officeID}";
 			this.ExecuteNonQuery(sql);
 		}
 	}

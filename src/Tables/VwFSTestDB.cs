@@ -93,7 +93,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwFSTest Get(int returnID, String officeID, String returnTypeID)
 		{
 			string sql = "SELECT * FROM [VW_FSTEST] WHERE ";
-			sql += "[ReturnID] = returnID AND [OfficeID] = 'officeID' AND [ReturnTypeID] = 'returnTypeID'";
+			sql += $"[ReturnID] = {returnID} AND [OfficeID] = '{officeID?.Replace("'", "''")}' AND [ReturnTypeID] = '{returnTypeID?.Replace("'", "''")}'";
 			DataTable table = GetData(sql);
 			if (table.Rows.Count == 0)
 				return null;
@@ -155,7 +155,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			string safeField = fieldName?.Replace("]", "]]");
 			string safeValue = value?.Replace("'", "''");
 			StringBuilder sql = new StringBuilder($"UPDATE [{TABLE_NAME}] SET [{safeField}] = '{safeValue}' WHERE ");
-			sql.Append("[ReturnID] = returnID AND [OfficeID] = 'officeID' AND [ReturnTypeID] = 'returnTypeID'");
+			sql.Append($"[ReturnID] = {returnID} AND [OfficeID] = '{officeID?.Replace("'", "''")}' AND [ReturnTypeID] = '{returnTypeID?.Replace("'", "''")}'");
 			this.ExecuteNonQuery(sql.ToString());
 		}
 
@@ -184,7 +184,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public void Delete(int returnID, String officeID, String returnTypeID)
 		{
 			string sql = $"DELETE FROM [VW_FSTEST] WHERE ";
-			sql += "[ReturnID] = returnID AND [OfficeID] = 'officeID' AND [ReturnTypeID] = 'returnTypeID'";
+			sql += $"[ReturnID] = {returnID} AND [OfficeID] = '{officeID?.Replace("'", "''")}' AND [ReturnTypeID] = '{returnTypeID?.Replace("'", "''")}'";
 			this.ExecuteNonQuery(sql);
 		}
 	}

@@ -55,7 +55,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		public EIN Get()
 		{
-			String sql = "SELECT * FROM " + "[" + TABLE_NAME + "]" + " WHERE " ;
+			String sql = "SELECT * FROM " + "[" + TABLE_NAME + "]" ;
 			sql = sql ?? "";
 			DataTable dt = GetData(sql);
 			if (dt.Rows.Count == 0)

@@ -79,7 +79,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables.Jobstatus Get()
         {
             //SQL Statement to Get One row by Key
-            string sqlQuery = $"SELECT * FROM [JobStatus] WHERE ";
+            string sqlQuery = $"SELECT * FROM [JobStatus]";
             sqlQuery = sqlQuery??"";
             
             //Execut Query

@@ -79,7 +79,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables.Jobtype Get()
         {
             //SQL Statement to Get One row by Key
-            string sqlQuery = $"SELECT * FROM [JobType] WHERE ";
+            string sqlQuery = $"SELECT * FROM [JobType]";
             sqlQuery = sqlQuery??"";
             
             //Execut Query

@@ -52,7 +52,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
         public Officeatlassecureaccount Get()
         {
-            string ret = "SELECT * FROM [OfficeAtlasSecureAccount] WHERE ";
+            string ret = "SELECT * FROM [OfficeAtlasSecureAccount]";
             ret = ret ?? "";
             DataTable dt = GetData(ret);
             if (dt.Rows.Count == 0)

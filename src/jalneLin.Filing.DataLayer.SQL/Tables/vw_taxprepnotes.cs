@@ -52,7 +52,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         /// <returns>item</returns>
         public CommonLayer.Data.Model.SQL.Tables.VwTaxprepNotes Get()
         {
-            string sql = "SELECT * FROM [VW_TaxPrepNotes] WHERE ";
+            string sql = "SELECT * FROM [VW_TaxPrepNotes]";
  sql = sql ?? "";
             System.Data.DataTable dt = GetData(sql);
             if (dt.Rows.Count == 0)

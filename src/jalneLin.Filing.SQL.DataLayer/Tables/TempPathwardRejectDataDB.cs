@@ -50,7 +50,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		public TempPathwardRejectData Get()
 		{
-			string query = @"SELECT * FROM [TEMP_PATHWARD_REJECT_DATA] WHERE ";
+			string query = @"SELECT * FROM [TEMP_PATHWARD_REJECT_DATA]";
 			query = query ?? "";
 
 			DataTable data = GetData(query);

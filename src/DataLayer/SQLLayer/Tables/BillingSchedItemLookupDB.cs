@@ -89,7 +89,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		/// <returns>a model billings_sched_item_lookups object</returns>
 		public BillingSchedItemLookup Get()
 		{
-            var query = "SELECT * FROM [BillingSchedItemLookup] WHERE ";
+            var query = "SELECT * FROM [BillingSchedItemLookup]";
 			query = query ?? "";
 
 			var dt = GetData(query);

@@ -64,7 +64,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         /// </summary>
         public TempTpgRejectData Get()
         {
-            String sql = $"SELECT * FROM [TEMP_TPG_REJECT_DATA] WHERE ";
+            String sql = $"SELECT * FROM [TEMP_TPG_REJECT_DATA]";
             sql = sql ?? "";
             DataTable result = GetData(sql);
             if (result.Rows.Count == 0)

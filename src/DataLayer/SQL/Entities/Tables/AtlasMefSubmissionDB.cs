@@ -46,7 +46,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		}
 		public AtlasMefSubmission Get()
 		{ 
-			string query = "SELECT * FROM [AtlasMefSubmission] WHERE ";
+			string query = "SELECT * FROM [AtlasMefSubmission]";
 			query = query ?? "";
 			DataTable table = GetData(query);
 			if(table.Rows.Count == 0)

@@ -57,7 +57,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		}
 		public AtlasRalQikCode Get()
 		{ 
-			string query = "SELECT * FROM [AtlasRalQikCode] WHERE ";
+			string query = "SELECT * FROM [AtlasRalQikCode]";
 			query = query ?? "";
 			DataTable table = GetData(query);
 			if(table.Rows.Count == 0)

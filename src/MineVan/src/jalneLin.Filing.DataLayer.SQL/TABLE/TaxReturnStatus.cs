@@ -59,7 +59,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
         public TaxReturnStatus Get()
         {
-            string query = "SELECT * FROM [TAX_RETURN_STATUS] WHERE ";
+            string query = "SELECT * FROM [TAX_RETURN_STATUS]";
 			query += "";
             DataTable dt = GetData(query);
             if (dt.Rows.Count == 0)

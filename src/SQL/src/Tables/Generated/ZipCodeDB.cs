@@ -53,7 +53,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
         public ZipCode Get()
         {
-            string sql = "SELECT * FROM [ZipCode] WHERE ";
+            string sql = "SELECT * FROM [ZipCode]";
             sql = sql ?? "";
 
             var data = GetData(sql);
