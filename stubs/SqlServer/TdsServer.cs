@@ -108,19 +108,21 @@ namespace Stubs.SqlServer
         }
 
         /// <summary>
-        /// Sends a reply in packets of 4096 bytes
+        /// Sends a reply in packets of 4096 bytes, in one write
         /// </summary>
         private static void Send(NetworkStream stream, byte[] reply)
         {
             const int size = 4096 - 8;
+            MemoryStream packets = new MemoryStream();
             byte id = 1;
             for (int offset = 0; offset == 0 || offset < reply.Length; offset += size)
             {
                 int length = Math.Min(size, reply.Length - offset);
                 bool last = offset + length >= reply.Length;
-                stream.Write(new byte[] { 0x04, (byte)(last ? 1 : 0), (byte)((length + 8) >> 8), (byte)(length + 8), 0, 0, id++, 0 });
-                stream.Write(reply, offset, length);
+                packets.Write(new byte[] { 0x04, (byte)(last ? 1 : 0), (byte)((length + 8) >> 8), (byte)(length + 8), 0, 0, id++, 0 });
+                packets.Write(reply, offset, length);
             }
+            stream.Write(packets.ToArray());
         }
 
         /// <summary>
