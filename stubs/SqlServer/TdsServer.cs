@@ -75,7 +75,7 @@ namespace Stubs.SqlServer
                                 reply.Bytes(0x00, 0, 11, 0, 6, 0x01, 0, 17, 0, 1, 0xFF, 16, 0, 0, 0, 0, 0, 0x02);
                                 break;
                             case 0x10: reply.LoginAck(Name); break;
-                            case 0x01: Batch(payload, reply); break;
+                            case 0x01: reply = Batch(payload); break;
                             case 0x06: reply.Done(0x20, 0, 0); break;
                             default: reply.Error($"Message type {type} is not supported.", Name); break;
                         }
@@ -126,9 +126,9 @@ namespace Stubs.SqlServer
         }
 
         /// <summary>
-        /// Runs the SQL text of a batch; a refused statement becomes an ERROR
+        /// Runs the SQL text of a batch; a refused statement answers an ERROR alone
         /// </summary>
-        private void Batch(byte[] payload, TdsWriter reply)
+        private TdsWriter Batch(byte[] payload)
         {
             int headers = BitConverter.ToInt32(payload, 0);
             string sql = Encoding.Unicode.GetString(payload, headers, payload.Length - headers);
@@ -154,11 +154,13 @@ namespace Stubs.SqlServer
                     }
                 }
                 answer.Done(0, 0, 0);
-                reply.Bytes(answer.ToArray());
+                return answer;
             }
             catch (Exception e) when (e is SqliteException || e is FormatException || e is InvalidCastException || e is OverflowException)
             {
-                reply.Error(e.Message, Name);
+                TdsWriter error = new TdsWriter();
+                error.Error(e.Message, Name);
+                return error;
             }
         }
 
