@@ -12,9 +12,12 @@ namespace Example
         public static void Main()
         {
             var codes = new TicketStatusCodeDB();
-            int added = codes.ExecuteNonQuery("INSERT INTO [TICKETSTATUSCODE] ([TICKETSTATUSCODEID], [TICKETSTATUSCODE], [TICKETSTATUSDESCRIPTION], [SORTORDER], [ADDDTE], [ADDINT]) "
-                + "VALUES (1, 'OPEN', 'Open', 1, '2026-12-01T09:00:00', 'admin'), (2, 'CLOSED', 'Closed', 2, '2026-12-02T09:30:00', 'admin')");
-            Console.WriteLine($"inserted {added} ticket status codes");
+            int added = codes.Add(new List<TicketStatusCode>
+            {
+                new TicketStatusCode { TicketStatusCodeID = 1, CodeTicketStatus = "OPEN", TicketStatusDescription = "Open", SortOrder = 1, AddDate = new DateTime(2026, 12, 1, 9, 0, 0), AddInt = "admin" },
+                new TicketStatusCode { TicketStatusCodeID = 2, CodeTicketStatus = "CLOSED", TicketStatusDescription = "Closed", SortOrder = 2, AddDate = new DateTime(2026, 12, 2, 9, 30, 0), AddInt = "admin" },
+            });
+            Console.WriteLine($"added {added} ticket status codes");
             foreach (TicketStatusCode code in codes.GetPage(10, 1))
             {
                 Console.WriteLine($"  {code.TicketStatusCodeID} {code.CodeTicketStatus} '{code.TicketStatusDescription}' order {code.SortOrder} added {code.AddDate:yyyy-MM-dd HH:mm}");
@@ -31,9 +34,9 @@ namespace Example
             Console.WriteLine($"count after Delete(1): {codes.GetSize()}");
 
             var partners = new FoiaExtractPartnerDB();
-            partners.ExecuteNonQuery("INSERT INTO [FOIA_EXTRACT_PARTNER] ([FOIA_EXTRACT_PARTNERID], [CUST_ID], [FIRST_NAME], [LAST_NAME], [EMAIL_ADDR], [ADDDTE], [UPDDTE]) "
-                + "VALUES (7, 'C-7', 'Ann', 'Lee', 'ann@old.example', '2026-01-15T08:00:00', '2026-01-15T08:00:00')");
+            partners.Add(new FoiaExtractPartner { FOIAExtractPartnerID = 7, CustID = "C-7", FirstName = "Ann", LastName = "Lee", EmailAddress = "ann@old.example", AddDate = new DateTime(2026, 1, 15, 8, 0, 0), UpdateDate = new DateTime(2026, 1, 15, 8, 0, 0) });
             FoiaExtractPartner partner = partners.Get(7, "C-7");
+            Console.WriteLine($"added: {partner.FirstName} {partner.LastName} {partner.EmailAddress} added {partner.AddDate:yyyy-MM-dd HH:mm}");
             partner.EmailAddress = "ann@new.example";
             partner.AddDate = new DateTime(2026, 12, 10, 17, 45, 0);
             partners.Update(7, "C-7", new BatchUpdateModel<FoiaExtractPartner> { Item = partner, FieldUpdates = { "EMAIL_ADDR", "ADDDTE" } });

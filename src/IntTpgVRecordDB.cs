@@ -120,6 +120,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder("INSERT INTO [INT_TPG_V_RECORD] (");
 
+                        sb.Append("{INT_TPG_V_RECORDID}");
                         sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -150,10 +151,42 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append(") VALUES (");
+            sb.Append($"'{Inttpgvrecord.IntTpgVRecordID.ToString()}', ");
+            sb.Append($"'{Inttpgvrecord.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Inttpgvrecord.OfficeID.ToString()}', ");
 
+            sb.Append($"'{Inttpgvrecord.Type?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.PrimarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.SecondarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.MasterEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.OfficeIdent?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AdjNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AdjReceivedAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AdjReceivedDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AdjRevisionDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.ExpIrsAchDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.TotalIrsAdjRecdAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.TotalManualAdjRecdAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.TotalStateAdjRecdAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.ProductIndicator?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.StateOfAdjustment?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.PrimaryLastName?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.TransmitterGuid?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AdjustmentID?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Inttpgvrecord.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Inttpgvrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Inttpgvrecord.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string query = sb.ToString();

@@ -106,6 +106,31 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
         }
 
         [Fact]
+        public void AddInsertsEachModelUnderItsKey()
+        {
+            TestRows.Fill(ServiceBureauDB.TABLE_NAME, 0);
+            var db = new ServiceBureauDB();
+            var date = new DateTime(2026, 12, 10, 17, 45, 30);
+
+            db.Add(new ServiceBureau { ServiceBureauID = 1, Name = "O'Neil & Co", EmailAddress = "o'neil@example.com", IsMaster = true, SBSplitFee = 42, Multiplier = 1.25f, CreatedDate = date, UpdatedDate = date, DeletedDate = date, AddDate = date, UpdateDate = date });
+            db.Add(new List<ServiceBureau> { new ServiceBureau { ServiceBureauID = 2, Name = "Second", SBSplitFee = 7, CreatedDate = date, UpdatedDate = date, DeletedDate = date, AddDate = date.AddDays(1), UpdateDate = date } });
+
+            ServiceBureau first = db.Get(1);
+            Assert.Equal("O'Neil & Co", first.Name);
+            Assert.Equal("o'neil@example.com", first.EmailAddress);
+            Assert.Equal(date, first.AddDate);
+            Assert.True(first.IsMaster);
+            Assert.Equal(42, first.SBSplitFee);
+            Assert.Equal(1.25f, first.Multiplier);
+            ServiceBureau second = db.Get(2);
+            Assert.Equal("Second", second.Name);
+            Assert.False(second.IsMaster);
+            Assert.Equal(7, second.SBSplitFee);
+            Assert.Equal(date.AddDays(1), second.AddDate);
+            Assert.Equal(2, db.GetSize());
+        }
+
+        [Fact]
         public void DeleteRemovesOnlyTheRowOfTheKey()
         {
             TestRows.Fill(Codes, 2);

@@ -7,7 +7,7 @@ using Xunit;
 namespace jalneLin.Filing.DataLayer.SQL.Tests
 {
     /// <summary>
-    /// Every DB class, found by reflection, over two rows of its table holding a value in every column
+    /// Every DB class, found by reflection, over two rows that its own Add puts in its table, with a value in every column
     /// </summary>
     [Collection("stand-in")]
     public class SweepTest
@@ -15,7 +15,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
         private const BindingFlags AnyCase = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
 
         [Fact]
-        public void EveryDBClassListsGetsChangesAndDeletesTheRowsOfItsTable()
+        public void EveryDBClassAddsListsGetsChangesAndDeletesTheRowsOfItsTable()
         {
             List<Type> classes = typeof(BaseSQLTable).Assembly.GetTypes().Where(type => type.IsSubclassOf(typeof(BaseSQLTable))).ToList();
             var failures = new List<string>();
@@ -38,8 +38,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
         private static void Check(Type type)
         {
             string table = (string)type.GetField("TABLE_NAME", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            List<Dictionary<string, object>> rows = TestRows.Fill(table, 2);
+            List<Dictionary<string, object>> rows = TestRows.Make(table, 2);
             object db = Activator.CreateInstance(type);
+            MethodInfo add = type.GetMethods().Single(method => method.Name == "Add" && method.GetParameters()[0].ParameterType.IsGenericType);
+            var models = (IList)Activator.CreateInstance(add.GetParameters()[0].ParameterType);
+            foreach (Dictionary<string, object> row in rows)
+            {
+                object model = Activator.CreateInstance(add.GetParameters()[0].ParameterType.GetGenericArguments()[0]);
+                foreach (PropertyInfo property in model.GetType().GetProperties())
+                {
+                    property.SetValue(model, Typed(row[Column(property)], property));
+                }
+                models.Add(model);
+            }
+            add.Invoke(db, new object[] { models });
 
             Match("GetPage", rows, Page(db));
             Assert.Equal(2L, type.GetMethod("GetSize").Invoke(db, null));
@@ -73,6 +85,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
 
         private static string Column(PropertyInfo property) => property.GetCustomAttribute<ColumnAttribute>()?.Name ?? property.Name;
 
+        private static object Typed(object value, PropertyInfo property) => value is byte[] ? value : Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture);
+
         /// <summary>
         /// Each model holds the values of its row in every property
         /// </summary>
@@ -84,8 +98,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
             {
                 foreach (PropertyInfo property in models[i].GetType().GetProperties())
                 {
-                    object value = expected[i][Column(property)];
-                    object stored = value is byte[] ? value : Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture);
+                    object stored = Typed(expected[i][Column(property)], property);
                     object read = property.GetValue(models[i]);
                     Assert.True(read is byte[] bytes ? bytes.SequenceEqual((byte[])stored) : Equals(stored, read), $"{job}: row {i} {property.Name} is '{read}', not '{stored}'");
                 }

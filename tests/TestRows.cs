@@ -22,8 +22,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
         /// </summary>
         public static List<Dictionary<string, object>> Fill(string table, int count)
         {
-            var sql = new BaseSQLTable();
-            sql.ExecuteNonQuery($"DELETE FROM [{table}]");
+            List<Dictionary<string, object>> rows = Make(table, count);
+            foreach (Dictionary<string, object> values in rows)
+            {
+                new BaseSQLTable().ExecuteNonQuery($"INSERT INTO [{table}] ([{string.Join("], [", values.Keys)}]) VALUES ({string.Join(", ", values.Values.Select(Literal))})");
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Empties the table; returns the values of that many rows for it by column name (ignoring case)
+        /// </summary>
+        public static List<Dictionary<string, object>> Make(string table, int count)
+        {
+            new BaseSQLTable().ExecuteNonQuery($"DELETE FROM [{table}]");
             var rows = new List<Dictionary<string, object>>();
             for (int row = 0; row < count; row++)
             {
@@ -33,7 +45,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
                 {
                     values[columns[i].Name] = Value(columns[i].Type, row, i);
                 }
-                sql.ExecuteNonQuery($"INSERT INTO [{table}] ([{string.Join("], [", values.Keys)}]) VALUES ({string.Join(", ", values.Values.Select(Literal))})");
                 rows.Add(values);
             }
             return rows;
@@ -46,8 +57,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
             "BIT" => row % 2 == 0,
             "FLOAT" => 100 * (row + 1) + column + 0.5,
             "DATETIME" => new DateTime(2026, row + 1, column % 28 + 1, 8, column % 60, 30),
-            "VARBINARY" => new byte[] { (byte)(row + 1), (byte)(column + 1) },
-            _ => $"r{row}c{column}",
+            "VARBINARY" => new byte[] { 0, (byte)(row + 1), (byte)(column + 1), 3, 4, 5, 6, 7, 8, 9 },
+            _ => $"r{row}'c{column}",
         };
 
         private static string Literal(object value) => value switch
@@ -55,7 +66,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
             bool flag => flag ? "1" : "0",
             DateTime date => $"'{date:yyyy-MM-ddTHH:mm:ss}'",
             byte[] bytes => "0x" + Convert.ToHexString(bytes),
-            string text => $"'{text}'",
+            string text => $"'{text.Replace("'", "''")}'",
             _ => Convert.ToString(value, CultureInfo.InvariantCulture),
         };
     }

@@ -110,6 +110,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [INT_REFUNDO_8_RECORD] (");
 
+            sb.Append("{INT_REFUNDO_8_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -133,9 +134,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
 
+            sb.Append($"'{Intrefundo8record.IntRefundo8RecordID.ToString()}', ");
+            sb.Append($"'{Intrefundo8record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrefundo8record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrefundo8record.Type?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.PrimarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.SecondarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.MasterEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.TaxOfficeEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.DepositDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.DepositAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.YtdFederalFunding?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.YtdStateFunding?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.StateAbbreviation?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.TaxpayerID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.PaymentType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo8record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo8record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo8record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string sql = sb.ToString();

@@ -110,6 +110,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [INT_REFUNDO_9_RECORD] (");
 
+            sb.Append("{INT_REFUNDO_9_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -133,9 +134,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
 
+            sb.Append($"'{Intrefundo9record.IntRefundo9RecordID.ToString()}', ");
+            sb.Append($"'{Intrefundo9record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrefundo9record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrefundo9record.Type?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.PrimarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.SecondarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.MasterEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.TaxOfficeEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.OriginalBatchNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.OriginalRecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.OriginalRecordSubtype?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.RejectedErrors?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.TransmitterTrackingID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.TransmitterEroID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.TaxpayerID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo9record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo9record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo9record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string sql = sb.ToString();

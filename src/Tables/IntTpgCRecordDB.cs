@@ -89,6 +89,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables.IntTpgCRecord Add(jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables.IntTpgCRecord Inttpgcrecord)
         {
             var sb = new StringBuilder("INSERT INTO [INT_TPG_C_RECORD] (");
+			sb.Append("{INT_TPG_C_RECORDID}");
 			sb.Append("{PROCSTAT}");
 			sb.Append("{PROCDTE}");
 			sb.Append("{OFFICEID}");
@@ -116,8 +117,37 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append("{UPDINT}");
 			sb.Append("{UPDDTE}");
 			sb.Append("{NOTES}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");			
+			sb.Append($"'{Inttpgcrecord.IntTpgCRecordID.ToString()}', ");
+			sb.Append($"'{Inttpgcrecord.ProcessStatus?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
 			sb.Append($"'{Inttpgcrecord.OfficeID.ToString()}', ");
+			sb.Append($"'{Inttpgcrecord.Type?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.SubType?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.PrimarySSN?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.SecondarySSN?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.MasterEfin?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.EFIN?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.OfficeIdent?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.DisbNumber?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.CheckDisbAmount?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.CheckSeqNumber?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.CheckDisbDate?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.CheckClrDate?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.PrimaryLastName?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.CheckCashDate?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.CheckVerifiedDate?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.ProductIndicator?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.TransmitterGuid?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.Filler0?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.RecordData?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.AddInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Inttpgcrecord.UpdateInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Inttpgcrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Inttpgcrecord.Notes?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
             string sqlCodeStatement = sb.ToString();
 			ExecuteNonQuery(sqlCodeStatement);

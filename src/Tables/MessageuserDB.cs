@@ -61,8 +61,15 @@ public System.Collections.Generic.IEnumerable<Messageuser> GetPage(int pageSize,
         public Messageuser Add(Messageuser Messageuser)
         {
             StringBuilder insertQuery = new StringBuilder("INSERT INTO [MessageUser] (");
+insertQuery.Append("{MessageId}");
+insertQuery.Append("{UserId}");
 insertQuery.Append("{DeliveredTimeStamp}");
+insertQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 insertQuery.Append(") VALUES (");
+insertQuery.Append($"'{Messageuser.MessageID.ToString()}', ");
+insertQuery.Append($"'{Messageuser.UserID.ToString()}', ");
+insertQuery.Append($"'{Messageuser.DeliveredTimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Length -= 2;
 insertQuery.Append(")");
 
             string query = insertQuery.ToString();

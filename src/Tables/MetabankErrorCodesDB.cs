@@ -67,6 +67,7 @@ public System.Collections.Generic.IEnumerable<MetabankErrorCodes> GetPage(int pa
         public MetabankErrorCodes Add(MetabankErrorCodes Metabankerrorcodes)
         {
             StringBuilder insertQuery = new StringBuilder("INSERT INTO [METABANK_ERROR_CODES] (");
+insertQuery.Append("{METABANK_ERROR_CODESID}");
 insertQuery.Append("{ERROR_CODE}");
 insertQuery.Append("{ERROR_DESCRIPTION}");
 insertQuery.Append("{RECORD_TYPE}");
@@ -75,7 +76,18 @@ insertQuery.Append("{ADDDTE}");
 insertQuery.Append("{UPDINT}");
 insertQuery.Append("{UPDDTE}");
 insertQuery.Append("{NOTES}");
+insertQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 insertQuery.Append(") VALUES (");
+insertQuery.Append($"'{Metabankerrorcodes.MetabankErrorCodesID.ToString()}', ");
+insertQuery.Append($"'{Metabankerrorcodes.ErrorCode?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Metabankerrorcodes.ErrorDescription?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Metabankerrorcodes.RecordType?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Metabankerrorcodes.AddInt?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Metabankerrorcodes.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Append($"'{Metabankerrorcodes.UpdateInt?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Metabankerrorcodes.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Append($"'{Metabankerrorcodes.Notes?.Replace("'", "''")}', ");
+insertQuery.Length -= 2;
 insertQuery.Append(")");
 
             string query = insertQuery.ToString();

@@ -63,14 +63,19 @@ public System.Collections.Generic.IEnumerable<NavPriorYearFunding> GetPage(int p
         public NavPriorYearFunding Add(NavPriorYearFunding Navprioryearfunding)
         {
             StringBuilder insertQuery = new StringBuilder("INSERT INTO [NAV_PRIOR_YEAR_FUNDING] (");
+insertQuery.Append("{NAV_PRIOR_YEAR_FUNDINGID}");
 insertQuery.Append("{EFIN}");
 insertQuery.Append("{OFFICE_NAME}");
 insertQuery.Append("{BANK_APPLICATION_COUNT}");
 insertQuery.Append("{FUNDED_BANK_APPLICATION_COUNT}");
+insertQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 insertQuery.Append(") VALUES (");
+                        insertQuery.Append($"'{Navprioryearfunding.NavPriorYearFundingID.ToString()}', ");
                         insertQuery.Append($"'{Navprioryearfunding.EFIN.ToString()}', ");
+                        insertQuery.Append($"'{Navprioryearfunding.OfficeName?.Replace("'", "''")}', ");
                         insertQuery.Append($"'{Navprioryearfunding.BankApplicationCount.ToString()}', ");
                         insertQuery.Append($"'{Navprioryearfunding.FundedBankApplicationCount.ToString()}', ");
+insertQuery.Length -= 2;
 insertQuery.Append(")");
 
             string query = insertQuery.ToString();

@@ -68,6 +68,9 @@ public System.Collections.Generic.IEnumerable<Notification> GetPage(int pageSize
         public Notification Add(Notification Notification)
         {
             StringBuilder insertQuery = new StringBuilder("INSERT INTO [NOTIFICATION] (");
+insertQuery.Append("{NOTIFICATIONID}");
+insertQuery.Append("{OFFICEID}");
+insertQuery.Append("{CLIENTID}");
 insertQuery.Append("{EMAIL}");
 insertQuery.Append("{SMS}");
 insertQuery.Append("{ADDINT}");
@@ -75,7 +78,19 @@ insertQuery.Append("{ADDDTE}");
 insertQuery.Append("{UPDINT}");
 insertQuery.Append("{UPDDTE}");
 insertQuery.Append("{NOTES}");
+insertQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 insertQuery.Append(") VALUES (");
+insertQuery.Append($"'{Notification.NotificationID.ToString()}', ");
+insertQuery.Append($"'{Notification.OfficeID.ToString()}', ");
+insertQuery.Append($"'{Notification.ClientID.ToString()}', ");
+insertQuery.Append($"'{Notification.EmailAddress?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notification.SMS?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notification.AddInt?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notification.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Append($"'{Notification.UpdateInt?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notification.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Append($"'{Notification.Notes?.Replace("'", "''")}', ");
+insertQuery.Length -= 2;
 insertQuery.Append(")");
 
             string query = insertQuery.ToString();

@@ -68,6 +68,8 @@ public System.Collections.Generic.IEnumerable<NotificationUnsubscribe> GetPage(i
         public NotificationUnsubscribe Add(NotificationUnsubscribe Notificationunsubscribe)
         {
             StringBuilder insertQuery = new StringBuilder("INSERT INTO [NOTIFICATION_UNSUBSCRIBE] (");
+insertQuery.Append("{NOTIFICATION_UNSUBSCRIBEID}");
+insertQuery.Append("{NOTIFICATIONID}");
 insertQuery.Append("{APPLICATION}");
 insertQuery.Append("{EMAIL_ADDRESS}");
 insertQuery.Append("{SMS_NUMBER}");
@@ -76,7 +78,19 @@ insertQuery.Append("{ADDDTE}");
 insertQuery.Append("{UPDINT}");
 insertQuery.Append("{UPDDTE}");
 insertQuery.Append("{NOTES}");
+insertQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 insertQuery.Append(") VALUES (");
+insertQuery.Append($"'{Notificationunsubscribe.NotificationUnsubscribeID.ToString()}', ");
+insertQuery.Append($"'{Notificationunsubscribe.NotificationID.ToString()}', ");
+insertQuery.Append($"'{Notificationunsubscribe.Application?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notificationunsubscribe.EmailAddress?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notificationunsubscribe.SmsNumber?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notificationunsubscribe.AddInt?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notificationunsubscribe.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Append($"'{Notificationunsubscribe.UpdateInt?.Replace("'", "''")}', ");
+insertQuery.Append($"'{Notificationunsubscribe.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+insertQuery.Append($"'{Notificationunsubscribe.Notes?.Replace("'", "''")}', ");
+insertQuery.Length -= 2;
 insertQuery.Append(")");
 
             string query = insertQuery.ToString();

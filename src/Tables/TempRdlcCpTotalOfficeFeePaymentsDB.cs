@@ -91,6 +91,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder(@"INSERT INTO [TEMP_RDLC_CP_TOTAL_OFFICE_FEE_PAYMENTS] (");
 
+            sb.Append("{TEMP_RDLC_CP_TOTAL_OFFICE_FEE_PAYMENTSID}");
+            sb.Append("{OFFICEID}");
+            sb.Append("{SERVICE_BUREAUID}");
             sb.Append("{EFIN}");
             
             sb.Append("{BANK}");
@@ -99,12 +102,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{TECH_TRAN_FEE}");
             sb.Append("{SERVICE_BUREAU_FEE}");
             sb.Append("{PROCSTAT}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             // Build the Values 
             sb.Append( ") VALUES (");
 
+			sb.Append($"'{Temprdlccptotalofficefeepayments.TempRdlcCpTotalOfficeFeePaymentsid.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.OfficeID.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.ServiceBureauiD.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.EFIN?.Replace("'", "''")}', ");
 			sb.Append($"'{Temprdlccptotalofficefeepayments.Bank.ToString()}', ");
 
+			sb.Append($"'{Temprdlccptotalofficefeepayments.PrimarySSN?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.TaxPrepFee.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.TechTranFee.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.ServiceBureauFee.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.ProcessStatus?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
             var query = sb.ToString();
 

@@ -89,6 +89,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder(@"INSERT INTO [TEMP_RDLC_FUNDED_BANK_APPS_BY_OFFICE] (");
 
+            sb.Append("{TEMP_RDLC_FUNDED_BANK_APPS_BY_OFFICEID}");
+            sb.Append("{OFFICEID}");
             sb.Append("{TAXPAYER_SSN}");
             
             sb.Append("{RETURNID}");
@@ -96,13 +98,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{FUNDING_STATUS}");
             sb.Append("{FUNDING_DATE}");
             sb.Append("{PROCSTAT}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             // Build the Values 
             sb.Append( ") VALUES (");
 
+			sb.Append($"'{Temprdlcfundedbankappsbyoffice.TempRdlcFundedBankAppsByOfficeID.ToString()}', ");
+			sb.Append($"'{Temprdlcfundedbankappsbyoffice.OfficeID.ToString()}', ");
+			sb.Append($"'{Temprdlcfundedbankappsbyoffice.TaxpayerSsn?.Replace("'", "''")}', ");
 			sb.Append($"'{Temprdlcfundedbankappsbyoffice.ReturnID.ToString()}', ");
 			sb.Append($"'{Temprdlcfundedbankappsbyoffice.TradingPartnerID.ToString()}', ");
 
+			sb.Append($"'{Temprdlcfundedbankappsbyoffice.FundingStatus?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcfundedbankappsbyoffice.FundingDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Temprdlcfundedbankappsbyoffice.ProcessStatus?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
             var query = sb.ToString();
 

@@ -92,6 +92,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder(@"INSERT INTO [TEMP_RDLC_GET_OFFICES_WITH_SOFTWARE_PACKAGES_PAY_PER_RETURN] (");
 
+            sb.Append("{TEMP_RDLC_GET_OFFICES_WITH_SOFTWARE_PACKAGES_PAY_PER_RETURNID}");
+            sb.Append("{OFFICEID}");
             sb.Append("{OFFICE_NAME}");
             sb.Append("{OFFICE_SERVICE_BUREAU}");
             sb.Append("{SOFTWARE_PACKAGE}");
@@ -102,16 +104,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{EFILE_CREDIT_BALANCE_DUE}");
             sb.Append("{LAST_AUTHORIZE_NET_PURCHASE_DATE}");
             sb.Append("{PROCSTAT}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             // Build the Values 
             sb.Append( ") VALUES (");
 
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.TempRdlcGetOfficesWithSoftwarePackagesPayPerReturnID.ToString()}', ");
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.OfficeID.ToString()}', ");
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.OfficeName?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.OfficeServiceBureau?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.SoftwarePackage?.Replace("'", "''")}', ");
 			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.CurrentEfileCreditCount.ToString()}', ");
 			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.EfileCreditManualCount.ToString()}', ");
 			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.EfileCreditUsedYtd.ToString()}', ");
 			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.EfileCreditPurchasedOrAddedYtd.ToString()}', ");
 			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.EfileCreditBalanceDue.ToString()}', ");
 
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.LastAuthorizeNetPurchaseDate?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcgetofficeswithsoftwarepackagespayperreturn.ProcessStatus?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
             var query = sb.ToString();
 

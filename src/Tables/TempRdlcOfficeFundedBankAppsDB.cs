@@ -92,6 +92,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder(@"INSERT INTO [TEMP_RDLC_OFFICE_FUNDED_BANK_APPS] (");
 
+            sb.Append("{TEMP_RDLC_OFFICE_FUNDED_BANK_APPSID}");
+            sb.Append("{OFFICEID}");
             sb.Append("{OFFICE_NAME}");
             sb.Append("{OFFICE_EFIN}");
             sb.Append("{OFFICE_MANAGER_FIRST_NAME}");
@@ -102,14 +104,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{REFUNDO_BANK_APP_COUNT}");
             sb.Append("{TOTAL_FUNDED_BANK_APP_COUNT}");
             sb.Append("{PROCSTAT}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             // Build the Values 
             sb.Append( ") VALUES (");
 
+			sb.Append($"'{Temprdlcofficefundedbankapps.TempRdlcOfficeFundedBankAppsID.ToString()}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficeID.ToString()}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficeName?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficeEfin?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficeManagerFirstName?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficeManagerLastName?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficePhone?.Replace("'", "''")}', ");
+			sb.Append($"'{Temprdlcofficefundedbankapps.OfficeState?.Replace("'", "''")}', ");
 			sb.Append($"'{Temprdlcofficefundedbankapps.TpgBankAppCount.ToString()}', ");
 			sb.Append($"'{Temprdlcofficefundedbankapps.RefundoBankAppCount.ToString()}', ");
 			sb.Append($"'{Temprdlcofficefundedbankapps.TotalFundedBankAppCount.ToString()}', ");
 
+			sb.Append($"'{Temprdlcofficefundedbankapps.ProcessStatus?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
             var query = sb.ToString();
 

@@ -137,6 +137,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwClientReport Add(VwClientReport Vwclientreport)
 		{
 			StringBuilder sql = new StringBuilder("INSERT INTO [VW_CLIENTREPORT] (");
+			sql.Append("{ReturnID}");
+			sql.Append("{OfficeID}");
+			sql.Append("{ReturnTypeID}");
+			sql.Append("{InvoiceID}");
 			sql.Append("{ReturnStatus}");
 			sql.Append("{Status}");
 			sql.Append("{EFileStatus}");
@@ -182,8 +186,59 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sql.Append("{PartnershipZip}");
 			sql.Append("{PartnershipCity}");
 			sql.Append("{PartnershipState}");
+			sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sql.Append(") VALUES (");
 			
+			sql.Append($"'{Vwclientreport.ReturnID.ToString()}', ");
+			sql.Append($"'{Vwclientreport.OfficeID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.ReturnTypeID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.InvoiceID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.ReturnStatus?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.Status?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.EFileStatus?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.ClientID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.AddressLine1?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.AdjustedGrossIncomeAmt?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.AmountOwedAmt?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.City?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.IndividualReturnFilingStatusCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrimaryFirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrimaryLastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrimarySSN?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.RefundAmount?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.SpouseFirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.SpouseLastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.State?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.TotalExemptionsCount?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.TotalIncomeAmount?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.TotalPaymentsAmount?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.TotalTaxAmount?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.WagesSalariesAndTipsAmount?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.ZIPCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.FormName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.DaytimePhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PreparerPersonName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PreparerFirmName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.ReturnRefundOrBalanceDue?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.RefundAnticipationLoanCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrimaryEmailAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrimaryCellPhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrimaryWorkPhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.SpouseWorkPhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.SpouseCellPhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PreparerID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.DisbursementCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PartnershipEmailAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrincipalBusinessActivity?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PrincipalProductOrService?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.USReturnPartnershipName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.USReturnPartnershipAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.USReturnEmployeeIDNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PartnershipZipCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PartnershipCity?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientreport.PartnershipState?.Replace("'", "''")}', ");
+			sql.Length -= 2;
 			sql.Append(")");
 						
 			// Execute.

@@ -113,6 +113,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwClientSummaryInfo Add(VwClientSummaryInfo Vwclientsummaryinfo)
 		{
 			StringBuilder sql = new StringBuilder("INSERT INTO [VW_ClientSummaryInfo] (");
+			sql.Append("{ReturnID}");
 			sql.Append("{ReturnStatus}");
 			sql.Append("{ReturnTypeID}");
 			sql.Append("{TaxPrepNotes}");
@@ -137,8 +138,35 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sql.Append("{PartnerShipEmail}");
 			sql.Append("{PartnerShipActivity}");
 			sql.Append("{PartnerShipProduct}");
+			sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sql.Append(") VALUES (");
 			
+			sql.Append($"'{Vwclientsummaryinfo.ReturnID.ToString()}', ");
+			sql.Append($"'{Vwclientsummaryinfo.ReturnStatus?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.ReturnTypeID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.TaxPrepNotes?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PrimaryFirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PrimaryLastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.SpouseFirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.SpouseLastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PrimaryPhone?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.AddressLine1?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.City?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.State?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.ZipCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.EmailAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.FilingStatus?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PreparerPersonName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipPhone?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipCity?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipState?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipZipCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnershipEmailAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipActivity?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwclientsummaryinfo.PartnerShipProduct?.Replace("'", "''")}', ");
+			sql.Length -= 2;
 			sql.Append(")");
 						
 			// Execute.

@@ -104,6 +104,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwFC Add(VwFC Vwfc)
 		{
 			StringBuilder sql = new StringBuilder("INSERT INTO [VW_FC] (");
+			sql.Append("{ReturnId}");
+			sql.Append("{ReturnTypeId}");
+			sql.Append("{OfficeId}");
 			sql.Append("{EFIN}");
 			sql.Append("{TradingPID}");
 			sql.Append("{SubmissionID}");
@@ -117,14 +120,27 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sql.Append("{Timestamp}");
 			sql.Append("{CreatedTimestamp}");
 			sql.Append("{UpdateSource}");
+			sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sql.Append(") VALUES (");
 			
+			sql.Append($"'{Vwfc.ReturnID.ToString()}', ");
+			sql.Append($"'{Vwfc.ReturnTypeID.ToString()}', ");
+			sql.Append($"'{Vwfc.OfficeID.ToString()}', ");
+			sql.Append($"'{Vwfc.EFIN?.Replace("'", "''")}', ");
 			sql.Append($"'{Vwfc.TradingPID.ToString()}', ");
+			sql.Append($"'{Vwfc.SubmissionID?.Replace("'", "''")}', ");
 			sql.Append($"'{Vwfc.TradingPStatus.ToString()}', ");
 			sql.Append($"'{Vwfc.SentTransmissionID.ToString()}', ");
 			sql.Append($"'{Vwfc.RecordedTransmissionID.ToString()}', ");
+			sql.Append($"'{Vwfc.AckResponse?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfc.SubResponse?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfc.PackResponse?.Replace("'", "''")}', ");
 			sql.Append($"'{Vwfc.RetryCount.ToString()}', ");
 			
+			sql.Append($"'{Vwfc.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+			sql.Append($"'{Vwfc.CreatedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
+			sql.Append($"'{Vwfc.UpdateSource?.Replace("'", "''")}', ");
+			sql.Length -= 2;
 			sql.Append(")");
 						
 			// Execute.

@@ -107,6 +107,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VwFSTest Add(VwFSTest Vwfstest)
 		{
 			StringBuilder sql = new StringBuilder("INSERT INTO [VW_FSTEST] (");
+			sql.Append("{ReturnID}");
+			sql.Append("{OfficeID}");
+			sql.Append("{ReturnTypeID}");
 			sql.Append("{ReturnStatus}");
 			sql.Append("{Status}");
 			sql.Append("{EFileStatus}");
@@ -123,8 +126,29 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sql.Append("{SpouseL}");
 			sql.Append("{Employer}");
 			sql.Append("{TotalWages}");
+			sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sql.Append(") VALUES (");
 			
+			sql.Append($"'{Vwfstest.ReturnID.ToString()}', ");
+			sql.Append($"'{Vwfstest.OfficeID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.ReturnTypeID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.ReturnStatus?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.Status?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.EFileStatus?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.ClientID?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.SSN?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.FirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.LastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.Job?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.DoB?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.Address?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.City?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.State?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.SpouseFirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.SpouseLastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.Employer?.Replace("'", "''")}', ");
+			sql.Append($"'{Vwfstest.TotalWages?.Replace("'", "''")}', ");
+			sql.Length -= 2;
 			sql.Append(")");
 						
 			// Execute.

@@ -138,7 +138,7 @@ namespace Stubs.SqlServer
                 lock (database)
                 {
                     using SqliteCommand command = database.CreateCommand();
-                    command.CommandText = sql;
+                    command.CommandText = BinaryLiterals(sql);
                     using SqliteDataReader reader = command.ExecuteReader();
                     do
                     {
@@ -163,6 +163,12 @@ namespace Stubs.SqlServer
                 return error;
             }
         }
+
+        /// <summary>
+        /// T-SQL's binary literals (0x0102, outside quoted text and bracketed names) as SQLite's blob literals (X'0102')
+        /// </summary>
+        private static string BinaryLiterals(string sql) =>
+            Regex.Replace(sql, @"'(?:[^']|'')*'|\[[^\]]*\]|\b0[xX]([0-9A-Fa-f]*)\b", match => match.Value.StartsWith('0') ? $"X'{match.Groups[1].Value}'" : match.Value);
 
         /// <summary>
         /// One result set: COLMETADATA with the TDS type of each column's declared type, the rows, DONE

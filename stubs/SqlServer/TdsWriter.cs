@@ -1,5 +1,4 @@
 // Stand-in for SQL Server (not the real server): writes the TDS tokens of its replies.
-using System.Buffers.Binary;
 using System.Globalization;
 using System.Text;
 
@@ -115,19 +114,9 @@ namespace Stubs.SqlServer
                     writer.Write((date.Date - Epoch).Days);
                     writer.Write((uint)Math.Round(date.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond));
                     break;
-                case "VARBINARY": LongValue(value is long number ? Binary(number) : (byte[])value); break;
+                case "VARBINARY": LongValue((byte[])value); break;
                 default: LongValue(Encoding.Unicode.GetBytes(Convert.ToString(value, culture))); break;
             }
-        }
-
-        /// <summary>
-        /// T-SQL's binary literal 0x0102 reaches SQLite as the integer 258: its bytes, big-endian
-        /// </summary>
-        private static byte[] Binary(long number)
-        {
-            byte[] bytes = new byte[8];
-            BinaryPrimitives.WriteInt64BigEndian(bytes, number);
-            return bytes.SkipWhile(b => b == 0).ToArray();
         }
 
         /// <summary>

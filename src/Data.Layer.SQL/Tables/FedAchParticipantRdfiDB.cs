@@ -75,6 +75,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public FedAchParticipantRdfi Add(FedAchParticipantRdfi Fedachparticipantrdfi)
         {
             StringBuilder SQL = new StringBuilder("INSERT INTO [FED_ACH_PARTICIPANT_RDFI] (");
+            SQL.Append("{FED_ACH_PARTICIPANT_RDFIID}");
             SQL.Append("{ROUTING_TRANSIT_NUMBER}");
             SQL.Append("{SERVICING_FRB_NUMBER}");
             SQL.Append("{BANK_NAME}");
@@ -91,7 +92,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             SQL.Append("{UPDINT}");
             SQL.Append("{UPDDTE}");
             SQL.Append("{NOTES}");
+            SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             SQL.Append(") VALUES (");
+            SQL.Append($"'{Fedachparticipantrdfi.FedAchParticipantRdfiID.ToString()}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.RoutingTransitNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.ServicingFrbNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.BankName?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.State?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.City?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.PhoneNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.Unknown1?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.Unknown2?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.Unknown3?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.ChangeDate?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.RecordData?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.AddInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.UpdateInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Fedachparticipantrdfi.Notes?.Replace("'", "''")}', ");
+            SQL.Length -= 2;
             SQL.Append(")");
             string sqlQuery = SQL.ToString();
             ExecuteNonQuery(sqlQuery);

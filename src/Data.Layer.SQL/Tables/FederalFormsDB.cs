@@ -79,6 +79,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public FederalForms Add(FederalForms Federalforms)
         {
             StringBuilder SQL = new StringBuilder("INSERT INTO [FEDERAL_FORMS] (");
+            SQL.Append("{FEDERAL_FORMSID}");
+            SQL.Append("{RETURN_TYPE_ID}");
             SQL.Append("{FORM_NAME}");
             SQL.Append("{FORM_STATUS}");
             SQL.Append("{CONTACT_PHONE}");
@@ -98,7 +100,30 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             SQL.Append("{COMMENTS}");
             SQL.Append("{NOTES}");
             SQL.Append("{ALLOW_RESUBMIT}");
+            SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             SQL.Append(") VALUES (");
+            SQL.Append($"'{Federalforms.FederalFormsID.ToString()}', ");
+            SQL.Append($"'{Federalforms.ReturnTypeID.ToString()}', ");
+            SQL.Append($"'{Federalforms.FormName?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.FormStatus?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.ContactPhone?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.ContactName?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.ContactEmailAddress?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.SoftwareId?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.AtsApprovalDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.RegistrationBeginDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.RegistrationEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.TestingDeadlineDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.TestingInitialSubmissionDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.Country?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.AddInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.UpdateInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Federalforms.Comments?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.Notes?.Replace("'", "''")}', ");
+            SQL.Append($"'{Federalforms.ALLOW_RESUBMIT?.Replace("'", "''")}', ");
+            SQL.Length -= 2;
             SQL.Append(")");
             string sqlQuery = SQL.ToString();
             ExecuteNonQuery(sqlQuery);

@@ -79,6 +79,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public FeePayments Add(FeePayments Feepayments)
         {
             StringBuilder SQL = new StringBuilder("INSERT INTO [FEE_PAYMENTS] (");
+            SQL.Append("{FEE_PAYMENTSID}");
             SQL.Append("{PROCSTAT}");
             SQL.Append("{PROCDTE}");
             SQL.Append("{OFFICEID}");
@@ -99,10 +100,30 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             SQL.Append("{UPDDTE}");
             SQL.Append("{NOTES}");
             SQL.Append("{COMMENTS}");
+            SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             SQL.Append(") VALUES (");
+            SQL.Append($"'{Feepayments.FeePaymentsID.ToString()}', ");
+            SQL.Append($"'{Feepayments.ProcessStatus?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             SQL.Append($"'{Feepayments.OfficeID.ToString()}', ");
             SQL.Append($"'{Feepayments.ReturnID.ToString()}', ");
             SQL.Append($"'{Feepayments.ServiceBureauID.ToString()}', ");
+            SQL.Append($"'{Feepayments.MasterEfin?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.EFIN?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.PaymentType?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.PayTo?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.FeeAmount.ToString()}', ");
+            SQL.Append($"'{Feepayments.CheckNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.AchNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.ConfirmationNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.WireTransferNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.AddInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Feepayments.UpdateInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Feepayments.Notes?.Replace("'", "''")}', ");
+            SQL.Append($"'{Feepayments.Comments?.Replace("'", "''")}', ");
+            SQL.Length -= 2;
             SQL.Append(")");
             string sqlQuery = SQL.ToString();
             ExecuteNonQuery(sqlQuery);

@@ -75,6 +75,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public FoiaActiveEA Add(FoiaActiveEA Foiaactiveea)
         {
             StringBuilder SQL = new StringBuilder("INSERT INTO [FOIA_ACTIVE_EA] (");
+            SQL.Append("{FOIA_ACTIVE_EAID}");
             SQL.Append("{FIRST_NAME}");
             SQL.Append("{LAST_NAME}");
             SQL.Append("{PHONE}");
@@ -91,7 +92,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             SQL.Append("{UPDDTE}");
             SQL.Append("{NOTES}");
             SQL.Append("{COMMENTS}");
+            SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             SQL.Append(") VALUES (");
+            SQL.Append($"'{Foiaactiveea.FOIAActiveEAID.ToString()}', ");
+            SQL.Append($"'{Foiaactiveea.FirstName?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.LastName?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.PhoneNumber?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.AddressLine1?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.AddressLine2?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.AddressLine3?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.City?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.State?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.ZipCode?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.Country?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.AddInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Foiaactiveea.UpdateInt?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            SQL.Append($"'{Foiaactiveea.Notes?.Replace("'", "''")}', ");
+            SQL.Append($"'{Foiaactiveea.Comments?.Replace("'", "''")}', ");
+            SQL.Length -= 2;
             SQL.Append(")");
             string sqlQuery = SQL.ToString();
             ExecuteNonQuery(sqlQuery);

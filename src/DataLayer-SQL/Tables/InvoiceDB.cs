@@ -81,15 +81,27 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Invoice? Add(Invoice Invoice)
         {
             var builder = new StringBuilder("INSERT INTO [Invoice] (");
+            builder.Append("{InvoiceID}");
+            builder.Append("{ClientID}");
+            builder.Append("{ReturnID}");
+            builder.Append("{BillingSchedID}");
             builder.Append("{InvoiceStatus}");
             builder.Append("{Notes}");
             builder.Append("{TotalAmount}");
             builder.Append("{UpdatedSessionId}");
             builder.Append("{GeneratedSessionId}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Invoice.InvoiceID.ToString()}', ");
+            builder.Append($"'{Invoice.ClientID.ToString()}', ");
+            builder.Append($"'{Invoice.ReturnID.ToString()}', ");
+            builder.Append($"'{Invoice.BillingSchedID.ToString()}', ");
             builder.Append($"'{Invoice.InvoiceStatus.ToString()}', ");
+            builder.Append($"'{Invoice.Notes?.Replace("'", "''")}', ");
+            builder.Append($"'{Invoice.TotalAmount.ToString()}', ");
             builder.Append($"'{Invoice.UpdatedSessionID.ToString()}', ");
             builder.Append($"'{Invoice.GeneratedSessionID.ToString()}', ");
+            builder.Length -= 2;
             builder.Append($")");
 
             string sql = builder.ToString();

@@ -79,15 +79,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Invoicedetail? Add(Invoicedetail Invoicedetail)
         {
             var builder = new StringBuilder("INSERT INTO [InvoiceDetail] (");
+            builder.Append("{InvoiceID}");
             builder.Append("{ItemCode}");
             builder.Append("{RowID}");
             builder.Append("{Name}");
             builder.Append("{Description}");
             builder.Append("{Amount}");
             builder.Append("{UpdatedSessionID}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Invoicedetail.InvoiceID.ToString()}', ");
+            builder.Append($"'{Invoicedetail.ItemCode?.Replace("'", "''")}', ");
             builder.Append($"'{Invoicedetail.RowID.ToString()}', ");
+            builder.Append($"'{Invoicedetail.Name?.Replace("'", "''")}', ");
+            builder.Append($"'{Invoicedetail.Description?.Replace("'", "''")}', ");
+            builder.Append($"'{Invoicedetail.Amount.ToString()}', ");
             builder.Append($"'{Invoicedetail.UpdatedSessionID.ToString()}', ");
+            builder.Length -= 2;
             builder.Append($")");
 
             string sql = builder.ToString();

@@ -97,6 +97,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             // Covered INSERT INTO [ACKMEFALERTS], what follows are
             // the fields that we want to set
+            sb.Append($@"{{ACKMEFALERTSID}}");
+            sb.Append($@"{{ACKMEFID}}");
+            sb.Append($@"{{RETURNID}}");
+            sb.Append($@"{{ALERTID}}");
+            sb.Append($@"{{DOCUMENTID}}");
             sb.Append($@"{{XPATH}}");
 
             sb.Append($@"{{ALERTCATEGORY}}");
@@ -122,11 +127,31 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($@"{{COMMENTS}}");
 
             sb.Append($@"{{NOTES}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 
             sb.Append(") VALUES (");
 
 
+            sb.Append($"'{Ackmefalerts.AckMefAlertsID.ToString()}', ");
+            sb.Append($"'{Ackmefalerts.AckMefID.ToString()}', ");
+            sb.Append($"'{Ackmefalerts.ReturnID.ToString()}', ");
+            sb.Append($"'{Ackmefalerts.AlertID.ToString()}', ");
+            sb.Append($"'{Ackmefalerts.DocumentID?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.XPath?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.AlertCategory?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.AlertMessage?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.RuleNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.Severity?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.DataValue?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.AckType?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmefalerts.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmefalerts.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmefalerts.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             var sqlStatementA = sb.ToString();
             ExecuteNonQuery(sqlStatementA);

@@ -121,6 +121,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             // Covered INSERT INTO [ACKMEF], what follows are
             // the fields that we want to set
+            sb.Append($@"{{ACKMEFID}}");
+            sb.Append($@"{{RETURNID}}");
             sb.Append($@"{{ACKTYPE}}");
 
             sb.Append($@"{{SUBMISSIONID}}");
@@ -200,12 +202,55 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($@"{{COMMENTS}}");
 
             sb.Append($@"{{NOTES}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 
             sb.Append(") VALUES (");
 
 
+            sb.Append($"'{Ackmef.AckMefID.ToString()}', ");
+            sb.Append($"'{Ackmef.ReturnID.ToString()}', ");
+            sb.Append($"'{Ackmef.AckType?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.SubmissionID?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.TaxYear?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.GovernmentCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.SubmissionType?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.SubmissionCategory?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ElectronicPostMark?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.AcceptanceStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ContainedAlerts?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.StatusDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmef.IRSSubmissionID?.Replace("'", "''")}', ");
             sb.Append($@"'{Ackmef.StateSubmissionCopyCount.ToString()}', ");
+            sb.Append($"'{Ackmef.TIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.IRSReceiveDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmef.FilingTypeDescription?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.TaxPeriodDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmef.PaymentIndicator?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.CompletedValidation?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.EmbeddedCRC?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ComputedCRC?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.TaxableIncome.ToString()}', ");
+            sb.Append($"'{Ackmef.TotalTax.ToString()}', ");
+            sb.Append($"'{Ackmef.NetIncomeLoss.ToString()}', ");
+            sb.Append($"'{Ackmef.ReservedIPAddressCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ExpectedRefund.ToString()}', ");
+            sb.Append($"'{Ackmef.BalanceDue.ToString()}', ");
+            sb.Append($"'{Ackmef.DateOfBirthValidityCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.PINPresentCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ITINMismatchCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.SubmissionVersion?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ValidatingSchemaVersion?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.ExternalReferenceID?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.AckXML?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmef.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmef.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmef.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             var sqlStatementA = sb.ToString();
             ExecuteNonQuery(sqlStatementA);

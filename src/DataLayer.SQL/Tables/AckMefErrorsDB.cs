@@ -96,6 +96,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             // Covered INSERT INTO [ACKMEFERRORS], what follows are
             // the fields that we want to set
+            sb.Append($@"{{ACKMEFERRORSID}}");
+            sb.Append($@"{{ACKMEFID}}");
+            sb.Append($@"{{RETURNID}}");
+            sb.Append($@"{{ERRORID}}");
+            sb.Append($@"{{DOCUMENTID}}");
             sb.Append($@"{{XPATH}}");
 
             sb.Append($@"{{ERRORCATEGORY}}");
@@ -119,11 +124,30 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($@"{{COMMENTS}}");
 
             sb.Append($@"{{NOTES}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 
             sb.Append(") VALUES (");
 
 
+            sb.Append($"'{Ackmeferrors.AckMefErrorsID.ToString()}', ");
+            sb.Append($"'{Ackmeferrors.AckMefID.ToString()}', ");
+            sb.Append($"'{Ackmeferrors.ReturnID.ToString()}', ");
+            sb.Append($"'{Ackmeferrors.ErrorID.ToString()}', ");
+            sb.Append($"'{Ackmeferrors.DocumentID?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.XPath?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.ErrorCategory?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.ErrorMessage?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.RuleNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.Severity?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.DataValue?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmeferrors.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Ackmeferrors.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Ackmeferrors.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             var sqlStatementA = sb.ToString();
             ExecuteNonQuery(sqlStatementA);

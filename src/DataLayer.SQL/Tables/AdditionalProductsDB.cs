@@ -91,6 +91,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             // Covered INSERT INTO [ADDITIONAL_PRODUCTS], what follows are
             // the fields that we want to set
+            sb.Append($@"{{ADDITIONAL_PRODUCTSID}}");
             sb.Append($@"{{PRODUCT_CODE}}");
 
             sb.Append($@"{{PRODUCT_DESC}}");
@@ -112,11 +113,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($@"{{COMMENTS}}");
 
             sb.Append($@"{{NOTES}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 
             sb.Append(") VALUES (");
 
 
+            sb.Append($"'{Additionalproducts.AdditionalProductsID.ToString()}', ");
+            sb.Append($"'{Additionalproducts.ProductCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.ProductDesc?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.MoreDetail?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.Active?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.ProductPrice.ToString()}', ");
+            sb.Append($"'{Additionalproducts.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Additionalproducts.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Additionalproducts.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Additionalproducts.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             var sqlStatementA = sb.ToString();
             ExecuteNonQuery(sqlStatementA);

@@ -71,14 +71,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+            sb.Append($"{{OfficeId}}");
+            sb.Append($"{{BillingSchedId}}");
             sb.Append($"{{IsDefault}}");
             sb.Append($"{{IsActive}}");
             sb.Append($"{{UpdatedSessionId}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append($") VALUES (");
 
+            sb.Append($"'{Billingschedoffice.OfficeID.ToString()}', ");
+            sb.Append($"'{Billingschedoffice.BillingSchedID.ToString()}', ");
+            sb.Append($"'{Billingschedoffice.IsDefault.ToString()}', ");
+            sb.Append($"'{Billingschedoffice.IsActive.ToString()}', ");
             sb.Append($"'{Billingschedoffice.UpdatedSessionID.ToString()}', ");
 
+            sb.Length -= 2;
             sb.Append($")");
 
             string sql = sb.ToString();

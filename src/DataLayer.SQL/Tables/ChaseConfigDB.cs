@@ -68,8 +68,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+            sb.Append("{OfficeId}");
+            sb.Append("{UpdatedSessionId}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($") VALUES (");
 
+            sb.Append($"'{Chaseconfig.OfficeID.ToString()}', ");
+            sb.Append($"'{Chaseconfig.UpdatedSessionID.ToString()}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string sql = sb.ToString();

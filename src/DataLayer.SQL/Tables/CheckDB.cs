@@ -73,18 +73,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+            sb.Append($"{{ReturnId}}");
             sb.Append($"{{CheckNum}}");
             sb.Append($"{{TimeStamp}}");
             sb.Append($"{{RalOrERC}}");
             sb.Append($"{{CheckAmount}}");
             sb.Append($"{{Bank}}");
             sb.Append($"{{Printed}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append($") VALUES (");
 
+            sb.Append($"'{Check.ReturnID.ToString()}', ");
             sb.Append($"'{Check.CheckNum.ToString()}', ");
+            sb.Append($"'{Check.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Check.RALOrERC?.Replace("'", "''")}', ");
             sb.Append($"'{Check.CheckAmount.ToString()}', ");
 
+            sb.Append($"'{Check.Bank?.Replace("'", "''")}', ");
+            sb.Append($"'{Check.Printed.ToString()}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string sql = sb.ToString();

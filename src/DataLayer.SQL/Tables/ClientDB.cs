@@ -77,6 +77,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+            sb.Append($"{{ClientId}}");
             sb.Append($"{{SSN}}");
             sb.Append($"{{FirstName}}");
             sb.Append($"{{LastName}}");
@@ -87,13 +88,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"{{State}}");
             sb.Append($"{{CreatedSessionId}}");
             sb.Append($"{{UpdatedSessionId}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append($") VALUES (");
 
+            sb.Append($"'{Client.ClientID.ToString()}', ");
             sb.Append($"'{Client.SSN.ToString()}', ");
+            sb.Append($"'{Client.FirstName?.Replace("'", "''")}', ");
+            sb.Append($"'{Client.LastName?.Replace("'", "''")}', ");
+            sb.Append($"'{Client.PhoneNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Client.Address?.Replace("'", "''")}', ");
+            sb.Append($"'{Client.City?.Replace("'", "''")}', ");
+            sb.Append($"'{Client.ZipCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Client.State?.Replace("'", "''")}', ");
             sb.Append($"'{Client.CreatedSessionID.ToString()}', ");
             sb.Append($"'{Client.UpdatedSessionID.ToString()}', ");
 
+            sb.Length -= 2;
             sb.Append($")");
 
             string sql = sb.ToString();

@@ -67,12 +67,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append(@"INSERT INTO [ClientLetter] (");
+			sb.Append(@"{ClientLetterId}");
 			sb.Append(@"{SystemFileName}");
 			sb.Append(@"{Description}");
 			sb.Append(@"{Language}");
 			sb.Append(@"{UpdatedSessionId}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(@") VALUES (");
+			sb.Append($"'{Clientletter.ClientLetterID.ToString()}', ");
+			sb.Append($"'{Clientletter.SystemFileName?.Replace("'", "''")}', ");
+			sb.Append($"'{Clientletter.Description?.Replace("'", "''")}', ");
+			sb.Append($"'{Clientletter.Language?.Replace("'", "''")}', ");
 			sb.Append($"'{Clientletter.UpdatedSessionID.ToString()}', ");
+			sb.Length -= 2;
 			sb.Append(@")");
 			string sql = sb.ToString();
 			ExecuteNonQuery(sql);

@@ -65,8 +65,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append(@"INSERT INTO [ClientLetterOffice] (");
+			sb.Append(@"{OfficeId}");
+			sb.Append(@"{ClientLetterId}");
 			sb.Append(@"{IsDefault}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(@") VALUES (");
+			sb.Append($"'{Clientletteroffice.OfficeID.ToString()}', ");
+			sb.Append($"'{Clientletteroffice.ClientLetterID.ToString()}', ");
+			sb.Append($"'{Clientletteroffice.IsDefault.ToString()}', ");
+			sb.Length -= 2;
 			sb.Append(@")");
 			string sql = sb.ToString();
 			ExecuteNonQuery(sql);

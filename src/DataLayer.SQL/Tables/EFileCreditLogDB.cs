@@ -77,6 +77,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append(@"INSERT INTO [EFILE_CREDIT_LOG] (");
+			sb.Append(@"{EFILE_CREDIT_LOGID}");
+			sb.Append(@"{OFFICEID}");
+			sb.Append(@"{RETURNID}");
+			sb.Append(@"{CLIENTID}");
 			sb.Append(@"{OFFICE_PREVIOUS_EFILE_CREDIT_COUNT}");
 			sb.Append(@"{EFILE_CREDITS_USED}");
 			sb.Append(@"{EFILE_CREDITS_ADDED}");
@@ -88,12 +92,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append(@"{UPDDTE}");
 			sb.Append(@"{NOTES}");
 			sb.Append(@"{COMMENTS}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(@") VALUES (");
+			sb.Append($"'{Efilecreditlog.EfileCreditLogID.ToString()}', ");
+			sb.Append($"'{Efilecreditlog.OfficeID.ToString()}', ");
+			sb.Append($"'{Efilecreditlog.ReturnID.ToString()}', ");
+			sb.Append($"'{Efilecreditlog.ClientID.ToString()}', ");
 			sb.Append($"'{Efilecreditlog.OfficePreviousEfileCreditCount.ToString()}', ");
 			sb.Append($"'{Efilecreditlog.EfileCreditsUsed.ToString()}', ");
 			sb.Append($"'{Efilecreditlog.EfileCreditsAdded.ToString()}', ");
 			sb.Append($"'{Efilecreditlog.EfileCreditRemoved.ToString()}', ");
 			sb.Append($"'{Efilecreditlog.OfficeUpdatedEfileCreditCount.ToString()}', ");
+			sb.Append($"'{Efilecreditlog.AddInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Efilecreditlog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Efilecreditlog.UpdateInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Efilecreditlog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Efilecreditlog.Notes?.Replace("'", "''")}', ");
+			sb.Append($"'{Efilecreditlog.Comments?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(@")");
 			string sql = sb.ToString();
 			ExecuteNonQuery(sql);

@@ -78,9 +78,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append(@"{State}");
 			sb.Append(@"{ZIP}");
 			sb.Append(@"{OfficeId}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(@") VALUES (");
 			sb.Append($"'{Ein.EINumber.ToString()}', ");
+			sb.Append($"'{Ein.EmployerName?.Replace("'", "''")}', ");
+			sb.Append($"'{Ein.Address1?.Replace("'", "''")}', ");
+			sb.Append($"'{Ein.Address2?.Replace("'", "''")}', ");
+			sb.Append($"'{Ein.City?.Replace("'", "''")}', ");
+			sb.Append($"'{Ein.State?.Replace("'", "''")}', ");
+			sb.Append($"'{Ein.ZipCode?.Replace("'", "''")}', ");
 			sb.Append($"'{Ein.OfficeID.ToString()}', ");
+			sb.Length -= 2;
 			sb.Append(@")");
 			string sql = sb.ToString();
 			ExecuteNonQuery(sql);

@@ -65,9 +65,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append(@"INSERT INTO [Element] (");
+			sb.Append(@"{ElementId}");
 			sb.Append(@"{ElementName}");
 			sb.Append(@"{ElementType}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(@") VALUES (");
+			sb.Append($"'{Element.ElementID.ToString()}', ");
+			sb.Append($"'{Element.ElementName?.Replace("'", "''")}', ");
+			sb.Append($"'{Element.ElementType?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(@")");
 			string sql = sb.ToString();
 			ExecuteNonQuery(sql);

@@ -75,6 +75,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.Append(@"INSERT INTO [EMAIL_LOG] (");
+			sb.Append(@"{EMAIL_LOGID}");
 			sb.Append(@"{FROM_EMAIL_ADDRESS}");
 			sb.Append(@"{TO_EMAIL_ADDRESS}");
 			sb.Append(@"{CC_EMAIL_ADDRESS}");
@@ -87,7 +88,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append(@"{UPDINT}");
 			sb.Append(@"{UPDDTE}");
 			sb.Append(@"{NOTES}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(@") VALUES (");
+			sb.Append($"'{Emaillog.EmailLogID.ToString()}', ");
+			sb.Append($"'{Emaillog.FromEmailAddress?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.ToEmailAddress?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.CCEmailAddress?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.BccEmailAddress?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.EmailSubject?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.EmailBody?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.EmailAttachment?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.AddInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Emaillog.UpdateInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Emaillog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Emaillog.Notes?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(@")");
 			string sql = sb.ToString();
 			ExecuteNonQuery(sql);

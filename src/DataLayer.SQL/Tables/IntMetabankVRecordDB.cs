@@ -111,6 +111,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntMetabankVRecord Add(IntMetabankVRecord Intmetabankvrecord)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [INT_METABANK_V_RECORD] (");
+            sqlBuilder.Append("{INT_METABANK_V_RECORDID}");
             sqlBuilder.Append("{PROCSTAT}");
             sqlBuilder.Append("{PROCDTE}");
             sqlBuilder.Append("{OFFICEID}");
@@ -133,8 +134,32 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{UPDINT}");
             sqlBuilder.Append("{UPDDTE}");
             sqlBuilder.Append("{NOTES}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Intmetabankvrecord.IntMetabankVRecordID.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.ProcessStatus?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sqlBuilder.Append($"'{Intmetabankvrecord.OfficeID.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.Type?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalBatchDatetime?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalFilename?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalBatchNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalTransmitterToken?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalRecordType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalRecordSubtype?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.OriginalRecordPosition?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.EpsIdentifier?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.ProcessedDatetime?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.NumberOfErrors?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.RecordSummary?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.ErrorSummary?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.XMLResponse?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.AddInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.UpdateInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Intmetabankvrecord.Notes?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
             var sql = sqlBuilder.ToString();
             ExecuteNonQuery(sql);

@@ -113,6 +113,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntMetabankXRecord Add(IntMetabankXRecord Intmetabankxrecord)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [INT_METABANK_X_RECORD] (");
+            sqlBuilder.Append("{INT_METBANK_X_RECORDID}");
             sqlBuilder.Append("{PROCSTAT}");
             sqlBuilder.Append("{PROCDTE}");
             sqlBuilder.Append("{OFFICEID}");
@@ -137,11 +138,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{UPDINT}");
             sqlBuilder.Append("{UPDDTE}");
             sqlBuilder.Append("{NOTES}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Intmetabankxrecord.IntMetbankXRecordID.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.ProcessStatus?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.OfficeID.ToString()}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.ReturnID.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.Type?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.ExceptionId.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.ExceptionType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.ExceptionDatetime:yyyy-MM-ddTHH:mm:ss}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.CustomerId.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.SocialSecurityNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.OfficeEfin?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.ParentOfficeEfin?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.DestinationRoutingNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.DestinationAccountNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.DestinationAccountType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.DestinationAccountOwner?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.Amount.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.AlternateTaxpayerId?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.XMLResponse?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.AddInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.UpdateInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.Notes?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
             var sql = sqlBuilder.ToString();
             ExecuteNonQuery(sql);

@@ -107,15 +107,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Create Insert Statement                            
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [JobQueue] (");        
+            sqlQuery.Append($"{{JobId}}");
             sqlQuery.Append($"{{JobType}}");
             sqlQuery.Append($"{{JobStatus}}");
             sqlQuery.Append($"{{RecdXml}}");
             sqlQuery.Append($"{{UpdatedSessionId}}");
             sqlQuery.Append($"{{Timestamp}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
+            sqlQuery.Append($"'{Jobqueue.JobID.ToString()}', ");
             sqlQuery.Append($"'{Jobqueue.JobType.ToString()}', ");
             sqlQuery.Append($"'{Jobqueue.JobStatus.ToString()}', ");
+            sqlQuery.Append($"'{Jobqueue.RecordedXML?.Replace("'", "''")}', ");
             sqlQuery.Append($"'{Jobqueue.UpdatedSessionID.ToString()}', ");
+            sqlQuery.Append($"'{Jobqueue.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

@@ -104,8 +104,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [JobStatus] (");        
             sqlQuery.Append($"{{Status}}");
             sqlQuery.Append($"{{Description}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
             sqlQuery.Append($"'{Jobstatus.Status.ToString()}', ");
+            sqlQuery.Append($"'{Jobstatus.Description?.Replace("'", "''")}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

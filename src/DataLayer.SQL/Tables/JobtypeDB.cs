@@ -104,8 +104,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [JobType] (");        
             sqlQuery.Append($"{{Type}}");
             sqlQuery.Append($"{{Description}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
             sqlQuery.Append($"'{Jobtype.Type.ToString()}', ");
+            sqlQuery.Append($"'{Jobtype.Description?.Replace("'", "''")}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

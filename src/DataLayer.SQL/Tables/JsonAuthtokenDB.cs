@@ -112,6 +112,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Create Insert Statement                            
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [JSON_AUTHTOKEN] (");        
+            sqlQuery.Append($"{{JSON_AUTHTOKENID}}");
             sqlQuery.Append($"{{CLIENT}}");
             sqlQuery.Append($"{{AUTHTOKEN}}");
             sqlQuery.Append($"{{TOKEN_EXPIRES}}");
@@ -122,7 +123,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlQuery.Append($"{{UPDDTE}}");
             sqlQuery.Append($"{{NOTES}}");
             sqlQuery.Append($"{{COMMENTS}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
+            sqlQuery.Append($"'{Jsonauthtoken.JsonAuthTokenID.ToString()}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.Client?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.AuthToken?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.TokenExpires:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.TokenActive?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.AddInt?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.UpdateInt?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.Notes?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Jsonauthtoken.Comments?.Replace("'", "''")}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

@@ -109,6 +109,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Create Insert Statement                            
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [KNOWLEDGE_BASE] (");        
+            sqlQuery.Append($"{{KNOWLEDGE_BASEID}}");
             sqlQuery.Append($"{{KNOWLEDGE_TITLE}}");
             sqlQuery.Append($"{{KNOWLEDGE_DESCRIPTION}}");
             sqlQuery.Append($"{{ADDINT}}");
@@ -116,7 +117,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlQuery.Append($"{{UPDINT}}");
             sqlQuery.Append($"{{UPDDTE}}");
             sqlQuery.Append($"{{NOTES}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
+            sqlQuery.Append($"'{Knowledgebase.KnowledgeBaseID.ToString()}', ");
+            sqlQuery.Append($"'{Knowledgebase.KnowledgeTitle?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebase.KnowledgeDescription?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebase.AddInt?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebase.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Knowledgebase.UpdateInt?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebase.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Knowledgebase.Notes?.Replace("'", "''")}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

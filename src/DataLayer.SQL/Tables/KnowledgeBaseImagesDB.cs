@@ -112,6 +112,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Create Insert Statement                            
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [KNOWLEDGE_BASE_IMAGES] (");        
+            sqlQuery.Append($"{{KNOWLEDGE_BASE_IMAGESID}}");
+            sqlQuery.Append($"{{KNOWLEDGE_BASEID}}");
             sqlQuery.Append($"{{IMAGE_TITLE}}");
             sqlQuery.Append($"{{IMAGE_CONTENT_TYPE}}");
             sqlQuery.Append($"{{IMAGE_DATA}}");
@@ -120,7 +122,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlQuery.Append($"{{UPDINT}}");
             sqlQuery.Append($"{{UPDDTE}}");
             sqlQuery.Append($"{{NOTES}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
+            sqlQuery.Append($"'{Knowledgebaseimages.KnowledgeBaseImagesID.ToString()}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.KnowledgeBaseID.ToString()}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.ImageTitle?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.ImageContentType?.Replace("'", "''")}', ");
+            sqlQuery.Append($"0x{Convert.ToHexString(Knowledgebaseimages.ImageData ?? [])}, ");
+            sqlQuery.Append($"'{Knowledgebaseimages.AddInt?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.UpdateInt?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Append($"'{Knowledgebaseimages.Notes?.Replace("'", "''")}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

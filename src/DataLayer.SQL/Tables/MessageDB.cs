@@ -109,10 +109,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Create Insert Statement                            
             StringBuilder sqlQuery = new StringBuilder("INSERT INTO [Message] (");        
+            sqlQuery.Append($"{{MessageId}}");
+            sqlQuery.Append($"{{FromUserId}}");
+            sqlQuery.Append($"{{FromOfficeId}}");
             sqlQuery.Append($"{{Subject}}");
             sqlQuery.Append($"{{Message}}");
             sqlQuery.Append($"{{TimeStamp}}");
+            sqlQuery.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlQuery.Append($") VALUES (");
+            sqlQuery.Append($"'{Message.MessageID.ToString()}', ");
+            sqlQuery.Append($"'{Message.FromUserID.ToString()}', ");
+            sqlQuery.Append($"'{Message.FromOfficeID.ToString()}', ");
+            sqlQuery.Append($"'{Message.Subject?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Message.Content?.Replace("'", "''")}', ");
+            sqlQuery.Append($"'{Message.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlQuery.Length -= 2;
             sqlQuery.Append($")");
             //Execute Query
             string strSQLQuery = sqlQuery.ToString();

@@ -77,6 +77,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Model Add(Model metabatch)
         {
             StringBuilder builder = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            builder.Append("{METABANK_BATCHID}");
             builder.Append("{STATUS}");
             builder.Append("{PROCSTAT}");
             builder.Append("{PROCDTE}");
@@ -90,8 +91,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append("{UPDINT}");
             builder.Append("{UPDDTE}");
             builder.Append("{NOTES}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{metabatch.MBBatchID.ToString()}', ");
             builder.Append($"'{metabatch.Status.ToString()}', ");
+            builder.Append($"'{metabatch.ProcStatus?.Replace("'", "''")}', ");
+            builder.Append($"'{metabatch.ProcDttm:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{metabatch.SituationalDataOfficialCode?.Replace("'", "''")}', ");
+            builder.Append($"'{metabatch.OfficeFilename?.Replace("'", "''")}', ");
+            builder.Append($"'{metabatch.OfficeCount.ToString()}', ");
+            builder.Append($"'{metabatch.UserFilename?.Replace("'", "''")}', ");
+            builder.Append($"'{metabatch.UserCount.ToString()}', ");
+            builder.Append($"'{metabatch.AddInt?.Replace("'", "''")}', ");
+            builder.Append($"'{metabatch.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{metabatch.UpdInt?.Replace("'", "''")}', ");
+            builder.Append($"'{metabatch.UpdDate:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{metabatch.Notes?.Replace("'", "''")}', ");
+            builder.Length -= 2;
             builder.Append(")");
             string sql = builder.ToString();
             ExecuteNonQuery(sql);

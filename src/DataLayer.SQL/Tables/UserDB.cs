@@ -120,6 +120,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public User Add(User User)
         {
 			StringBuilder SQL = new StringBuilder("INSERT INTO [User] (");
+			SQL.Append("{UserId}");
+			SQL.Append("{LoginId}");
 			SQL.Append("{Password}");
 			SQL.Append("{FirstName}");
 			SQL.Append("{LastName}");
@@ -167,19 +169,59 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SQL.Append("{ACCESS_FAILED_COUNT}");
 			SQL.Append("{LOCKOUT_END_DATE}");
 			SQL.Append("{LAST_SUCCESSFUL_TWO_FACTOR_LOGIN}");
+			SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			SQL.Append(") VALUES (");
+			SQL.Append($"'{User.UserID.ToString()}', ");
+			SQL.Append($"'{User.LoginId?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.Password?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.FirstName?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.LastName?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.SSN.ToString()}', ");
+			SQL.Append($"'{User.EmailAddress?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.PhoneNumber?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.PTIN?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.EROPIN?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.SelfEmployed.ToString()}', ");
 			SQL.Append($"'{User.DefaultOfficeId.ToString()}', ");
+			SQL.Append($"'{User.IsServiceBureauUser.ToString()}', ");
+			SQL.Append($"'{User.IsActive.ToString()}', ");
+			SQL.Append($"'{User.IsPredefined.ToString()}', ");
 			SQL.Append($"'{User.UpdatedSessionID.ToString()}', ");
+			SQL.Append($"'{User.PreferedLanguage?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.SecurityQuestion?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.SecurityAnswer?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.ServiceBureauID.ToString()}', ");
+			SQL.Append($"'{User.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{User.EULA?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.InvalidLogins.ToString()}', ");
+			SQL.Append($"'{User.InterviewStartupMode.ToString()}', ");
+			SQL.Append($"'{User.NavID?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.SecurityLevel.ToString()}', ");
+			SQL.Append($"'{User.SecurityGroup?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.LastLogin:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{User.BrowserInfo?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.IPAddress?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.PrimaryOfficeLogin.ToString()}', ");
 			SQL.Append($"'{User.ClientPortalLoginAllowed.ToString()}', ");
+			SQL.Append($"'{User.ClientPortalLastLogin:yyyy-MM-ddTHH:mm:ss}', ");
 			SQL.Append($"'{User.PasswordResetCount.ToString()}', ");
+			SQL.Append($"'{User.AddInt?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{User.UpdateInt?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{User.Notes?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.Comments?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.AllowedIP?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.PermIgnoreButton.ToString()}', ");
+			SQL.Append($"'{User.PreparerType?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.TwoFactorEnabled?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.TwoFactorCommunicationMethod?.Replace("'", "''")}', ");
+			SQL.Append($"'{User.LockoutEnabled?.Replace("'", "''")}', ");
 			SQL.Append($"'{User.AccessFailedCount.ToString()}', ");
 
+			SQL.Append($"'{User.LockoutEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{User.LastSuccessfulTwoFactorLogin:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Length -= 2;
 			SQL.Append(")");
 
 			string SQLQuery = SQL.ToString();

@@ -80,8 +80,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
 			StringBuilder SQL = new StringBuilder("INSERT INTO [UserOffice] (");
 
+			SQL.Append("{OfficeId}");
+			SQL.Append("{UserId}");
+			SQL.Append("{RoleId}");
+			SQL.Append("{UpdatedSessionID}");
+			SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			SQL.Append(") VALUES (");
 
+			SQL.Append($"'{Useroffice.OfficeID.ToString()}', ");
+			SQL.Append($"'{Useroffice.UserID.ToString()}', ");
+			SQL.Append($"'{Useroffice.RoleID.ToString()}', ");
+			SQL.Append($"'{Useroffice.UpdatedSessionID.ToString()}', ");
+			SQL.Length -= 2;
 			SQL.Append(")");
 
 			string SQLQuery = SQL.ToString();

@@ -74,8 +74,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
 			StringBuilder SQL = new StringBuilder("INSERT INTO [UserServiceBureau] (");
 
+			SQL.Append("{LoginId}");
+			SQL.Append("{ServiceBureauId}");
+			SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			SQL.Append(") VALUES (");
 
+			SQL.Append($"'{Userservicebureau.LoginId?.Replace("'", "''")}', ");
+			SQL.Append($"'{Userservicebureau.ServiceBureauID.ToString()}', ");
+			SQL.Length -= 2;
 			SQL.Append(")");
 
 			string SQLQuery = SQL.ToString();

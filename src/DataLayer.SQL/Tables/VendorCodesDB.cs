@@ -78,6 +78,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VendorCodes Add(VendorCodes Vendorcodes)
         {
 			StringBuilder SQL = new StringBuilder("INSERT INTO [VENDOR_CODES] (");
+			SQL.Append("{VENDOR_CODESID}");
 			SQL.Append("{VENDOR_CODE}");
 			SQL.Append("{ASSIGNED}");
 			SQL.Append("{ADDINT}");
@@ -86,8 +87,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SQL.Append("{UPDDTE}");
 			SQL.Append("{COMMENTS}");
 			SQL.Append("{NOTES}");
+			SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			SQL.Append(") VALUES (");
 
+			SQL.Append($"'{Vendorcodes.VendorCodesID.ToString()}', ");
+			SQL.Append($"'{Vendorcodes.VendorCode?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorcodes.Assigned?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorcodes.AddInt?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorcodes.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{Vendorcodes.UpdateInt?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorcodes.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{Vendorcodes.Comments?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorcodes.Notes?.Replace("'", "''")}', ");
+			SQL.Length -= 2;
 			SQL.Append(")");
 
 			string SQLQuery = SQL.ToString();

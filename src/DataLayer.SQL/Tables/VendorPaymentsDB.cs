@@ -85,6 +85,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public VendorPayments Add(VendorPayments Vendorpayments)
         {
 			StringBuilder SQL = new StringBuilder("INSERT INTO [VENDOR_PAYMENTS] (");
+			SQL.Append("{VENDOR_PAYMENTSID}");
 			SQL.Append("{PROCSTAT}");
 			SQL.Append("{PROCDTE}");
 			SQL.Append("{PAYMENT_TYPE}");
@@ -100,8 +101,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SQL.Append("{UPDDTE}");
 			SQL.Append("{NOTES}");
 			SQL.Append("{COMMENTS}");
+			SQL.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			SQL.Append(") VALUES (");
 
+			SQL.Append($"'{Vendorpayments.VendorPaymentsID.ToString()}', ");
+			SQL.Append($"'{Vendorpayments.ProcessStatus?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{Vendorpayments.PaymentType?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.PayTo?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.PaymentAmount.ToString()}', ");
+			SQL.Append($"'{Vendorpayments.CheckNumber?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.AchNumber?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.ConfirmationNumber?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.WireTransferNumber?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.AddInt?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{Vendorpayments.UpdateInt?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			SQL.Append($"'{Vendorpayments.Notes?.Replace("'", "''")}', ");
+			SQL.Append($"'{Vendorpayments.Comments?.Replace("'", "''")}', ");
+			SQL.Length -= 2;
 			SQL.Append(")");
 
 			string SQLQuery = SQL.ToString();

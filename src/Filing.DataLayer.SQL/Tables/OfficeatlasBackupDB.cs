@@ -73,6 +73,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public OfficeatlasBackup Add(OfficeatlasBackup Officeatlasbackup)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [OfficeAtlas_backup] (");
+            sb.Append("{OfficeId}");
             sb.Append("{MAILBOX}");
             sb.Append("{TRANSMITTERID}");
             sb.Append("{MASTEREFIN}");
@@ -85,9 +86,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{XMTUSE}");
             sb.Append("{NtsUpdate}");
             sb.Append("{QmsBnkCode}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
                
 
+            sb.Append($"'{Officeatlasbackup.OfficeID.ToString()}', ");
+            sb.Append($"'{Officeatlasbackup.Mailbox?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.TransmitterID?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.MasterEFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.District?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.Region?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.MasterMBX?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.PTIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.LASBankCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.XMTUse?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlasbackup.NTSUpdate.ToString()}', ");
+            sb.Append($"'{Officeatlasbackup.QMSBankCode?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string ret = sb.ToString();
             ExecuteNonQuery(ret);

@@ -74,6 +74,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Officeatlas Add(Officeatlas Officeatlas)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [OfficeAtlas] (");
+            sb.Append("{OfficeId}");
             sb.Append("{MAILBOX}");
             sb.Append("{TRANSMITTERID}");
             sb.Append("{MASTEREFIN}");
@@ -87,9 +88,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{NtsUpdate}");
             sb.Append("{QmsBnkCode}");
             sb.Append("{OfficeSeqNumber}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
                
 
+            sb.Append($"'{Officeatlas.OfficeID.ToString()}', ");
+            sb.Append($"'{Officeatlas.Mailbox?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.TransmitterID?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.MasterEFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.District?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.Region?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.MasterMBX?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.PTIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.LASBankCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.XMTUse?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.NTSUpdate.ToString()}', ");
+            sb.Append($"'{Officeatlas.QMSBankCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlas.OfficeSeqNumber?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string ret = sb.ToString();
             ExecuteNonQuery(ret);

@@ -68,9 +68,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{OfficeUserName}");
             sb.Append("{OfficePassword}");
             sb.Append("{IsAdministrator}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
                
 
+            sb.Append($"'{Officeatlassecureaccount.MailBox?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlassecureaccount.OfficeUserName?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlassecureaccount.OfficePassword?.Replace("'", "''")}', ");
+            sb.Append($"'{Officeatlassecureaccount.IsAdministrator.ToString()}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string ret = sb.ToString();
             ExecuteNonQuery(ret);

@@ -100,6 +100,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [" + TABLE_NAME + "] (");
 
+            sql.Append("{OfficeId}");
             sql.Append("{MasterEFin}");
             sql.Append("{OwnerFirstName}");
             sql.Append("{OwnerLastName}");
@@ -119,11 +120,32 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sql.Append("{Status}");
             sql.Append("{CheckPrintEmail}");
             sql.Append("{IPAddress}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sql.Append(") VALUES (");
 
+            sql.Append($"'{Officercb.OfficeID.ToString()}', ");
+            sql.Append($"'{Officercb.MasterEFIN?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.OwnerFirstName?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.OwnerLastName?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.Address?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.Address2?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.City?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.ZipCode?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.State?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.SSN?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.DoB?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.EFINOwnerFirstName?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.EFINOwnerLastName?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.ServiceBureauFEE?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.SubmittedTime:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Officercb.SubmittedXML?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.AckXml?.Replace("'", "''")}', ");
             sql.Append($"'{Officercb.Status.ToString()}', ");
 
+            sql.Append($"'{Officercb.CheckPrintEmail?.Replace("'", "''")}', ");
+            sql.Append($"'{Officercb.IPAddress?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append(")");
 
             string sqlText = sql.ToString();

@@ -106,11 +106,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TradingPId}");
 			sb.Append("{Description}");
 			sb.Append("{URI}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingp.TradingPID.ToString()}', ");
+			sb.Append($"'{Tradingp.Description?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingp.URI?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

@@ -108,11 +108,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TradingPId}");
 			sb.Append("{RejectionCode}");
 			sb.Append("{Description}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingperr.TradingPID.ToString()}', ");
+			sb.Append($"'{Tradingperr.RejectionCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingperr.Description?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

@@ -108,13 +108,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TradingPId}");
 			sb.Append("{RecCode}");
 			sb.Append("{Description}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingprec.TradingPID.ToString()}', ");
 			sb.Append($"'{Tradingprec.RecordCode.ToString()}', ");
 
+			sb.Append($"'{Tradingprec.Description?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

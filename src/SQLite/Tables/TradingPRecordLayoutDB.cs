@@ -111,17 +111,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TradingPId}");
 			sb.Append("{RecCode}");
 			sb.Append("{FieldNum}");
 			sb.Append("{FieldName}");
 			sb.Append("{FieldLength}");
 			sb.Append("{FieldType}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingprecordlayout.TradingPID.ToString()}', ");
 			sb.Append($"'{Tradingprecordlayout.RecordCode.ToString()}', ");
 			sb.Append($"'{Tradingprecordlayout.FieldNum.ToString()}', ");
+			sb.Append($"'{Tradingprecordlayout.FieldName?.Replace("'", "''")}', ");
 			sb.Append($"'{Tradingprecordlayout.FieldLength.ToString()}', ");
 
+			sb.Append($"'{Tradingprecordlayout.FieldType?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

@@ -108,13 +108,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TradingPId}");
 			sb.Append("{TradingPStatus}");
 			sb.Append("{Description}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingpstatus.TradingPID.ToString()}', ");
 			sb.Append($"'{Tradingpstatus.TradingStatusP.ToString()}', ");
 
+			sb.Append($"'{Tradingpstatus.Description?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

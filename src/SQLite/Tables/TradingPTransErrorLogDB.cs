@@ -113,14 +113,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TradingPTransErrorLogID}");
+			sb.Append("{TradingPID}");
 			sb.Append("{MachineName}");
 			sb.Append("{TimeStamp}");
 			sb.Append("{Type}");
 			sb.Append("{Data}");
 			sb.Append("{Error}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingptranserrorlog.TradingPTransErrorLogID.ToString()}', ");
+			sb.Append($"'{Tradingptranserrorlog.TradingPID.ToString()}', ");
+			sb.Append($"'{Tradingptranserrorlog.MachineName?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingptranserrorlog.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Tradingptranserrorlog.Type?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingptranserrorlog.Data?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingptranserrorlog.Error?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

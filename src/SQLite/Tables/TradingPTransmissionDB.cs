@@ -115,6 +115,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
 			StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
 
+			sb.Append("{TransmissionID}");
 			sb.Append("{TransmissionType}");
 			sb.Append("{TransmissionStatus}");
 			sb.Append("{MessageID}");
@@ -124,13 +125,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append("{EndTime}");
 			sb.Append("{Details}");
 			sb.Append("{ExtraData1}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 
+			sb.Append($"'{Tradingptransmission.TransmissionID.ToString()}', ");
 			sb.Append($"'{Tradingptransmission.TransmissionType.ToString()}', ");
 			sb.Append($"'{Tradingptransmission.TransmissionStatus.ToString()}', ");
+			sb.Append($"'{Tradingptransmission.MessageID?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingptransmission.MachineName?.Replace("'", "''")}', ");
 			sb.Append($"'{Tradingptransmission.JobManagerID.ToString()}', ");
 
+			sb.Append($"'{Tradingptransmission.StartTime:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Tradingptransmission.EndTime:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Tradingptransmission.Details?.Replace("'", "''")}', ");
+			sb.Append($"'{Tradingptransmission.ExtraData1?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
 			string query = sb.ToString();

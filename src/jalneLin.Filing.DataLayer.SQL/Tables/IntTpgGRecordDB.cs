@@ -108,6 +108,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntTpgGRecord? Add(IntTpgGRecord Inttpggrecord)
         {
             var pattern = new StringBuilder("INSERT INTO [INT_TPG_G_RECORD] (");
+            pattern.Append("{INT_TPG_G_RECORDID}");
             pattern.Append("{PROCSTAT}");
 			pattern.Append("{PROCDTE}");
 			pattern.Append("{OFFICEID}");
@@ -127,8 +128,29 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			pattern.Append("{UPDINT}");
 			pattern.Append("{UPDDTE}");
 			pattern.Append("{NOTES}");
+			pattern.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			pattern.Append(") VALUES (");
+            pattern.Append($"'{Inttpggrecord.IntTpgGRecordID.ToString()}', ");
+            pattern.Append($"'{Inttpggrecord.ProcessStatus?.Replace("'", "''")}', ");
+            pattern.Append($"'{Inttpggrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             pattern.Append($"\'{Inttpggrecord.OfficeID.ToString()}\', ");
+			pattern.Append($"'{Inttpggrecord.Type?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.SubType?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.PrimarySSN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.SecondarySSN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.MasterEfin?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.EFIN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.OfficeIdent?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.DisbNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.AdjNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.Filler0?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.RecordData?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.AddInt?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			pattern.Append($"'{Inttpggrecord.UpdateInt?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpggrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			pattern.Append($"'{Inttpggrecord.Notes?.Replace("'", "''")}', ");
+			pattern.Length -= 2;
 			pattern.Append(")");
             
             var query = pattern.ToString();

@@ -113,6 +113,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntTpgPRecord? Add(IntTpgPRecord Inttpgprecord)
         {
             var pattern = new StringBuilder("INSERT INTO [INT_TPG_P_RECORD] (");
+            pattern.Append("{INT_TPG_P_RECORDID}");
             pattern.Append("{PROCSTAT}");
 			pattern.Append("{PROCDTE}");
 			pattern.Append("{OFFICEID}");
@@ -137,8 +138,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			pattern.Append("{UPDINT}");
 			pattern.Append("{UPDDTE}");
 			pattern.Append("{NOTES}");
+			pattern.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			pattern.Append(") VALUES (");
+            pattern.Append($"'{Inttpgprecord.IntTpgPRecordID.ToString()}', ");
+            pattern.Append($"'{Inttpgprecord.ProcessStatus?.Replace("'", "''")}', ");
+            pattern.Append($"'{Inttpgprecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             pattern.Append($"\'{Inttpgprecord.OfficeID.ToString()}\', ");
+			pattern.Append($"'{Inttpgprecord.Type?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.SubType?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.PrimarySSN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.SecondarySSN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.MasterEfin?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.EFIN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.OfficeIdent?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.DisbNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.SpcDisbAmount?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.SpcSeqNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.SpcDisbDate?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.PrevSpcSeqNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.TpgInternalUseE1?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.TpgInternalUseE2?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.Filler0?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.RecordData?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.AddInt?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			pattern.Append($"'{Inttpgprecord.UpdateInt?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgprecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			pattern.Append($"'{Inttpgprecord.Notes?.Replace("'", "''")}', ");
+			pattern.Length -= 2;
 			pattern.Append(")");
             
             var query = pattern.ToString();

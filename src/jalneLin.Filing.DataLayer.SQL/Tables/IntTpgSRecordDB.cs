@@ -110,6 +110,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntTpgSRecord? Add(IntTpgSRecord Inttpgsrecord)
         {
             var pattern = new StringBuilder("INSERT INTO [INT_TPG_S_RECORD] (");
+            pattern.Append("{INT_TPG_S_RECORDID}");
             pattern.Append("{PROCSTAT}");
 			pattern.Append("{PROCDTE}");
 			pattern.Append("{OFFICEID}");
@@ -131,8 +132,31 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			pattern.Append("{UPDINT}");
 			pattern.Append("{UPDDTE}");
 			pattern.Append("{NOTES}");
+			pattern.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			pattern.Append(") VALUES (");
+            pattern.Append($"'{Inttpgsrecord.IntTpgSRecordID.ToString()}', ");
+            pattern.Append($"'{Inttpgsrecord.ProcessStatus?.Replace("'", "''")}', ");
+            pattern.Append($"'{Inttpgsrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             pattern.Append($"\'{Inttpgsrecord.OfficeID.ToString()}\', ");
+			pattern.Append($"'{Inttpgsrecord.Type?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.SubType?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.PrimarySSN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.SecondarySSN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.MasterEfin?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.EFIN?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.OfficeIdent?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.DisbNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.SpcDisbAmount?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.SpcSeqNumber?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.SpcDisbDate?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.Filler0?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.RecordData?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.AddInt?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			pattern.Append($"'{Inttpgsrecord.UpdateInt?.Replace("'", "''")}', ");
+			pattern.Append($"'{Inttpgsrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			pattern.Append($"'{Inttpgsrecord.Notes?.Replace("'", "''")}', ");
+			pattern.Length -= 2;
 			pattern.Append(")");
             
             var query = pattern.ToString();

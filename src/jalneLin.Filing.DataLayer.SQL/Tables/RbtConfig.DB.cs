@@ -89,8 +89,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public RbtConfig? Add(RbtConfig Rbtconfig)
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append("{OfficeId}");
+            sb.Append("{UpdatedSessionId}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($")");
             sb.Append($" VALUES (");
+            sb.Append($"'{Rbtconfig.OfficeID.ToString()}', ");
+            sb.Append($"'{Rbtconfig.UpdatedSessionID.ToString()}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string query = sb.ToString();

@@ -95,6 +95,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public RefundoErrorCodes? Add(RefundoErrorCodes Refundoerrorcodes)
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append($"{{REFUNDO_ERROR_CODESID}}");
             sb.Append($"{{ERROR_CODE}}");
             sb.Append($"{{ERROR_DESCRIPTION}}");
             sb.Append($"{{RECORD_TYPE}}");
@@ -103,7 +104,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"{{UPDINT}}");
             sb.Append($"{{UPDDTE}}");
             sb.Append($"{{NOTES}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($") VALUES (");
+            sb.Append($"'{Refundoerrorcodes.RefundoErrorCodesID.ToString()}', ");
+            sb.Append($"'{Refundoerrorcodes.ErrorCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Refundoerrorcodes.ErrorDescription?.Replace("'", "''")}', ");
+            sb.Append($"'{Refundoerrorcodes.RecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Refundoerrorcodes.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Refundoerrorcodes.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Refundoerrorcodes.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Refundoerrorcodes.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Refundoerrorcodes.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string query = sb.ToString();

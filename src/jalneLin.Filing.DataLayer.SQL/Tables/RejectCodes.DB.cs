@@ -97,6 +97,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public RejectCodes? Add(RejectCodes Rejectcodes)
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append($"{{REJECT_CODESID}}");
             sb.Append($"{{REJECT_TYPE}}");
             sb.Append($"{{STATE_CODE}}");
             sb.Append($"{{REJECT_CODE}}");
@@ -107,7 +108,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"{{UPDDTE}}");
             sb.Append($"{{COMMENTS}}");
             sb.Append($"{{NOTES}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($") VALUES (");
+            sb.Append($"'{Rejectcodes.RejectCodesid.ToString()}', ");
+            sb.Append($"'{Rejectcodes.RejectType?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.StateCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.RejectCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.RejectDescription?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Rejectcodes.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Rejectcodes.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Rejectcodes.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string query = sb.ToString();

@@ -93,12 +93,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Resource? Add(Resource Resource)
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append($"{{UniqueID}}");
+            sb.Append($"{{ResourceID}}");
             sb.Append($"{{ResourceName}}");
             sb.Append($"{{Color}}");
             sb.Append($"{{Image}}");
             sb.Append($"{{CustomField1}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($") VALUES (");
+            sb.Append($"'{Resource.UniqueID.ToString()}', ");
+            sb.Append($"'{Resource.ResourceID.ToString()}', ");
+            sb.Append($"'{Resource.ResourceName?.Replace("'", "''")}', ");
             sb.Append($"'{Resource.Color.ToString()}', ");
+            sb.Append($"0x{Convert.ToHexString(Resource.Image as byte[] ?? [])}, ");
+            sb.Append($"'{Resource.CustomField1?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string query = sb.ToString();

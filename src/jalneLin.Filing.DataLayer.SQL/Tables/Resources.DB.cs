@@ -93,12 +93,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Resources? Add(Resources Resources)
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append($"{{UniqueID}}");
+            sb.Append($"{{ResourceID}}");
             sb.Append($"{{ResourceName}}");
             sb.Append($"{{Color}}");
             sb.Append($"{{Image}}");
             sb.Append($"{{CustomField1}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($") VALUES (");
+            sb.Append($"'{Resources.UniqueID.ToString()}', ");
+            sb.Append($"'{Resources.ResourceID.ToString()}', ");
+            sb.Append($"'{Resources.ResourceName?.Replace("'", "''")}', ");
             sb.Append($"'{Resources.Color.ToString()}', ");
+            sb.Append($"0x{Convert.ToHexString(Resources.Image as byte[] ?? [])}, ");
+            sb.Append($"'{Resources.CustomField1?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string query = sb.ToString();

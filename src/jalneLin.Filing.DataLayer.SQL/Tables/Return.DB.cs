@@ -108,6 +108,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Return? Add(Return Return)
         {
             StringBuilder sb = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+            sb.Append($"{{ReturnId}}");
             sb.Append($"{{SSN}}");
             sb.Append($"{{ReturnTypeId}}");
             sb.Append($"{{OfficeId}}");
@@ -129,16 +130,31 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"{{CreatedDate}}");
             sb.Append($"{{CreatedBy}}");
             sb.Append($"{{CanResubmit}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append($") VALUES (");
+            sb.Append($"'{Return.ReturnID.ToString()}', ");
             sb.Append($"'{Return.SSN.ToString()}', ");
             sb.Append($"'{Return.ReturnTypeID.ToString()}', ");
             sb.Append($"'{Return.OfficeID.ToString()}', ");
+            sb.Append($"'{Return.BankProduct?.Replace("'", "''")}', ");
+            sb.Append($"'{Return.Active.ToString()}', ");
             sb.Append($"'{Return.CreatedSessionID.ToString()}', ");
             sb.Append($"'{Return.UpdatedSessionID.ToString()}', ");
             sb.Append($"'{Return.ClientID.ToString()}', ");
             sb.Append($"'{Return.Status.ToString()}', ");
             sb.Append($"'{Return.ApplicationID.ToString()}', ");
+            sb.Append($"'{Return.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Return.RefundAmount.ToString()}', ");
+            sb.Append($"'{Return.IsArc.ToString()}', ");
+            sb.Append($"'{Return.ArcDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Return.UploadMefID.ToString()}', ");
+            sb.Append($"'{Return.ProcessPackage.ToString()}', ");
+            sb.Append($"'{Return.SchemaFile?.Replace("'", "''")}', ");
+            sb.Append($"'{Return.XML?.Replace("'", "''")}', ");
+            sb.Append($"'{Return.CreatedDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Return.CreatedBy?.Replace("'", "''")}', ");
+            sb.Append($"'{Return.CanResubmit?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append($")");
 
             string query = sb.ToString();

@@ -78,6 +78,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Role Add(Role Role)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [Role] (");
+            sql.Append("{RoleId}");
             sql.Append("{Name}");
             sql     .Append("{Description}");
             sql     .Append("{IsPredefined}");
@@ -90,12 +91,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sql     .Append("{DeletedDate}");
             sql     .Append("{DeletedBy}");
             sql     .Append("{IsDeleted}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
              sql    .Append(") VALUES (");
+            sql    .Append($"'{Role.RoleID.ToString()}', ");
+            sql    .Append($"'{Role.Name?.Replace("'", "''")}', ");
+            sql    .Append($"'{Role.Description?.Replace("'", "''")}', ");
+            sql    .Append($"'{Role.IsPredefined.ToString()}', ");
             sql    .Append("'" + Role.CreatedByUserId.ToString() + "', ");
             sql    .Append("'" + Role.UpdatedSessionID.ToString() + "', ");
+            sql    .Append($"'{Role.CreatedDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql    .Append("'" + Role.CreatedBy.ToString() + "', ");
+            sql    .Append($"'{Role.UpdatedDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql    .Append("'" + Role.UpdatedBy.ToString() + "', ");
+            sql    .Append($"'{Role.DeletedDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql    .Append("'" + Role.DeletedBy.ToString() + "', ");
+            sql    .Append($"'{Role.IsDeleted.ToString()}', ");
+            sql.Length -= 2;
             sql    .Append(")");
 
             var content = sql.ToString();

@@ -68,7 +68,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public RoleOffice Add(RoleOffice Roleoffice)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [RoleOffice] (");
+            sql.Append("{RoleId}");
+            sql.Append("{OfficeId}");
+            sql.Append("{UpdatedSessionId}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql    .Append(") VALUES (");
+            sql    .Append($"'{Roleoffice.RoleID.ToString()}', ");
+            sql    .Append($"'{Roleoffice.OfficeID.ToString()}', ");
+            sql    .Append($"'{Roleoffice.UpdatedSessionID.ToString()}', ");
+            sql.Length -= 2;
             sql    .Append(")");
 
             var content = sql.ToString();

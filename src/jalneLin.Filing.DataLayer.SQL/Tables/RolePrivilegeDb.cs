@@ -68,7 +68,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public RolePrivilege Add(RolePrivilege Roleprivilege)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [RolePrivilege] (");
+            sql.Append("{RoleId}");
+            sql.Append("{PrivilegeId}");
+            sql.Append("{UpdatedSessionId}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql    .Append(") VALUES (");
+            sql    .Append($"'{Roleprivilege.RoleID.ToString()}', ");
+            sql    .Append($"'{Roleprivilege.PrivilegeId.ToString()}', ");
+            sql    .Append($"'{Roleprivilege.UpdatedSessionID.ToString()}', ");
+            sql.Length -= 2;
             sql    .Append(")");
 
             var content = sql.ToString();

@@ -67,7 +67,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public SbtConfig Add(SbtConfig Sbtconfig)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [SBTConfig] (");
+            sql.Append("{OfficeId}");
+            sql.Append("{UpdatedSessionId}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql    .Append(") VALUES (");
+            sql    .Append($"'{Sbtconfig.OfficeID.ToString()}', ");
+            sql    .Append($"'{Sbtconfig.UpdatedSessionID.ToString()}', ");
+            sql.Length -= 2;
             sql    .Append(")");
 
             var content = sql.ToString();

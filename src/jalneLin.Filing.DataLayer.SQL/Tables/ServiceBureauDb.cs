@@ -93,6 +93,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ServiceBureau Add(ServiceBureau Servicebureau)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [ServiceBureau] (");
+            sql     .Append("{ServiceBureauId}");
             sql     .Append("{Name}");
             sql     .Append("{Parent_ServiceBureauId}");
             sql     .Append("{CreatedDate}");
@@ -120,15 +121,37 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sql     .Append("{UPDDTE}");
             sql     .Append("{NOTES}");
             sql     .Append("{COMMENTS}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
              sql    .Append(") VALUES (");
+            sql    .Append($"'{Servicebureau.ServiceBureauID.ToString()}', ");
+            sql    .Append($"'{Servicebureau.Name?.Replace("'", "''")}', ");
             sql    .Append("'" + Servicebureau.ParentServiceBureauId.ToString() + "', ");
+            sql    .Append($"'{Servicebureau.CreatedDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql    .Append("'" + Servicebureau.CreatedBy.ToString() + "', ");
+            sql    .Append($"'{Servicebureau.UpdatedDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql    .Append("'" + Servicebureau.UpdatedBy.ToString() + "', ");
+            sql    .Append($"'{Servicebureau.DeletedDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql    .Append("'" + Servicebureau.DeletedBy.ToString() + "', ");
+            sql    .Append($"'{Servicebureau.IsDeleted.ToString()}', ");
+            sql    .Append($"'{Servicebureau.EmailAddress?.Replace("'", "''")}', ");
+            sql    .Append($"'{Servicebureau.IsMaster.ToString()}', ");
+            sql    .Append($"'{Servicebureau.AccountBalance.ToString()}', ");
+            sql    .Append($"'{Servicebureau.MasterEFIN?.Replace("'", "''")}', ");
             sql    .Append("'" + Servicebureau.Active.ToString() + "', ");
             sql    .Append("'" + Servicebureau.Reseller.ToString() + "', ");
+            sql    .Append($"'{Servicebureau.Multiplier.ToString()}', ");
             sql    .Append("'" + Servicebureau.SBSplitFee.ToString() + "', ");
             sql    .Append("'" + Servicebureau.EroSplitFee.ToString() + "', ");
+            sql    .Append($"'{Servicebureau.SBFee.ToString()}', ");
+            sql    .Append($"'{Servicebureau.SoftwareFee.ToString()}', ");
+            sql    .Append($"'{Servicebureau.CanChangeSbfee?.Replace("'", "''")}', ");
+            sql    .Append($"'{Servicebureau.AddInt?.Replace("'", "''")}', ");
+            sql    .Append($"'{Servicebureau.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql    .Append($"'{Servicebureau.UpdateInt?.Replace("'", "''")}', ");
+            sql    .Append($"'{Servicebureau.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql    .Append($"'{Servicebureau.Notes?.Replace("'", "''")}', ");
+            sql    .Append($"'{Servicebureau.Comments?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql    .Append(")");
 
             var content = sql.ToString();

@@ -71,10 +71,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Session Add(Session Session)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [Session] (");
+            sql     .Append("{SessionId}");
+            sql     .Append("{UserId}");
+            sql     .Append("{OfficeId}");
             sql     .Append("{StartTime}");
             sql     .Append("{EndTime}");
             sql     .Append("{LastAccessed}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql    .Append(") VALUES (");
+            sql    .Append($"'{Session.SessionID.ToString()}', ");
+            sql    .Append($"'{Session.UserID.ToString()}', ");
+            sql    .Append($"'{Session.OfficeID.ToString()}', ");
+            sql    .Append($"'{Session.StartTime:yyyy-MM-ddTHH:mm:ss}', ");
+            sql    .Append($"'{Session.EndTime:yyyy-MM-ddTHH:mm:ss}', ");
+            sql    .Append($"'{Session.LastAccessed:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Length -= 2;
             sql    .Append(")");
 
             var content = sql.ToString();

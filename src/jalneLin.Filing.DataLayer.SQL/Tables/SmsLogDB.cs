@@ -85,6 +85,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			
 			
 			/* Populate Values */
+            value.Append("{SMS_LOGID}");
             value.Append("{FROM_PHONE_NUMBER}");
             value.Append("{TO_PHONE_NUMBER}");
             value.Append("{ACCOUNT_SID}");
@@ -96,9 +97,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             value.Append("{UPDINT}");
             value.Append("{UPDDTE}");
             value.Append("{NOTES}");
+            value.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			value.Append(") VALUES (");
 			
 			
+			value.Append($"'{Smslog.SmsLogID.ToString()}', ");
+			value.Append($"'{Smslog.FromPhoneNumber?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.ToPhoneNumber?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.AccountsID?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.AccoutToken?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.MessageBody?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.ResponseMessageSid?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.AddInt?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Smslog.UpdateInt?.Replace("'", "''")}', ");
+			value.Append($"'{Smslog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Smslog.Notes?.Replace("'", "''")}', ");
+			value.Length -= 2;
 			value.Append(")");
 			string sql = value.ToString();
 

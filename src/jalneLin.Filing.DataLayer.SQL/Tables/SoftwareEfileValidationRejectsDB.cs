@@ -84,6 +84,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			
 			
 			/* Populate Values */
+            value.Append("{SOFTWARE_EFILE_VALIDATION_REJECTSID}");
+            value.Append("{OFFICEID}");
+            value.Append("{RETURNID}");
             value.Append("{REJECT_CODE}");
             value.Append("{REJECT_DESCRIPTION}");
             value.Append("{DATA_REJECTED}");
@@ -92,9 +95,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             value.Append("{UPDINT}");
             value.Append("{UPDDTE}");
             value.Append("{NOTES}");
+            value.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			value.Append(") VALUES (");
 			
 			
+			value.Append($"'{Softwareefilevalidationrejects.SoftwareEfileValidationRejectsID.ToString()}', ");
+			value.Append($"'{Softwareefilevalidationrejects.OfficeID.ToString()}', ");
+			value.Append($"'{Softwareefilevalidationrejects.ReturnID.ToString()}', ");
+			value.Append($"'{Softwareefilevalidationrejects.RejectCode?.Replace("'", "''")}', ");
+			value.Append($"'{Softwareefilevalidationrejects.RejectDescription?.Replace("'", "''")}', ");
+			value.Append($"'{Softwareefilevalidationrejects.DataRejected?.Replace("'", "''")}', ");
+			value.Append($"'{Softwareefilevalidationrejects.AddInt?.Replace("'", "''")}', ");
+			value.Append($"'{Softwareefilevalidationrejects.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Softwareefilevalidationrejects.UpdateInt?.Replace("'", "''")}', ");
+			value.Append($"'{Softwareefilevalidationrejects.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Softwareefilevalidationrejects.Notes?.Replace("'", "''")}', ");
+			value.Length -= 2;
 			value.Append(")");
 			string sql = value.ToString();
 

@@ -82,6 +82,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			
 			
 			/* Populate Values */
+            value.Append("{SOFTWARE_PACKAGE_CODESID}");
             value.Append("{PACKAGE_CODE}");
             value.Append("{ACTIVE}");
             value.Append("{ALREADY_USED}");
@@ -90,9 +91,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             value.Append("{UPDINT}");
             value.Append("{UPDDTE}");
             value.Append("{NOTES}");
+            value.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			value.Append(") VALUES (");
 			
 			
+			value.Append($"'{Softwarepackagecodes.SoftwarePackageCodesID.ToString()}', ");
+			value.Append($"'{Softwarepackagecodes.PackageCode?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackagecodes.Active?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackagecodes.AlreadyUsed?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackagecodes.AddInt?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackagecodes.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Softwarepackagecodes.UpdateInt?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackagecodes.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Softwarepackagecodes.Notes?.Replace("'", "''")}', ");
+			value.Length -= 2;
 			value.Append(")");
 			string sql = value.ToString();
 

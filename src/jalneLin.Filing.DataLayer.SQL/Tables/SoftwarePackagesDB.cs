@@ -103,6 +103,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			
 			
 			/* Populate Values */
+            value.Append("{SOFTWARE_PACKAGESID}");
+            value.Append("{ServiceBureauId}");
             value.Append("{PACKAGE_CODE}");
             value.Append("{PACKAGE_DESC}");
             value.Append("{MORE_DETAIL}");
@@ -131,10 +133,40 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             value.Append("{UPDDTE}");
             value.Append("{COMMENTS}");
             value.Append("{NOTES}");
+            value.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			value.Append(") VALUES (");
 			
+			value.Append($"'{Softwarepackages.SoftwarePackagesID.ToString()}', ");
+			value.Append($"'{Softwarepackages.ServiceBureauID.ToString()}', ");
+			value.Append($"'{Softwarepackages.PackageCode?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.PackageDesc?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.MoreDetail?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.Active?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.PayPerReturn?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.PackagePrice.ToString()}', ");
+			value.Append($"'{Softwarepackages.EfileCreditPrice.ToString()}', ");
+			value.Append($"'{Softwarepackages.EfileCreditAddon.ToString()}', ");
 			value.Append($"'{Softwarepackages.PackageCredits.ToString()}', ");
+			value.Append($"'{Softwarepackages.TechFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.TranFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.ServiceBureauFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.SoftwareFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.TransmitterFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.DocumentPrepFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.AuditProtectionFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.AuditProtectionFeeAddon.ToString()}', ");
+			value.Append($"'{Softwarepackages.AuditProtectionFeeSplit?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.AuditProtectionFeeSplitType?.Replace("'", "''")}', ");
 			value.Append($"'{Softwarepackages.AuditProtectionFeeSplitEroPercent.ToString()}', ");
+			value.Append($"'{Softwarepackages.AuditProtectionFeeSplitEroFixedAmount.ToString()}', ");
+			value.Append($"'{Softwarepackages.TransmitterPortionOfAuditProtectionFee.ToString()}', ");
+			value.Append($"'{Softwarepackages.AddInt?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Softwarepackages.UpdateInt?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{Softwarepackages.Comments?.Replace("'", "''")}', ");
+			value.Append($"'{Softwarepackages.Notes?.Replace("'", "''")}', ");
+			value.Length -= 2;
 			value.Append(")");
 			string sql = value.ToString();
 

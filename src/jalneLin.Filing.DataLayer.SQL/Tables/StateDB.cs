@@ -92,6 +92,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public State Add(State State)
 		{
 			StringBuilder value = new StringBuilder("INSERT INTO [STATE] (");
+			value.Append("{STATEID}");
 			value.Append("{STATE_TAX}");
             value.Append("{STATE}");
             value.Append("{STATENAME}");
@@ -114,8 +115,32 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			value.Append("{ALLOW_RESUBMIT}");
             value.Append("{RETURN_TYPE_ID}");
             value.Append("{SCHEMA_ID}");			
+            value.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			value.Append(") VALUES (");
+			value.Append($"'{State.StateID.ToString()}', ");
+			value.Append($"'{State.StateTax?.Replace("'", "''")}', ");
+			value.Append($"'{State.StateAbbreviation?.Replace("'", "''")}', ");
+			value.Append($"'{State.StateName?.Replace("'", "''")}', ");
+			value.Append($"'{State.StateStatus?.Replace("'", "''")}', ");
+			value.Append($"'{State.ContactPhone?.Replace("'", "''")}', ");
+			value.Append($"'{State.ContactName?.Replace("'", "''")}', ");
+			value.Append($"'{State.ContactEmailAddress?.Replace("'", "''")}', ");
+			value.Append($"'{State.AtsApprovalDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.RegistrationBeginDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.RegistrationEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.TestingDeadlineDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.TestingInitialSubmissionDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.Country?.Replace("'", "''")}', ");
+			value.Append($"'{State.AddInt?.Replace("'", "''")}', ");
+			value.Append($"'{State.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.UpdateInt?.Replace("'", "''")}', ");
+			value.Append($"'{State.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			value.Append($"'{State.Comments?.Replace("'", "''")}', ");
+			value.Append($"'{State.Notes?.Replace("'", "''")}', ");
+			value.Append($"'{State.ALLOW_RESUBMIT?.Replace("'", "''")}', ");
 			value.Append($"'{State.ReturnTypeID.ToString()}', ");
+			value.Append($"'{State.SchemaId.ToString()}', ");
+			value.Length -= 2;
 			value.Append(")");
 			string sql = value.ToString();
 

@@ -153,6 +153,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             StringBuilder builder = new StringBuilder("INSERT INTO [VENDORS] (");
 
+            builder.Append("{VENDORSID}");
             builder.Append("{VENDOR_CODE}");
             builder.Append("{VENDOR_NAME}");
             builder.Append("{CONTACT_FIRST_NAME}");
@@ -171,8 +172,29 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append("{UPDDTE}");
             builder.Append("{COMMENTS}");
             builder.Append("{NOTES}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			builder.Append(") VALUES (");
+            builder.Append($"'{Vendors.VendorsID.ToString()}', ");
+            builder.Append($"'{Vendors.VendorCode?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.VendorName?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.ContactFirstName?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.ContactLastName?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.Address1?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.Address2?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.City?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.State?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.ZipCode?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.PhoneNumber?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.EmailAddress?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.Active?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.AddInt?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{Vendors.UpdateInt?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{Vendors.Comments?.Replace("'", "''")}', ");
+            builder.Append($"'{Vendors.Notes?.Replace("'", "''")}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string insertQuery = builder.ToString();

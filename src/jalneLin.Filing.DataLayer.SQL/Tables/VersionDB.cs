@@ -122,10 +122,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             StringBuilder builder = new StringBuilder("INSERT INTO [Version] (");
 
+            builder.Append("{VersionId}");
             builder.Append("{VersionTimeStamp}");
             builder.Append("{DBVersion}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			builder.Append(") VALUES (");
+            builder.Append($"'{Version.VersionID.ToString()}', ");
+            builder.Append($"'{Version.VersionTimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{Version.DBVersion?.Replace("'", "''")}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string insertQuery = builder.ToString();

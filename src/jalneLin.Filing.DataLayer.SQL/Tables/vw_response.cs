@@ -74,14 +74,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public CommonLayer.Data.Model.SQL.Tables.VwResponse Add(CommonLayer.Data.Model.SQL.Tables.VwResponse Vwresponse)
         {
             System.Text.StringBuilder str = new System.Text.StringBuilder("INSERT INTO [VW_Response] (");
+ str.Append("{ReturnId}");
+ str.Append("{PageId}");
  str.Append("{PageName}");
  str.Append("{Instance}");
  str.Append("{ElementId}");
  str.Append("{ElementName}");
  str.Append("{Response}") ;
+ str.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
  str.Append(") VALUES (");
+ str.Append($"'{Vwresponse.ReturnID.ToString()}', ");
+ str.Append($"'{Vwresponse.PageID.ToString()}', ");
+ str.Append($"'{Vwresponse.PageName?.Replace("'", "''")}', ");
  str.Append($"'{Vwresponse.Instance.ToString()}', ");
  str.Append($"'{Vwresponse.ElementID.ToString()}', ");
+ str.Append($"'{Vwresponse.ElementName?.Replace("'", "''")}', ");
+ str.Append($"'{Vwresponse.Response?.Replace("'", "''")}', ");
+ str.Length -= 2;
  str.Append(")");
             string sql = str.ToString();
             ExecuteNonQuery(sql);

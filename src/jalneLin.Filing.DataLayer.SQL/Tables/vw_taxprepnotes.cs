@@ -73,9 +73,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
  str.Append("{Instance}");
  str.Append("{ReturnID}");
  str.Append("{Response}") ;
+ str.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
  str.Append(") VALUES (");
  str.Append($"'{Vwtaxprepnotes.Instance.ToString()}', ");
  str.Append($"'{Vwtaxprepnotes.ReturnID.ToString()}', ");
+ str.Append($"'{Vwtaxprepnotes.Response?.Replace("'", "''")}', ");
+ str.Length -= 2;
  str.Append(")");
             string sql = str.ToString();
             ExecuteNonQuery(sql);

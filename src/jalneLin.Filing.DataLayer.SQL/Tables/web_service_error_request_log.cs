@@ -81,6 +81,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public CommonLayer.Data.Model.SQL.Tables.WebServiceErrorRequestLog Add(CommonLayer.Data.Model.SQL.Tables.WebServiceErrorRequestLog Webserviceerrorrequestlog)
         {
             System.Text.StringBuilder str = new System.Text.StringBuilder("INSERT INTO [WEB_SERVICE_ERROR_REQUEST_LOG] (");
+ str.Append("{WEB_SERVICE_ERROR_REQUEST_LOGID}");
  str.Append("{USERNAME}");
  str.Append("{SERVICETYPE}");
  str.Append("{METHODTYPE}");
@@ -94,7 +95,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
  str.Append("{UPDINT}");
  str.Append("{UPDDTE}");
  str.Append("{NOTES}") ;
+ str.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
  str.Append(") VALUES (");
+ str.Append($"'{Webserviceerrorrequestlog.WebServiceErrorRequestLogID.ToString()}', ");
+ str.Append($"'{Webserviceerrorrequestlog.Username?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.ServiceType?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.MethodType?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.IPAddress?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.XMLRequest?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.XMLResponse?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.JsonRequest?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.JsonResponse?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.AddInt?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+ str.Append($"'{Webserviceerrorrequestlog.UpdateInt?.Replace("'", "''")}', ");
+ str.Append($"'{Webserviceerrorrequestlog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+ str.Append($"'{Webserviceerrorrequestlog.Notes?.Replace("'", "''")}', ");
+ str.Length -= 2;
  str.Append(")");
             string sql = str.ToString();
             ExecuteNonQuery(sql);

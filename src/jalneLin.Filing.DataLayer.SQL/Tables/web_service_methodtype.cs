@@ -76,6 +76,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public CommonLayer.Data.Model.SQL.Tables.WebServiceMethodType Add(CommonLayer.Data.Model.SQL.Tables.WebServiceMethodType Webservicemethodtype)
         {
             System.Text.StringBuilder str = new System.Text.StringBuilder("INSERT INTO [WEB_SERVICE_METHODTYPE] (");
+ str.Append("{WEB_SERVICE_METHODTYPEID}");
+ str.Append("{WEB_SERVICETYPEID}");
  str.Append("{SERVICETYPE}");
  str.Append("{METHODNAME}");
  str.Append("{METHODDESCRIPTION}");
@@ -83,7 +85,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
  str.Append("{XMLRESPONSE}");
  str.Append("{XMLSCHEMA}");
  str.Append("{ACTIVE}") ;
+ str.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
  str.Append(") VALUES (");
+ str.Append($"'{Webservicemethodtype.WebServiceMethodTypeID.ToString()}', ");
+ str.Append($"'{Webservicemethodtype.WebServiceTypeID.ToString()}', ");
+ str.Append($"'{Webservicemethodtype.ServiceType?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicemethodtype.MethodName?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicemethodtype.MethodDescription?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicemethodtype.XMLRequest?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicemethodtype.XMLResponse?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicemethodtype.XMLSchema?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicemethodtype.Active?.Replace("'", "''")}', ");
+ str.Length -= 2;
  str.Append(")");
             string sql = str.ToString();
             ExecuteNonQuery(sql);

@@ -83,6 +83,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public CommonLayer.Data.Model.SQL.Tables.WebServiceRequestLog Add(CommonLayer.Data.Model.SQL.Tables.WebServiceRequestLog Webservicerequestlog)
         {
             System.Text.StringBuilder str = new System.Text.StringBuilder("INSERT INTO [WEB_SERVICE_REQUEST_LOG] (");
+ str.Append("{WEB_SERVICE_REQUEST_LOGID}");
  str.Append("{USERNAME}");
  str.Append("{SERVICETYPE}");
  str.Append("{METHODTYPE}");
@@ -98,7 +99,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
  str.Append("{UPDINT}");
  str.Append("{UPDDTE}");
  str.Append("{NOTES}") ;
+ str.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
  str.Append(") VALUES (");
+ str.Append($"'{Webservicerequestlog.WebServiceRequestLogID.ToString()}', ");
+ str.Append($"'{Webservicerequestlog.Username?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.ServiceType?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.MethodType?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.IpaddressClient?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.IpaddressServer?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.RequestType?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.XMLRequest?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.XMLResponse?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.JsonRequest?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.JsonResponse?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.AddInt?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+ str.Append($"'{Webservicerequestlog.UpdateInt?.Replace("'", "''")}', ");
+ str.Append($"'{Webservicerequestlog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+ str.Append($"'{Webservicerequestlog.Notes?.Replace("'", "''")}', ");
+ str.Length -= 2;
  str.Append(")");
             string sql = str.ToString();
             ExecuteNonQuery(sql);

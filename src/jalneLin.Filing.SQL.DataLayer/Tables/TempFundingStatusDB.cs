@@ -76,8 +76,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempFundingStatus Add(TempFundingStatus Tempfundingstatus)
         {
                 StringBuilder stringBuilder = new StringBuilder("INSERT INTO [TEMP_FUNDING_STATUS] (");
+                stringBuilder.Append("{TEMP_FUNDING_STATUSID}");
+                stringBuilder.Append("{OFFICEID}");
+                stringBuilder.Append("{RETURN_ID}");
                 stringBuilder.Append("{BANK_INDICATOR}");                stringBuilder.Append("{TAXPAYER_NAME}");                stringBuilder.Append("{TAXPAYER_PRIMARY_SSN}");                stringBuilder.Append("{FUNDING_STATUS}");                stringBuilder.Append("{FUNDING_AMOUNT_STATUS}");                stringBuilder.Append("{SB_FEE}");                stringBuilder.Append("{REQUESTED_REFUND}");                stringBuilder.Append("{FUNDING_RECORD_REFUND_AMOUNT}");                stringBuilder.Append("{PROCSTAT}");                stringBuilder.Append(") VALUES (");
+                stringBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
+                stringBuilder.Append($"'{Tempfundingstatus.TempFundingStatusID.ToString()}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.OfficeID.ToString()}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.ReturnID.ToString()}', ");
                 stringBuilder.Append($"'{Tempfundingstatus.BankIndicator}', ");                stringBuilder.Append(")");
+                stringBuilder.Length -= 1;
+                stringBuilder.Append($"'{Tempfundingstatus.TaxpayerName?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.TaxpayerPrimarySsn?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.FundingStatus?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.FundingAmountStatus?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.SBFee.ToString()}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.RequestedRefund.ToString()}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.FundingRecordRefundAmount.ToString()}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.ProcessStatus?.Replace("'", "''")}', ");
+                stringBuilder.Length -= 2;
+                stringBuilder.Append(")");
 
 			string query = stringBuilder.ToString();
             

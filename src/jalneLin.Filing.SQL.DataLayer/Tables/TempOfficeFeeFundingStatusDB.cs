@@ -75,8 +75,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempOfficeFeeFundingStatus Add(TempOfficeFeeFundingStatus Tempofficefeefundingstatus)
         {
                 StringBuilder stringBuilder = new StringBuilder("INSERT INTO [TEMP_OFFICE_FEE_FUNDING_STATUS] (");
+                stringBuilder.Append("{TEMP_OFFICE_FEE_FUNDING_STATUSID}");
+                stringBuilder.Append("{OFFICEID}");
+                stringBuilder.Append("{RETURN_ID}");
                 stringBuilder.Append("{BANK_INDICATOR}");                stringBuilder.Append("{TAXPAYER_NAME}");                stringBuilder.Append("{TAXPAYER_PRIMARY_SSN}");                stringBuilder.Append("{FUNDING_STATUS}");                stringBuilder.Append("{AUDIT_PROTECTION_FEE}");                stringBuilder.Append("{ID_THEFT_PROTECTION_FEE}");                stringBuilder.Append("{SB_FEE}");                stringBuilder.Append("{PROCSTAT}");                stringBuilder.Append(") VALUES (");
+                stringBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.TempOfficeFeeFundingStatusID.ToString()}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.OfficeID.ToString()}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.ReturnId.ToString()}', ");
                 stringBuilder.Append($"'{Tempofficefeefundingstatus.BankIndicator}', ");                stringBuilder.Append(")");
+                stringBuilder.Length -= 1;
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.TaxpayerName?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.TaxpayerPrimarySsn?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.FundingStatus?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.AuditProtectionFee.ToString()}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.IDTheftProtectionFee.ToString()}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.SBFee.ToString()}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.ProcessStatus?.Replace("'", "''")}', ");
+                stringBuilder.Length -= 2;
+                stringBuilder.Append(")");
 
 			string query = stringBuilder.ToString();
             

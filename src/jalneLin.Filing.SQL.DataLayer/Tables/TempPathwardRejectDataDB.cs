@@ -67,6 +67,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
                 StringBuilder stringBuilder = new StringBuilder("INSERT INTO [TEMP_PATHWARD_REJECT_DATA] (");
                 stringBuilder.Append("{ERROR_CODE}");                stringBuilder.Append("{ERROR_DESC}");                stringBuilder.Append(") VALUES (");
+                stringBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
+                stringBuilder.Append($"'{Temppathwardrejectdata.ErrorCode?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Temppathwardrejectdata.ErrorDesc?.Replace("'", "''")}', ");
+                stringBuilder.Length -= 2;
                 stringBuilder.Append(")");
 
 			string query = stringBuilder.ToString();

@@ -74,8 +74,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempRdlcCpOfficeTotals Add(TempRdlcCpOfficeTotals Temprdlccpofficetotals)
         {
                 StringBuilder stringBuilder = new StringBuilder("INSERT INTO [TEMP_RDLC_CP_OFFICE_TOTALS] (");
+                stringBuilder.Append("{TEMP_RDLC_CP_OFFICE_TOTALSID}");
+                stringBuilder.Append("{OFFICEID}");
+                stringBuilder.Append("{SERVICE_BUREAUID}");
                 stringBuilder.Append("{EFIN}");                stringBuilder.Append("{TOTAL_TAX_PREP_FEE}");                stringBuilder.Append("{TOTAL_TECH_TRAN_FEE}");                stringBuilder.Append("{TOTAL_SERVICE_BUREAU_FEE}");                stringBuilder.Append("{TOTAL_FEES_PAID}");                stringBuilder.Append("{TOTAL_BANK_APPS}");                stringBuilder.Append("{PROCSTAT}");                stringBuilder.Append(") VALUES (");
+                stringBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TempRdlcCpOfficeTotalsID.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.OfficeID.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.ServiceBureauiD.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.EFIN?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalTaxPrepFee.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalTechTranFee.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalServiceBureauFee.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalFeesPaid.ToString()}', ");
                 stringBuilder.Append($"'{Temprdlccpofficetotals.TotalBankApps}', ");                stringBuilder.Append(")");
+                stringBuilder.Length -= 1;
+                stringBuilder.Append($"'{Temprdlccpofficetotals.ProcessStatus?.Replace("'", "''")}', ");
+                stringBuilder.Length -= 2;
+                stringBuilder.Append(")");
 
 			string query = stringBuilder.ToString();
             

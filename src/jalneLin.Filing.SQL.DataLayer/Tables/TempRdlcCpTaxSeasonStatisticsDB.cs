@@ -73,9 +73,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempRdlcCpTaxSeasonStatistics Add(TempRdlcCpTaxSeasonStatistics Temprdlccptaxseasonstatistics)
         {
                 StringBuilder stringBuilder = new StringBuilder("INSERT INTO [TEMP_RDLC_CP_TAX_SEASON_STATISTICS] (");
+                stringBuilder.Append("{TEMP_RDLC_CP_TAX_SEASON_STATISTICSID}");
+                stringBuilder.Append("{OFFICEID}");
                 stringBuilder.Append("{OFFICE_NAME}");                stringBuilder.Append("{TRADING_PARTNER_ID}");                stringBuilder.Append("{RETURNID}");                stringBuilder.Append("{TRADING_PARTNER_STATUS}");                stringBuilder.Append("{ACK_DATA}");                stringBuilder.Append("{PRIMARY_SSN}");                stringBuilder.Append("{PROCSTAT}");                stringBuilder.Append(") VALUES (");
+                stringBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
+                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.TempRdlcCpTaxSeasonStatisticsID.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.OfficeID.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.OfficeName?.Replace("'", "''")}', ");
                 stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.TradingPartnerID}', ");                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.ReturnID}', ");                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.TradingPartnerStatus}', ");                stringBuilder.Append(")");
+                stringBuilder.Length -= 1;
+                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.AckData?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.PrimarySSN?.Replace("'", "''")}', ");
+                stringBuilder.Append($"'{Temprdlccptaxseasonstatistics.ProcessStatus?.Replace("'", "''")}', ");
+                stringBuilder.Length -= 2;
+                stringBuilder.Append(")");
 
 			string query = stringBuilder.ToString();
             

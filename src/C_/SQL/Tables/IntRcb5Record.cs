@@ -120,6 +120,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRcb5Record Add(IntRcb5Record Intrcb5record)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [" + TABLE_NAME + "] (");
+            sb.Append("{INT_RCB_5_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -140,8 +141,30 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrcb5record.IntRcb5RecordID.ToString()}', ");
+            sb.Append($"'{Intrcb5record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrcb5record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrcb5record.RecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.Flag?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.Master?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.PSSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.HDRFiller?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.PFName?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.PLName?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.PayToName?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb5record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb5record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb5record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string sql = sb.ToString();

@@ -138,6 +138,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRcb6Record Add(IntRcb6Record Intrcb6record)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [" + TABLE_NAME + "] (");
+            sb.Append("{INT_RCB_6_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -167,8 +168,39 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrcb6record.IntRcb6RecordID.ToString()}', ");
+            sb.Append($"'{Intrcb6record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrcb6record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrcb6record.RecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.Master?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.PSSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.HDRFiller?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.PaymentType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.CHQDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.PrintDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.CFM?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.PaymentAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.ClearedCHQNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.ClearedDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.LastName?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.CHQSeq?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.RecordedEFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.PaymentID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.SWCOTaxpayerID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.Filler1?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb6record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb6record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb6record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string sql = sb.ToString();

@@ -128,6 +128,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRcb7BRecord Add(IntRcb7BRecord Intrcb7brecord)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [" + TABLE_NAME + "] (");
+            sb.Append("{INT_RCB_7B_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -152,8 +153,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrcb7brecord.IntRcb7BRecordID.ToString()}', ");
+            sb.Append($"'{Intrcb7brecord.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrcb7brecord.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrcb7brecord.RecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.Master?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.PSSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.HDRFiller?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.ServiceID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.ServicePayeeID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.AccAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.PaymentAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.PaymentDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.RecordDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.CycleID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.Filler1?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb7brecord.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7brecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb7brecord.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string sql = sb.ToString();

@@ -160,6 +160,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRcb7Record Add(IntRcb7Record Intrcb7record)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [" + TABLE_NAME + "] (");
+            sb.Append("{INT_RCB_7_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -200,8 +201,50 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrcb7record.IntRcb7RecordID.ToString()}', ");
+            sb.Append($"'{Intrcb7record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrcb7record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrcb7record.RecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.Master?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.PSSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.HDRFiller?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.ProductName?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.PrepFee?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.EFileFee?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee1?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee2?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FeeDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee3?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.PrepDeposit?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.RecordDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee4?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee5?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee6?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTPrepFee?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTEFileFee?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee1?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee2?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee3?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.SWCOTaxpayerID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee4?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee5?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee6?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.FilingFee7?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.CRNTFilingFee7?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.Filler1?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb7record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb7record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb7record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 
             string sql = sb.ToString();

@@ -65,10 +65,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Build the insert statement ... 
             var sb = new StringBuilder("INSERT INTO [AtlasTest] (");
+            sb.Append("{OfficeId}");
             sb.Append("{Mailbox}");
             sb.Append("{QMSBNKCODE}");
             sb.Append("{SERBURFEE}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+			sb.Append($"'{Atlastest.OfficeID.ToString()}', ");
+			sb.Append($"'{Atlastest.Mailbox?.Replace("'", "''")}', ");
+			sb.Append($"'{Atlastest.QMSBankCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Atlastest.ServiceBureauFee?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			var query = sb.ToString();
             ExecuteNonQuery(query);

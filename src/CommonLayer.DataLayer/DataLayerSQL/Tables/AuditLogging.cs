@@ -66,10 +66,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Build the insert statement ... 
             var sb = new StringBuilder("INSERT INTO [AuditLogging] (");
+            sb.Append("{AuditLogId}");
+            sb.Append("{EventId}");
+            sb.Append("{EntityId}");
             sb.Append("{EventData}");
             sb.Append("{SessionId}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+			sb.Append($"'{Auditlogging.AuditLogID.ToString()}', ");
+			sb.Append($"'{Auditlogging.EventID.ToString()}', ");
+			sb.Append($"'{Auditlogging.EntityID.ToString()}', ");
+			sb.Append($"'{Auditlogging.EventData?.Replace("'", "''")}', ");
 			sb.Append($"'{Auditlogging.SessionID.ToString()}', ");
+            sb.Length -= 2;
             sb.Append(")");
 			var query = sb.ToString();
             ExecuteNonQuery(query);

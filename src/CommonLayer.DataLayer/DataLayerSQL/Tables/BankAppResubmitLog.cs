@@ -70,6 +70,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Build the insert statement ... 
             var sb = new StringBuilder("INSERT INTO [BANK_APP_RESUBMIT_LOG] (");
+            sb.Append("{BANK_APP_RESUBMIT_LOGID}");
+            sb.Append("{RETURNID}");
             sb.Append("{BANK_INDICATOR}");
             sb.Append("{ADDINT}");
             sb.Append("{ADDDTE}");
@@ -77,8 +79,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDDTE}");
             sb.Append("{COMMENTS}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+			sb.Append($"'{Bankappresubmitlog.BankAppResubmitLogID.ToString()}', ");
+			sb.Append($"'{Bankappresubmitlog.ReturnID.ToString()}', ");
 			sb.Append($"'{Bankappresubmitlog.BankIndicator.ToString()}', ");
+            sb.Append($"'{Bankappresubmitlog.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Bankappresubmitlog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Bankappresubmitlog.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Bankappresubmitlog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Bankappresubmitlog.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Bankappresubmitlog.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
 			var query = sb.ToString();
             ExecuteNonQuery(query);

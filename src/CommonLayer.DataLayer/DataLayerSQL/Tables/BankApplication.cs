@@ -71,13 +71,29 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Build the insert statement ... 
             var sb = new StringBuilder("INSERT INTO [BANK_APPLICATION] (");
+            sb.Append("{BANK_APPLICATIONID}");
+            sb.Append("{OFFICEID}");
+            sb.Append("{RETURNID}");
+            sb.Append("{TRADING_PARTNER_ID}");
             sb.Append("{ADDINT}");
             sb.Append("{ADDDTE}");
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
             sb.Append("{COMMENTS}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+			sb.Append($"'{Bankapplication.BankApplicationID.ToString()}', ");
+			sb.Append($"'{Bankapplication.OfficeID.ToString()}', ");
+			sb.Append($"'{Bankapplication.ReturnID.ToString()}', ");
+			sb.Append($"'{Bankapplication.TradingPartnerID.ToString()}', ");
+			sb.Append($"'{Bankapplication.AddInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Bankapplication.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Bankapplication.UpdateInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Bankapplication.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Bankapplication.Notes?.Replace("'", "''")}', ");
+			sb.Append($"'{Bankapplication.Comments?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			var query = sb.ToString();
             ExecuteNonQuery(query);

@@ -107,6 +107,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public PortalSecurityLevel? Add(PortalSecurityLevel Portalsecuritylevel)
         {
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder("INSERT INTO [PORTAL_SECURITY_LEVEL] (");
+            sqlBuilder.Append("{PORTAL_SECURITY_LEVELID}");
             sqlBuilder.Append("{SECURITY_LEVEL}");
             sqlBuilder.Append("{DESCRIPTION}");
             sqlBuilder.Append("{MORE_DETAIL_DESCRIPTION}");
@@ -115,8 +116,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{UPDINT}");
             sqlBuilder.Append("{UPDDTE}");
             sqlBuilder.Append("{NOTES}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Portalsecuritylevel.PortalSecurityLevelID.ToString()}', ");
             sqlBuilder.Append($"'{Portalsecuritylevel.SecurityLevel.ToString()}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.Description?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.MoreDetailDescription?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.AddInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.UpdateInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Portalsecuritylevel.Notes?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             string sql = sqlBuilder.ToString();

@@ -130,6 +130,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public PrPriorYearFunding? Add(PrPriorYearFunding Prprioryearfunding)
         {
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder("INSERT INTO [PR_PRIOR_YEAR_FUNDING] (");
+            sqlBuilder.Append("{PR_PRIOR_YEAR_FUNDINGID}");
             sqlBuilder.Append("{Transmitter EFIN}");
             sqlBuilder.Append("{Partner Product Code }");
             sqlBuilder.Append("{SSB EFIN}");
@@ -161,7 +162,41 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{FCA Approved }");
             sqlBuilder.Append("{FCA Loan Amount}");
             sqlBuilder.Append("{1040 Prefix}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Prprioryearfunding.PRPriorYearFundingID.ToString()}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.TransmitterEFIN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.PartnerProductCode?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.SSBEFIN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.SubSSBEFIN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ServiceBureauEFIN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.EROEFIN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.EROBusinessOwnerName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.EROBusinessName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.EFINOwnerName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.OfficeID?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.PTIN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ApplicationReferenceNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.TaxpayerName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.SSN?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ProductName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ApplicationCreatedDate?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.IRSACKDate?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ExpectedACHDate?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ApplicationStatus?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ExpectedIRSRefundAmount?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ActualIRSRefundAmount?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.IRSFundingDate?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ExpectedStateRefundAmount?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.ActualStateRefundAmount?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.SitePreparationFee?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.DisbursementType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.DANCheckNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.FCAApplied?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.FCAApproved?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.FCALoanAmount?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Prprioryearfunding.Prefix1040?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             string sql = sqlBuilder.ToString();

@@ -106,6 +106,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public PreparerType? Add(PreparerType Preparertype)
         {
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder("INSERT INTO [PREPARER_TYPE] (");
+            sqlBuilder.Append("{PREPARER_TYPEID}");
             sqlBuilder.Append("{VALUE_TYPE}");
             sqlBuilder.Append("{DESCRIPTION}");
             sqlBuilder.Append("{ADDINT}");
@@ -113,7 +114,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{UPDINT}");
             sqlBuilder.Append("{UPDDTE}");
             sqlBuilder.Append("{NOTES}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Preparertype.PreparerTypeID.ToString()}', ");
+            sqlBuilder.Append($"'{Preparertype.ValueType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Preparertype.Description?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Preparertype.AddInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Preparertype.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Preparertype.UpdateInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Preparertype.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Preparertype.Notes?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             string sql = sqlBuilder.ToString();

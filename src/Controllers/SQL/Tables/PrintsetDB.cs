@@ -102,11 +102,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Printset? Add(Printset Printset)
         {
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder("INSERT INTO [PrintSet] (");
+            sqlBuilder.Append("{PrintSetId}");
             sqlBuilder.Append("{Description}");
             sqlBuilder.Append("{IsPredefined}");
             sqlBuilder.Append("{CreatedUserId}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Printset.PrintSetID.ToString()}', ");
+            sqlBuilder.Append($"'{Printset.Description?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Printset.IsPredefined.ToString()}', ");
             sqlBuilder.Append($"'{Printset.CreatedUserID.ToString()}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             string sql = sqlBuilder.ToString();

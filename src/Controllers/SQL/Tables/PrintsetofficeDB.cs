@@ -102,8 +102,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Printsetoffice? Add(Printsetoffice Printsetoffice)
         {
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder("INSERT INTO [PrintSetOffice] (");
+            sqlBuilder.Append("{OfficeId}");
+            sqlBuilder.Append("{PrintSetId}");
             sqlBuilder.Append("{IsDefault}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Printsetoffice.OfficeID.ToString()}', ");
+            sqlBuilder.Append($"'{Printsetoffice.PrintSetId.ToString()}', ");
+            sqlBuilder.Append($"'{Printsetoffice.IsDefault.ToString()}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             string sql = sqlBuilder.ToString();

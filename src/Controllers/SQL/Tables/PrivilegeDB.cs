@@ -101,9 +101,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Privilege? Add(Privilege Privilege)
         {
             System.Text.StringBuilder sqlBuilder = new System.Text.StringBuilder("INSERT INTO [Privilege] (");
+            sqlBuilder.Append("{PrivilegeId}");
             sqlBuilder.Append("{Name}");
             sqlBuilder.Append("{Description}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Privilege.PrivilegeID.ToString()}', ");
+            sqlBuilder.Append($"'{Privilege.Name?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Privilege.Description?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             string sql = sqlBuilder.ToString();

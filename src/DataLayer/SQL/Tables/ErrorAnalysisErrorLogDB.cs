@@ -71,9 +71,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ErrorAnalysisErrorLog Add(ErrorAnalysisErrorLog Erroranalysiserrorlog)
         {
             var query = new StringBuilder("INSERT INTO [ErrorAnalysisErrorLog] (");
+            query.Append("{ErrorLogID}");
+            query.Append("{ReturnID}");
+            query.Append("{LocationID}");
+            query.Append("{ErrorTypeID}");
+            query.Append("{ErrorMessageID}");
             query.Append("{TimeStamp}");
             query.Append("{IsActive}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Erroranalysiserrorlog.ErrorLogID.ToString()}', ");
+            query.Append($"'{Erroranalysiserrorlog.ReturnID?.Replace("'", "''")}', ");
+            query.Append($"'{Erroranalysiserrorlog.LocationID.ToString()}', ");
+            query.Append($"'{Erroranalysiserrorlog.ErrorTypeID.ToString()}', ");
+            query.Append($"'{Erroranalysiserrorlog.ErrorMessageID.ToString()}', ");
+            query.Append($"'{Erroranalysiserrorlog.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Erroranalysiserrorlog.IsActive.ToString()}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var queryString = query.ToString();

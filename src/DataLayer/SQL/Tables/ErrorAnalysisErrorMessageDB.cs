@@ -66,8 +66,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ErrorAnalysisErrorMessage Add(ErrorAnalysisErrorMessage Erroranalysiserrormessage)
         {
             var query = new StringBuilder("INSERT INTO [ErrorAnalysisErrorMessage] (");
+            query.Append("{ErrorMessageID}");
             query.Append("{ErrorMessage}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Erroranalysiserrormessage.ErrorMessageID.ToString()}', ");
+            query.Append($"'{Erroranalysiserrormessage.ErrorMessage?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var queryString = query.ToString();

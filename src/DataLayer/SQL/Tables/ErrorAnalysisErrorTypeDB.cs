@@ -66,8 +66,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ErrorAnalysisErrorType Add(ErrorAnalysisErrorType Erroranalysiserrortype)
         {
             var query = new StringBuilder("INSERT INTO [ErrorAnalysisErrorType] (");
+            query.Append("{ErrorTypeID}");
             query.Append("{ErrorType}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Erroranalysiserrortype.ErrorTypeID.ToString()}', ");
+            query.Append($"'{Erroranalysiserrortype.ErrorType?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var queryString = query.ToString();

@@ -66,8 +66,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ErrorAnalysisLocation Add(ErrorAnalysisLocation Erroranalysislocation)
         {
             var query = new StringBuilder("INSERT INTO [ErrorAnalysisLocation] (");
+            query.Append("{LocationID}");
             query.Append("{Location}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Erroranalysislocation.LocationID.ToString()}', ");
+            query.Append($"'{Erroranalysislocation.Location?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var queryString = query.ToString();

@@ -67,9 +67,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Event Add(Event Event)
         {
             var query = new StringBuilder("INSERT INTO [Event] (");
+            query.Append("{EventId}");
             query.Append("{EventType}");
             query.Append("{Description}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Event.EventID.ToString()}', ");
+            query.Append($"'{Event.EventType?.Replace("'", "''")}', ");
+            query.Append($"'{Event.Description?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var queryString = query.ToString();

@@ -98,6 +98,7 @@ public class FoiaExtractDB : BaseSQLTable
     {
         var sb = new System.Text.StringBuilder("INSERT INTO [FOIA_EXTRACT] (");
         
+		sb.Append("{FOIA_EXTRACT_ID}");
 		sb.Append("{LAST_NAME}");
 		sb.Append("{FIRST_NAME}");
 		sb.Append("{MIDDLE_NAME}");
@@ -120,8 +121,33 @@ public class FoiaExtractDB : BaseSQLTable
 		sb.Append("{UPDDTE}");
 		sb.Append("{NOTES}");
 		sb.Append("{COMMENTS}");
+		sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sb.Append(") VALUES (");
         
+        sb.Append($"'{Foiaextract.FOIAExtractID.ToString()}', ");
+        sb.Append($"'{Foiaextract.LastName?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.FirstName?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.MiddleName?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.Suffix?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.DBA?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressLine1?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressLine2?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressLine3?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressCity?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressState?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressZipCode?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessAddressCountry?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.Website?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.BusinessPhoneNumber?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.Profession?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.AFSPIndicator?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.AddInt?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sb.Append($"'{Foiaextract.UpdateInt?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sb.Append($"'{Foiaextract.Notes?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextract.Comments?.Replace("'", "''")}', ");
+        sb.Length -= 2;
         sb.Append(")");
         
         var commandString = sb.ToString();

@@ -89,6 +89,8 @@ public class FoiaExtractContactDB : BaseSQLTable
     {
         var sb = new System.Text.StringBuilder("INSERT INTO [FOIA_EXTRACT_CONTACT] (");
         
+		sb.Append("{FOIA_EXTRACT_CONTACTID}");
+		sb.Append("{CUST_ID}");
 		sb.Append("{PRIMARY_FLAG}");
 		sb.Append("{LAST_NAME}");
 		sb.Append("{FIRST_NAME}");
@@ -101,8 +103,24 @@ public class FoiaExtractContactDB : BaseSQLTable
 		sb.Append("{UPDDTE}");
 		sb.Append("{NOTES}");
 		sb.Append("{COMMENTS}");
+		sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sb.Append(") VALUES (");
         
+        sb.Append($"'{Foiaextractcontact.FOIAExtractContactID.ToString()}', ");
+        sb.Append($"'{Foiaextractcontact.CustID?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.PrimaryFlag?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.LastName?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.FirstName?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.MiddleName?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.Country?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.PhoneNumber?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.AddInt?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sb.Append($"'{Foiaextractcontact.UpdateInt?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sb.Append($"'{Foiaextractcontact.Notes?.Replace("'", "''")}', ");
+        sb.Append($"'{Foiaextractcontact.Comments?.Replace("'", "''")}', ");
+        sb.Length -= 2;
         sb.Append(")");
         
         var commandString = sb.ToString();

@@ -76,6 +76,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public OfficeEfinChangeLog Add(OfficeEfinChangeLog Officeefinchangelog)
 		{
 			StringBuilder sb = new StringBuilder("INSERT INTO [OFFICE_EFIN_CHANGE_LOG] (");
+                        sb.Append($"{{OFFICE_EFIN_CHANGE_LOGID}}");
+                        sb.Append($"{{OFFICEID}}");
                         sb.Append($"{{CURRENT_EFIN}}");
 			sb.Append($"{{NEW_EFIN}}");
 			sb.Append($"{{ADDINT}}");
@@ -83,7 +85,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"{{UPDINT}}");
 			sb.Append($"{{UPDDTE}}");
 			sb.Append($"{{NOTES}}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");
+			sb.Append($"'{Officeefinchangelog.OfficeEfinChangeLogID.ToString()}', ");
+			sb.Append($"'{Officeefinchangelog.OfficeID.ToString()}', ");
+			sb.Append($"'{Officeefinchangelog.CurrentEfin?.Replace("'", "''")}', ");
+			sb.Append($"'{Officeefinchangelog.NewEfin?.Replace("'", "''")}', ");
+			sb.Append($"'{Officeefinchangelog.AddInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Officeefinchangelog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Officeefinchangelog.UpdateInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Officeefinchangelog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Officeefinchangelog.Notes?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			
 			string sql = sb.ToString();

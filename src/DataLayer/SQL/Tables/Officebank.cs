@@ -91,6 +91,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public Officebank Add(Officebank Officebank)
 		{
 			StringBuilder sb = new StringBuilder("INSERT INTO [OfficeBank] (");
+                        sb.Append($"{{OfficeBankId}}");
+                        sb.Append($"{{TradingPId}}");
                         sb.Append($"{{LastTradingPStatus}}");
 			sb.Append($"{{LastSentDetails}}");
 			sb.Append($"{{LastRecdDetails}}");
@@ -113,14 +115,33 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"{{OfficeId}}");
 			sb.Append($"{{BankCode}}");
 			sb.Append($"{{BankAppStatus}}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");
+			sb.Append($"'{Officebank.OfficeBankID.ToString()}', ");
+			sb.Append($"'{Officebank.TradingPID.ToString()}', ");
 			sb.Append($"'{Officebank.LastTradingPStatus.ToString()}', ");
+			sb.Append($"'{Officebank.LastSentDetails?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.LastRecdDetails?.Replace("'", "''")}', ");
 			sb.Append($"'{Officebank.BankEnrollmentStatus.ToString()}', ");
 			sb.Append($"'{Officebank.UpdatedSessionID.ToString()}', ");
+			sb.Append($"'{Officebank.ModifiedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Officebank.CreatedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Officebank.CurrentUIDetails?.Replace("'", "''")}', ");
 			sb.Append($"'{Officebank.LastSentTransmissionId.ToString()}', ");
 			sb.Append($"'{Officebank.LastRecdTransmissionId.ToString()}', ");
+			sb.Append($"'{Officebank.EFIN?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.Incomplete.ToString()}', ");
+			sb.Append($"'{Officebank.InvoiceNumber?.Replace("'", "''")}', ");
 			sb.Append($"'{Officebank.CustomerNumber.ToString()}', ");
+			sb.Append($"'{Officebank.InvoiceStatusCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.InvoiceStatusDesc?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.MailBox?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.AdminUserName?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.AdminPassword?.Replace("'", "''")}', ");
 			sb.Append($"'{Officebank.OfficeID.ToString()}', ");
+			sb.Append($"'{Officebank.BankCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebank.BankAppStatus?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			
 			string sql = sb.ToString();

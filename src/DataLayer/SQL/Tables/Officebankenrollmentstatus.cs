@@ -69,8 +69,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public Officebankenrollmentstatus Add(Officebankenrollmentstatus Officebankenrollmentstatus)
 		{
 			StringBuilder sb = new StringBuilder("INSERT INTO [OfficeBankEnrollmentStatus] (");
+            sb.Append($"{{StatusId}}");
             sb.Append($"{{Description}}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");
+			sb.Append($"'{Officebankenrollmentstatus.StatusID.ToString()}', ");
+			sb.Append($"'{Officebankenrollmentstatus.Description?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			
 			string sql = sb.ToString();

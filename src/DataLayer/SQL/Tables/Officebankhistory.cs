@@ -81,6 +81,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public Officebankhistory Add(Officebankhistory Officebankhistory)
 		{
 			StringBuilder sb = new StringBuilder("INSERT INTO [OfficeBankHistory] (");
+                        sb.Append($"{{OfficeBankHistoryId}}");
+                        sb.Append($"{{UpdatedSessionId}}");
                         sb.Append($"{{SentXML}}");
 			sb.Append($"{{RecdXML}}");
 			sb.Append($"{{TradingPId}}");
@@ -93,12 +95,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"{{RecdInvoiceCnt}}");
 			sb.Append($"{{RecordType}}");
 			sb.Append($"{{OfficeBankId}}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");
+			sb.Append($"'{Officebankhistory.OfficeBankHistoryID.ToString()}', ");
+			sb.Append($"'{Officebankhistory.UpdatedSessionID.ToString()}', ");
+			sb.Append($"'{Officebankhistory.SentXML?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebankhistory.RecordedXML?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebankhistory.TradingPID?.Replace("'", "''")}', ");
+			sb.Append($"'{Officebankhistory.TradingPStatus?.Replace("'", "''")}', ");
 			sb.Append($"'{Officebankhistory.SentTransmissionID.ToString()}', ");
 			sb.Append($"'{Officebankhistory.RecordedTransmissionID.ToString()}', ");
+			sb.Append($"'{Officebankhistory.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Officebankhistory.CreatedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
 			sb.Append($"'{Officebankhistory.SendInvoiceCount.ToString()}', ");
 			sb.Append($"'{Officebankhistory.RecordedInvoiceCnt.ToString()}', ");
+			sb.Append($"'{Officebankhistory.RecordType?.Replace("'", "''")}', ");
 			sb.Append($"'{Officebankhistory.OfficeBankID.ToString()}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			
 			string sql = sb.ToString();

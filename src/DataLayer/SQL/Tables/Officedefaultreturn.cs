@@ -70,9 +70,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public Officedefaultreturn Add(Officedefaultreturn Officedefaultreturn)
 		{
 			StringBuilder sb = new StringBuilder("INSERT INTO [OfficeDefaultReturn] (");
+            sb.Append($"{{OfficeId}}");
             sb.Append($"{{Name}}");
 			sb.Append($"{{Data}}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 			sb.Append(") VALUES (");
+			sb.Append($"'{Officedefaultreturn.OfficeID.ToString()}', ");
+			sb.Append($"'{Officedefaultreturn.Name?.Replace("'", "''")}', ");
+			sb.Append($"'{Officedefaultreturn.Data?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 			
 			string sql = sb.ToString();

@@ -72,7 +72,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Orggroupuser Add(Orggroupuser Orggroupuser)
         {
             StringBuilder sql = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+        sql.Append("{OrgGroupId}");
+        sql.Append("{UserId}");
+        sql.Append("{UpdatedSessionId}");
+        sql.Append("{RoleId}");
+        sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sql.Append(") VALUES (");
+        sql.Append($"'{Orggroupuser.OrgGroupID.ToString()}', ");
+        sql.Append($"'{Orggroupuser.UserID.ToString()}', ");
+        sql.Append($"'{Orggroupuser.UpdatedSessionID.ToString()}', ");
+        sql.Append($"'{Orggroupuser.RoleID.ToString()}', ");
+        sql.Length -= 2;
         sql.Append(")");
 
             var statement = sql.ToString();

@@ -70,12 +70,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Page Add(Page Page)
         {
             StringBuilder sql = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+        sql.Append("{PageId}");
         sql.Append("{PageName}");
         sql.Append("{Source}");
         sql.Append("{ParentPageId}");
         sql.Append("{SingleInstanceOnly}");
+        sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sql.Append(") VALUES (");
+        sql.Append($"'{Page.PageID.ToString()}', ");
+        sql.Append($"'{Page.PageName?.Replace("'", "''")}', ");
+        sql.Append($"'{Page.Source?.Replace("'", "''")}', ");
         sql.Append($"'{Page.ParentPageID.ToString()}', ");
+        sql.Append($"'{Page.SingleInstanceOnly?.Replace("'", "''")}', ");
+        sql.Length -= 2;
         sql.Append(")");
 
             var statement = sql.ToString();

@@ -68,7 +68,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Pageelement Add(Pageelement Pageelement)
         {
             StringBuilder sql = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+        sql.Append("{PageId}");
+        sql.Append("{ElementId}");
+        sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sql.Append(") VALUES (");
+        sql.Append($"'{Pageelement.PageID.ToString()}', ");
+        sql.Append($"'{Pageelement.ElementID.ToString()}', ");
+        sql.Length -= 2;
         sql.Append(")");
 
             var statement = sql.ToString();

@@ -74,6 +74,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public PaymentType Add(PaymentType Paymenttype)
         {
             StringBuilder sql = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+        sql.Append("{PAYMENT_TYPEID}");
         sql.Append("{PAYMENT_TYPE}");
         sql.Append("{PAYMENT_DESC}");
         sql.Append("{ADDINT}");
@@ -82,7 +83,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         sql.Append("{UPDDTE}");
         sql.Append("{NOTES}");
         sql.Append("{COMMENTS}");
+        sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sql.Append(") VALUES (");
+        sql.Append($"'{Paymenttype.PaymentTypeID.ToString()}', ");
+        sql.Append($"'{Paymenttype.TypePayment?.Replace("'", "''")}', ");
+        sql.Append($"'{Paymenttype.PaymentDescription?.Replace("'", "''")}', ");
+        sql.Append($"'{Paymenttype.AddInt?.Replace("'", "''")}', ");
+        sql.Append($"'{Paymenttype.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Paymenttype.UpdateInt?.Replace("'", "''")}', ");
+        sql.Append($"'{Paymenttype.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Paymenttype.Notes?.Replace("'", "''")}', ");
+        sql.Append($"'{Paymenttype.Comments?.Replace("'", "''")}', ");
+        sql.Length -= 2;
         sql.Append(")");
 
             var statement = sql.ToString();

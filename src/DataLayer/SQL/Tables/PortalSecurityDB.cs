@@ -94,6 +94,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public PortalSecurity Add(PortalSecurity Portalsecurity)
         {
             StringBuilder sql = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+        sql.Append("{PORTAL_SECURITYID}");
         sql.Append("{USERNAME}");
         sql.Append("{PASSWORD}");
         sql.Append("{PASSWORD_EXP_DATE}");
@@ -122,11 +123,38 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         sql.Append("{LOCKOUT_END_DATE}");
         sql.Append("{LAST_SUCCESSFUL_TWO_FACTOR_LOGIN}");
         sql.Append("{PHONE}");
+        sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sql.Append(") VALUES (");
+        sql.Append($"'{Portalsecurity.PortalSecurityID.ToString()}', ");
+        sql.Append($"'{Portalsecurity.Username?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.Password?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.PasswordExpDate:yyyy-MM-ddTHH:mm:ss}', ");
         sql.Append($"'{Portalsecurity.SecurityLevel.ToString()}', ");
+        sql.Append($"'{Portalsecurity.SecurityGroup?.Replace("'", "''")}', ");
         sql.Append($"'{Portalsecurity.ServiceBureauID.ToString()}', ");
         sql.Append($"'{Portalsecurity.BankTradingPartnerID.ToString()}', ");
+        sql.Append($"'{Portalsecurity.Enabled?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.FirstName?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.LastName?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.EmailAddress?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.Initials?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.LastLogin:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecurity.BrowserInfo?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.IPAddress?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.AddInt?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecurity.UpdateInt?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecurity.Notes?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.Comments?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.TwoFactorEnabled?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.TwoFactorCommunicationMethod?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecurity.LockoutEnabled?.Replace("'", "''")}', ");
         sql.Append($"'{Portalsecurity.AccessFailedCount.ToString()}', ");
+        sql.Append($"'{Portalsecurity.LockoutEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecurity.LastSuccessfulTwoFactorLogin:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecurity.PhoneNumber?.Replace("'", "''")}', ");
+        sql.Length -= 2;
         sql.Append(")");
 
             var statement = sql.ToString();

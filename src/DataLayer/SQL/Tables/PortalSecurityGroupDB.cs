@@ -74,6 +74,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public PortalSecurityGroup Add(PortalSecurityGroup Portalsecuritygroup)
         {
             StringBuilder sql = new StringBuilder($"INSERT INTO [{TABLE_NAME}] (");
+        sql.Append("{PORTAL_SECURITY_GROUPID}");
         sql.Append("{SECURITY_GROUP}");
         sql.Append("{DESCRIPTION}");
         sql.Append("{MORE_DETAIL_DESCRIPTION}");
@@ -82,7 +83,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         sql.Append("{UPDINT}");
         sql.Append("{UPDDTE}");
         sql.Append("{NOTES}");
+        sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
         sql.Append(") VALUES (");
+        sql.Append($"'{Portalsecuritygroup.PortalSecurityGroupID.ToString()}', ");
+        sql.Append($"'{Portalsecuritygroup.SecurityGroup?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecuritygroup.Description?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecuritygroup.MoreDetailDescription?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecuritygroup.AddInt?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecuritygroup.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecuritygroup.UpdateInt?.Replace("'", "''")}', ");
+        sql.Append($"'{Portalsecuritygroup.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+        sql.Append($"'{Portalsecuritygroup.Notes?.Replace("'", "''")}', ");
+        sql.Length -= 2;
         sql.Append(")");
 
             var statement = sql.ToString();

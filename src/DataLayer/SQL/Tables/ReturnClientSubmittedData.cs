@@ -74,11 +74,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnClientSubmittedData? Add(ReturnClientSubmittedData Returnclientsubmitteddata)
         {
             StringBuilder builder = new StringBuilder("INSERT INTO [ReturnClientSubmittedData] (");
+            builder.Append("{ReturnId}");
             builder.Append("{SubmittedData}");
             builder.Append("{Signature}");
             builder.Append("{Fingerprint}");
             builder.Append("{TimeStamp}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Returnclientsubmitteddata.ReturnID.ToString()}', ");
+            builder.Append($"'{Returnclientsubmitteddata.SubmittedData?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnclientsubmitteddata.Signature?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnclientsubmitteddata.Fingerprint?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnclientsubmitteddata.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string sql = builder.ToString();

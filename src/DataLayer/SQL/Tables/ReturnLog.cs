@@ -77,13 +77,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnLog? Add(ReturnLog Returnlog)
         {
             StringBuilder builder = new StringBuilder("INSERT INTO [ReturnLog] (");
+            builder.Append("{ReturnLogId}");
+            builder.Append("{ReturnId}");
+            builder.Append("{ClientId}");
+            builder.Append("{ReturnTypeId}");
             builder.Append("{SSN}");
             builder.Append("{LogType}");
             builder.Append("{TransmissionStatus}");
             builder.Append("{TimeStamp}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Returnlog.ReturnLogID.ToString()}', ");
+            builder.Append($"'{Returnlog.ReturnID.ToString()}', ");
+            builder.Append($"'{Returnlog.ClientID.ToString()}', ");
+            builder.Append($"'{Returnlog.ReturnTypeID.ToString()}', ");
             builder.Append($"'{Returnlog.SSN.ToString()}', ");
+            builder.Append($"'{Returnlog.LogType?.Replace("'", "''")}', ");
             builder.Append($"'{Returnlog.TransmissionStatus.ToString()}', ");
+            builder.Append($"'{Returnlog.TimeStamp:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string sql = builder.ToString();

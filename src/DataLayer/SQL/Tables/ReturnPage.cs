@@ -73,11 +73,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnPage? Add(ReturnPage Returnpage)
         {
             StringBuilder builder = new StringBuilder("INSERT INTO [ReturnPage] (");
+            builder.Append("{ReturnId}");
+            builder.Append("{PageId}");
             builder.Append("{Instance}");
             builder.Append("{ParentInstance}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Returnpage.ReturnID.ToString()}', ");
+            builder.Append($"'{Returnpage.PageID.ToString()}', ");
             builder.Append($"'{Returnpage.Instance.ToString()}', ");
             builder.Append($"'{Returnpage.ParentInstance.ToString()}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string sql = builder.ToString();

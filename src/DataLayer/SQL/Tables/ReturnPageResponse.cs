@@ -75,13 +75,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnPageResponse? Add(ReturnPageResponse Returnpageresponse)
         {
             StringBuilder builder = new StringBuilder("INSERT INTO [ReturnPageResponse] (");
+            builder.Append("{ReturnId}");
+            builder.Append("{PageId}");
             builder.Append("{Instance}");
             builder.Append("{ElementId}");
             builder.Append("{Response}");
             builder.Append("{IsOverride}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Returnpageresponse.ReturnID.ToString()}', ");
+            builder.Append($"'{Returnpageresponse.PageID.ToString()}', ");
             builder.Append($"'{Returnpageresponse.Instance.ToString()}', ");
             builder.Append($"'{Returnpageresponse.ElementID.ToString()}', ");
+            builder.Append($"'{Returnpageresponse.Response?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnpageresponse.IsOverride.ToString()}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string sql = builder.ToString();

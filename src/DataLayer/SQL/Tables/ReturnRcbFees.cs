@@ -91,6 +91,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnRcbFees? Add(ReturnRcbFees Returnrcbfees)
         {
             StringBuilder builder = new StringBuilder("INSERT INTO [ReturnRCBFees] (");
+            builder.Append("{RCBFeeID}");
+            builder.Append("{ReturnId}");
             builder.Append("{Ssn}");
             builder.Append("{ProductType}");
             builder.Append("{PrepFee}");
@@ -111,13 +113,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append("{CrntAdtShldFee}");
             builder.Append("{CrntDirect2CashFee}");
             builder.Append("{Timestamp}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Returnrcbfees.RCBFeeID.ToString()}', ");
+            builder.Append($"'{Returnrcbfees.ReturnID.ToString()}', ");
+            builder.Append($"'{Returnrcbfees.SSN?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnrcbfees.ProductType?.Replace("'", "''")}', ");
             builder.Append($"'{Returnrcbfees.PrepFee.ToString()}', ");
             builder.Append($"'{Returnrcbfees.EFileFee.ToString()}', ");
             builder.Append($"'{Returnrcbfees.FilingFee1.ToString()}', ");
             builder.Append($"'{Returnrcbfees.FillingFee2.ToString()}', ");
+            builder.Append($"'{Returnrcbfees.FeeDate?.Replace("'", "''")}', ");
             builder.Append($"'{Returnrcbfees.FillingFee3.ToString()}', ");
             builder.Append($"'{Returnrcbfees.PrepDeposit.ToString()}', ");
+            builder.Append($"'{Returnrcbfees.RecordDate?.Replace("'", "''")}', ");
             builder.Append($"'{Returnrcbfees.Direct2CashFee.ToString()}', ");
             builder.Append($"'{Returnrcbfees.FillingFee5.ToString()}', ");
             builder.Append($"'{Returnrcbfees.FillingFee6.ToString()}', ");
@@ -127,6 +136,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append($"'{Returnrcbfees.CRNTSwCoFee.ToString()}', ");
             builder.Append($"'{Returnrcbfees.CRNTAdtShldFee.ToString()}', ");
             builder.Append($"'{Returnrcbfees.CRNTDirect2CashFee.ToString()}', ");
+            builder.Append($"'{Returnrcbfees.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string sql = builder.ToString();

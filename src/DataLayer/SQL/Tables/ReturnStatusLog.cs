@@ -80,6 +80,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnStatusLog? Add(ReturnStatusLog Returnstatuslog)
         {
             StringBuilder builder = new StringBuilder("INSERT INTO [RETURN_STATUS_LOG] (");
+            builder.Append("{RETURN_STATUS_LOGID}");
+            builder.Append("{OFFICEID}");
+            builder.Append("{RETURNID}");
+            builder.Append("{RETURNTYPEID}");
             builder.Append("{RETURN_STATUS}");
             builder.Append("{ADDINT}");
             builder.Append("{ADDDTE}");
@@ -87,8 +91,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append("{UPDDTE}");
             builder.Append("{COMMENTS}");
             builder.Append("{NOTES}");
+            builder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             builder.Append(") VALUES (");
+            builder.Append($"'{Returnstatuslog.ReturnStatusLogID.ToString()}', ");
+            builder.Append($"'{Returnstatuslog.OfficeID.ToString()}', ");
+            builder.Append($"'{Returnstatuslog.ReturnID.ToString()}', ");
+            builder.Append($"'{Returnstatuslog.ReturnTypeID.ToString()}', ");
             builder.Append($"'{Returnstatuslog.ReturnStatus.ToString()}', ");
+            builder.Append($"'{Returnstatuslog.AddInt?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnstatuslog.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{Returnstatuslog.UpdateInt?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnstatuslog.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            builder.Append($"'{Returnstatuslog.Comments?.Replace("'", "''")}', ");
+            builder.Append($"'{Returnstatuslog.Notes?.Replace("'", "''")}', ");
+            builder.Length -= 2;
             builder.Append(")");
 
             string sql = builder.ToString();

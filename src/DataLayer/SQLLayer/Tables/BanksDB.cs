@@ -154,6 +154,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
             var sb = new StringBuilder("INSERT INTO [BANKS] (");
 
+			sb.Append("{BANKSID}");
 			sb.Append("{BANK_CODE}");
 			sb.Append("{BANK_NAME}");
 			sb.Append("{CONTACT_FIRST_NAME}");
@@ -198,14 +199,57 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append("{COMMENTS}");
 			sb.Append("{NOTES}");
 			sb.Append("{MAX_SERVICE_BUREAU_FEE}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 			
+			sb.Append($"'{Banks.BanksID.ToString()}', ");
+			sb.Append($"'{Banks.BankCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.BankName?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.ContactFirstName?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.ContactLastName?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.Address?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.City?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.State?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.ZipCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.PhoneNumber?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.EmailAddress?.Replace("'", "''")}', ");
 			sb.Append($"'{Banks.TradingPartnerID.ToString()}', ");
+			sb.Append($"'{Banks.RTN?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.CashCardRtn?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.DAN?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.Active?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.EroEnrollmentActive?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.BankApplicationActive?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.PaperCheck?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.DirectDeposit?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.CashCard?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.CashCardPrefix?.Replace("'", "''")}', ");
 			sb.Append($"'{Banks.MinAdvanceAge.ToString()}', ");
+			sb.Append($"'{Banks.FtpAddress?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.FtpUsername?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.FtpPassword?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.FtpPort?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.JsonTransmitterCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.JsonRegion?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.JsonBaseUrl?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.EnrollmentBeginDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.EnrollmentEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.PreAckAdvanceBeginDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.PreAckAdvanceEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.AdvanceBeginDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.AdvanceEndDate:yyyy-MM-ddTHH:mm:ss}', ");
 			sb.Append($"'{Banks.EnrollmentBatchCounter.ToString()}', ");
 			sb.Append($"'{Banks.BankappBatchCounter.ToString()}', ");
 
+			sb.Append($"'{Banks.AddInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.UpdateInt?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sb.Append($"'{Banks.Comments?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.Notes?.Replace("'", "''")}', ");
+			sb.Append($"'{Banks.MaxServiceBureauFee.ToString()}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
             var query = sb.ToString();

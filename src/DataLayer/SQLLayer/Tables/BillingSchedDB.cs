@@ -113,14 +113,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
             var sb = new StringBuilder("INSERT INTO [BillingSched] (");
 
+			sb.Append("{BillingSchedId}");
 			sb.Append("{ScheduleName}");
 			sb.Append("{IsActive}");
 			sb.Append("{UpdatedSessionId}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 			
+			sb.Append($"'{Billingsched.BillingScheduleID.ToString()}', ");
+			sb.Append($"'{Billingsched.ScheduleName?.Replace("'", "''")}', ");
+			sb.Append($"'{Billingsched.IsActive.ToString()}', ");
 			sb.Append($"'{Billingsched.UpdatedSessionID.ToString()}', ");
 
+			sb.Length -= 2;
 			sb.Append(")");
 
             var query = sb.ToString();

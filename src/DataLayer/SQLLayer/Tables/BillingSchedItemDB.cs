@@ -118,6 +118,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
             var sb = new StringBuilder("INSERT INTO [BillingSchedItem] (");
 
+			sb.Append("{BillingSchedId}");
 			sb.Append("{ItemCode}");
 			sb.Append("{RowID}");
 			sb.Append("{Name}");
@@ -125,13 +126,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append("{Rate}");
 			sb.Append("{ReturnTypeId}");
 			sb.Append("{UpdatedSessionId}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 			
+			sb.Append($"'{Billingscheditem.BillingScheduleID.ToString()}', ");
+			sb.Append($"'{Billingscheditem.ItemCode?.Replace("'", "''")}', ");
 			sb.Append($"'{Billingscheditem.RowID.ToString()}', ");
+			sb.Append($"'{Billingscheditem.Name?.Replace("'", "''")}', ");
+			sb.Append($"'{Billingscheditem.Description?.Replace("'", "''")}', ");
+			sb.Append($"'{Billingscheditem.Rate.ToString()}', ");
 			sb.Append($"'{Billingscheditem.ReturnTypeID.ToString()}', ");
 			sb.Append($"'{Billingscheditem.UpdatedSessionID.ToString()}', ");
 
+			sb.Length -= 2;
 			sb.Append(")");
 
             var query = sb.ToString();

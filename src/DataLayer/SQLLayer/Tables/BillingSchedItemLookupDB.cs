@@ -123,13 +123,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append("{ValueTypeID}");
 			sb.Append("{ReturnTypeId}");
 			sb.Append("{IsReadOnly}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 			
+			sb.Append($"'{Billingscheditemlookup.ItemCode?.Replace("'", "''")}', ");
+			sb.Append($"'{Billingscheditemlookup.Name?.Replace("'", "''")}', ");
+			sb.Append($"'{Billingscheditemlookup.Description?.Replace("'", "''")}', ");
 			sb.Append($"'{Billingscheditemlookup.TypeID.ToString()}', ");
 			sb.Append($"'{Billingscheditemlookup.ValueTypeID.ToString()}', ");
 			sb.Append($"'{Billingscheditemlookup.ReturnTypeID.ToString()}', ");
 
+			sb.Append($"'{Billingscheditemlookup.IsReadOnly.ToString()}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
             var query = sb.ToString();

@@ -112,11 +112,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
             var sb = new StringBuilder("INSERT INTO [BillingSchedItemType] (");
 
+			sb.Append("{ItemTypeID}");
 			sb.Append("{Description}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 			
 			
+			sb.Append($"'{Billingscheditemtype.ItemTypeID.ToString()}', ");
+			sb.Append($"'{Billingscheditemtype.Description?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
             var query = sb.ToString();

@@ -112,11 +112,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		{
             var sb = new StringBuilder("INSERT INTO [BillingSchedItemValueType] (");
 
+			sb.Append("{ItemValueTypeID}");
 			sb.Append("{Description}");
+			sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sb.Append(") VALUES (");
 			
 			
+			sb.Append($"'{Billingscheditemvaluetype.ItemValueTypeID.ToString()}', ");
+			sb.Append($"'{Billingscheditemvaluetype.Description?.Replace("'", "''")}', ");
+			sb.Length -= 2;
 			sb.Append(")");
 
             var query = sb.ToString();

@@ -68,11 +68,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Orggroup Add(Orggroup Orggroup)
         {
             var sqlInsert = new StringBuilder("INSERT INTO [OrgGroup] (");
+            sqlInsert.Append("{OrgGroupId}");
+            sqlInsert.Append("{CreatedUserId}");
             sqlInsert.Append("{Description}"); 
 			sqlInsert.Append("{SharedByOffice}"); 
 			sqlInsert.Append("{UpdatedSessionId}"); 
+			sqlInsert.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlInsert.Append(") VALUES (");
+            sqlInsert.Append($"'{Orggroup.OrgGroupID.ToString()}', ");
+            sqlInsert.Append($"'{Orggroup.CreatedUserID.ToString()}', ");
+            sqlInsert.Append($"'{Orggroup.Description?.Replace("'", "''")}', ");
+            sqlInsert.Append($"'{Orggroup.SharedByOffice.ToString()}', ");
             sqlInsert.Append($"'{Orggroup.UpdatedSessionID.ToString()}', ");
+            sqlInsert.Length -= 2;
             sqlInsert.Append(")");
             string sqlQuery = sqlInsert.ToString();
             base.ExecuteNonQuery(sqlQuery);

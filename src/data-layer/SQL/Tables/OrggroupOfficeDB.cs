@@ -66,7 +66,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Orggroupoffice Add(Orggroupoffice Orggroupoffice)
         {
             var sqlInsert = new StringBuilder("INSERT INTO [OrgGroupOffice] (");
+            sqlInsert.Append("{OrgGroupId}");
+            sqlInsert.Append("{OfficeId}");
+            sqlInsert.Append("{UpdatedSessionId}");
+            sqlInsert.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlInsert.Append(") VALUES (");
+            sqlInsert.Append($"'{Orggroupoffice.OrgGroupID.ToString()}', ");
+            sqlInsert.Append($"'{Orggroupoffice.OfficeID.ToString()}', ");
+            sqlInsert.Append($"'{Orggroupoffice.UpdatedSessionID.ToString()}', ");
+            sqlInsert.Length -= 2;
             sqlInsert.Append(")");
             string sqlQuery = sqlInsert.ToString();
             base.ExecuteNonQuery(sqlQuery);

@@ -111,6 +111,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public FoiaExtractPartner Add(FoiaExtractPartner Foiaextractpartner)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [FOIA_EXTRACT_PARTNER] (");
+            sqlBuilder.Append("{FOIA_EXTRACT_PARTNERID}");
+            sqlBuilder.Append("{CUST_ID}");
             sqlBuilder.Append("{FIRST_NAME}");
             sqlBuilder.Append("{MIDDLE_NAME}");
             sqlBuilder.Append("{LAST_NAME}");
@@ -125,7 +127,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{UPDDTE}");
             sqlBuilder.Append("{NOTES}");
             sqlBuilder.Append("{COMMENTS}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Foiaextractpartner.FOIAExtractPartnerID.ToString()}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.CustID?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.FirstName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.MiddleName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.LastName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.NameSuffix?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.Title?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.LicensedInd?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.ProfType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.EmailAddress?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.AddInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.UpdateInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.Notes?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Foiaextractpartner.Comments?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             var sql = sqlBuilder.ToString();

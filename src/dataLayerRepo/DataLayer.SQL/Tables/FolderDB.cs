@@ -110,6 +110,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Folder Add(Folder Folder)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [Folder] (");
+            sqlBuilder.Append("{FolderId}");
+            sqlBuilder.Append("{ParentFolderId}");
             sqlBuilder.Append("{FolderName}");
             sqlBuilder.Append("{IsFolder}");
             sqlBuilder.Append("{FilePath}");
@@ -123,9 +125,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{Data}");
             sqlBuilder.Append("{OfficeId}");
             sqlBuilder.Append("{IsScanned}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Folder.FolderID.ToString()}', ");
+            sqlBuilder.Append($"'{Folder.ParentFolderID.ToString()}', ");
+            sqlBuilder.Append($"'{Folder.FolderName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Folder.IsFolder.ToString()}', ");
+            sqlBuilder.Append($"'{Folder.FilePath?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Folder.FileExt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Folder.CreatedDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Folder.LastModifiedDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Folder.ReadPermission.ToString()}', ");
+            sqlBuilder.Append($"'{Folder.WritePermission.ToString()}', ");
+            sqlBuilder.Append($"'{Folder.IsActive.ToString()}', ");
             sqlBuilder.Append($"'{Folder.UserID.ToString()}', ");
+            sqlBuilder.Append($"0x{Convert.ToHexString(Folder.Data as byte[] ?? [])}, ");
             sqlBuilder.Append($"'{Folder.OfficeID.ToString()}', ");
+            sqlBuilder.Append($"'{Folder.IsScanned.ToString()}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             var sql = sqlBuilder.ToString();

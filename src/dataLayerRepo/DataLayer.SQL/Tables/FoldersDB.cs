@@ -108,6 +108,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Folders Add(Folders Folders)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [Folders] (");
+            sqlBuilder.Append("{FolderId}");
+            sqlBuilder.Append("{ParentFolderId}");
             sqlBuilder.Append("{FolderName}");
             sqlBuilder.Append("{IsFolder}");
             sqlBuilder.Append("{FolderPropertyId}");
@@ -119,9 +121,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{WritePermission}");
             sqlBuilder.Append("{IsActive}");
             sqlBuilder.Append("{UserId}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Folders.FolderID.ToString()}', ");
+            sqlBuilder.Append($"'{Folders.ParentFolderID.ToString()}', ");
+            sqlBuilder.Append($"'{Folders.FolderName?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Folders.IsFolder.ToString()}', ");
             sqlBuilder.Append($"'{Folders.FolderPropertyID.ToString()}', ");
+            sqlBuilder.Append($"'{Folders.FilePath?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Folders.FileExt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Folders.CreatedDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Folders.LastModifiedDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Folders.ReadPermission.ToString()}', ");
+            sqlBuilder.Append($"'{Folders.WritePermission.ToString()}', ");
+            sqlBuilder.Append($"'{Folders.IsActive.ToString()}', ");
             sqlBuilder.Append($"'{Folders.UserID.ToString()}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             var sql = sqlBuilder.ToString();

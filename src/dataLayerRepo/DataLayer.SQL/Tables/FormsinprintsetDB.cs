@@ -99,13 +99,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Formsinprintset Add(Formsinprintset Formsinprintset)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [FormsInPrintSet] (");
+            sqlBuilder.Append("{PrintSetId}");
             sqlBuilder.Append("{Form}");
             sqlBuilder.Append("{PrintSequence}");
             sqlBuilder.Append("{NumberOfCopies}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Formsinprintset.PrintSetID.ToString()}', ");
             sqlBuilder.Append($"'{Formsinprintset.Form.ToString()}', ");
             sqlBuilder.Append($"'{Formsinprintset.PrintSequence.ToString()}', ");
             sqlBuilder.Append($"'{Formsinprintset.NumberOfCopies.ToString()}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             var sql = sqlBuilder.ToString();

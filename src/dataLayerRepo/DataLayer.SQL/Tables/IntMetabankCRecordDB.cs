@@ -120,6 +120,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntMetabankCRecord Add(IntMetabankCRecord Intmetabankcrecord)
         {
             var sqlBuilder = new StringBuilder("INSERT INTO [INT_METABANK_C_RECORD] (");
+            sqlBuilder.Append("{INT_METABANK_C_RECORDID}");
             sqlBuilder.Append("{PROCSTAT}");
             sqlBuilder.Append("{PROCDTE}");
             sqlBuilder.Append("{OFFICEID}");
@@ -144,11 +145,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append("{UPDINT}");
             sqlBuilder.Append("{UPDDTE}");
             sqlBuilder.Append("{NOTES}");
+            sqlBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sqlBuilder.Append(") VALUES (");
+            sqlBuilder.Append($"'{Intmetabankcrecord.IntMetabankCRecordID.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.ProcessStatus?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.OfficeID.ToString()}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.ReturnID.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.Type?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.SubType?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.OfficeEfin?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.ParentOfficeEfin?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.CustomerId.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.SocialSecurityNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.CheckNumber?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.CheckDate?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.Amount.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.PriorCheckNumber?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.AuthorizationNumber.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.ActionDate?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.ReasonCode?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.AlternateTaxpayerId?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.XMLResponse?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.AddInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.UpdateInt?.Replace("'", "''")}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.Notes?.Replace("'", "''")}', ");
+            sqlBuilder.Length -= 2;
             sqlBuilder.Append(")");
 
             var sql = sqlBuilder.ToString();

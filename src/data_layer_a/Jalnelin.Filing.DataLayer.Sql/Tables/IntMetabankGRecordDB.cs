@@ -77,6 +77,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntMetabankGRecord Add(IntMetabankGRecord Intmetabankgrecord)
         {
             StringBuilder queryBuilder = new StringBuilder("INSERT INTO [INT_METABANK_G_RECORD] (");
+                 queryBuilder.Append("{INT_METABANK_FILERESPONSE_RECORDID}");
                  queryBuilder.Append("{PROCSTAT}");
                  queryBuilder.Append("{PROCDTE}");
                  queryBuilder.Append("{OFFICEID}");
@@ -91,8 +92,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                  queryBuilder.Append("{UPDINT}");
                  queryBuilder.Append("{UPDDTE}");
                  queryBuilder.Append("{NOTES}");
+                 queryBuilder.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
                  queryBuilder.Append(") VALUES (");
+                 queryBuilder.Append($"'{Intmetabankgrecord.IntMetabankFileresponseRecordID.ToString()}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.ProcessStatus?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
                  queryBuilder.Append("'" + Intmetabankgrecord.OfficeID.ToString() + "', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.Type?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.SubType?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.ResponseCode?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.FilenameData?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.ErrorDetails?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.XMLResponse?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.AddInt?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.UpdateInt?.Replace("'", "''")}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+                 queryBuilder.Append($"'{Intmetabankgrecord.Notes?.Replace("'", "''")}', ");
+                 queryBuilder.Length -= 2;
                  queryBuilder.Append(")");
 
             string query = queryBuilder.ToString();

@@ -80,6 +80,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRcb8Record Add(IntRcb8Record Intrcb8record)
         {
             var sb = new StringBuilder("INSERT INTO [INT_RCB_8_RECORD] (");
+            sb.Append("{INT_RCB_8_RECORDID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -107,8 +108,37 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrcb8record.IntRcb8RecordID.ToString()}', ");
+            sb.Append($"'{Intrcb8record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrcb8record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrcb8record.RecordType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.Master?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.PSSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.HDRFiller?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.FederalACH1Date?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.FederalACH1Amount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.FederalACH2Date?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.FederalACH2Amount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.STAAch1Date?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.STAAch1Amount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.STAAch2Date?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.STAAch2Amount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.RecordDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.SWCOTaxpayerID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.Filler1?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb8record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcb8record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcb8record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             var query = sb.ToString();
             ExecuteNonQuery(query);

@@ -75,6 +75,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRcbEnrollmentResponse Add(IntRcbEnrollmentResponse Intrcbenrollmentresponse)
         {
             var sb = new StringBuilder("INSERT INTO [INT_RCB_ENROLLMENT_RESPONSE] (");
+            sb.Append("{INT_RCB_ENROLLMENT_RESPONSEID}");
             sb.Append("{PROCSTAT}");
             sb.Append("{PROCDTE}");
             sb.Append("{OFFICEID}");
@@ -97,8 +98,32 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDINT}");
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrcbenrollmentresponse.IntRcbEnrollmentResponseID.ToString()}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrcbenrollmentresponse.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.MasterEFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.EFIN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.ProcessingYear?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.EnrollmentStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.RejectionCode?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.RejectDescription?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.TransactionDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.SWCOOfficeID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.TransmitterUse?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.RcbProgramName?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.RcbProgramApprovedStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.ComplianceIndicator?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.BankFee.ToString()}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.XmlResponse?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             var query = sb.ToString();
             ExecuteNonQuery(query);

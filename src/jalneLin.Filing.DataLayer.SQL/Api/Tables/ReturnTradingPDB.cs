@@ -83,6 +83,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnTradingP Add(ReturnTradingP Returntradingp)
         {
             var query = new System.Text.StringBuilder("INSERT INTO [ReturnTradingP] (");
+            query.Append("{ReturnID}");
+            query.Append("{TradingPID}");
+            query.Append("{SubmissionID}");
             query.Append("{TradingPStatus}");
             query.Append("{SentTransmissionID}");
             query.Append("{RecdTransmissionID}");
@@ -93,11 +96,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{Timestamp}");
             query.Append("{CreatedTimestamp}");
             query.Append("{UpdateSource}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Returntradingp.ReturnID.ToString()}', ");
+            query.Append($"'{Returntradingp.TradingPID.ToString()}', ");
+            query.Append($"'{Returntradingp.SubmissionID?.Replace("'", "''")}', ");
             query.Append($"'{Returntradingp.TradingPStatus.ToString()}', ");
             query.Append($"'{Returntradingp.SentTransmissionID.ToString()}', ");
             query.Append($"'{Returntradingp.RecordedTransmissionID.ToString()}', ");
+            query.Append($"'{Returntradingp.AckResponse?.Replace("'", "''")}', ");
+            query.Append($"'{Returntradingp.SubResponse?.Replace("'", "''")}', ");
+            query.Append($"'{Returntradingp.PackResponse?.Replace("'", "''")}', ");
             query.Append($"'{Returntradingp.RetryCount.ToString()}', ");
+            query.Append($"'{Returntradingp.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Returntradingp.CreatedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Returntradingp.UpdateSource?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var sql = query.ToString();

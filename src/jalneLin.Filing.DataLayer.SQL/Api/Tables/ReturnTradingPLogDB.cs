@@ -84,6 +84,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnTradingPLog Add(ReturnTradingPLog Returntradingplog)
         {
             var query = new System.Text.StringBuilder("INSERT INTO [ReturnTradingPLog] (");
+            query.Append("{LogID}");
+            query.Append("{ReturnID}");
+            query.Append("{TradingPID}");
+            query.Append("{SubmissionID}");
             query.Append("{TradingPStatus}");
             query.Append("{SentTransmissionID}");
             query.Append("{RecdTransmissionID}");
@@ -94,11 +98,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{Timestamp}");
             query.Append("{CreatedTimestamp}");
             query.Append("{UpdateSource}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Returntradingplog.LogID.ToString()}', ");
+            query.Append($"'{Returntradingplog.ReturnID.ToString()}', ");
+            query.Append($"'{Returntradingplog.TradingPID.ToString()}', ");
+            query.Append($"'{Returntradingplog.SubmissionID?.Replace("'", "''")}', ");
             query.Append($"'{Returntradingplog.TradingPStatus.ToString()}', ");
             query.Append($"'{Returntradingplog.SentTransmissionID.ToString()}', ");
             query.Append($"'{Returntradingplog.RecordedTransmissionID.ToString()}', ");
+            query.Append($"'{Returntradingplog.AckResponse?.Replace("'", "''")}', ");
+            query.Append($"'{Returntradingplog.SubResponse?.Replace("'", "''")}', ");
+            query.Append($"'{Returntradingplog.PackResponse?.Replace("'", "''")}', ");
             query.Append($"'{Returntradingplog.RetryCount.ToString()}', ");
+            query.Append($"'{Returntradingplog.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Returntradingplog.CreatedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Returntradingplog.UpdateSource?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var sql = query.ToString();

@@ -81,15 +81,31 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnTradingPQueue Add(ReturnTradingPQueue Returntradingpqueue)
         {
             var query = new System.Text.StringBuilder("INSERT INTO [ReturnTradingPQueue] (");
+            query.Append("{ReturnID}");
+            query.Append("{TradingPID}");
+            query.Append("{ReturnTypeId}");
+            query.Append("{SentTransmissionID}");
+            query.Append("{RecdTransmissionID}");
+            query.Append("{SubmissionID}");
             query.Append("{Status}");
             query.Append("{GetAckAttempts}");
             query.Append("{SendSubmissionAttempts}");
             query.Append("{Timestamp}");
             query.Append("{CreatedTimestamp}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Returntradingpqueue.ReturnID.ToString()}', ");
+            query.Append($"'{Returntradingpqueue.TradingPID.ToString()}', ");
+            query.Append($"'{Returntradingpqueue.ReturnTypeID.ToString()}', ");
+            query.Append($"'{Returntradingpqueue.SentTransmissionID.ToString()}', ");
+            query.Append($"'{Returntradingpqueue.RecordedTransmissionID.ToString()}', ");
+            query.Append($"'{Returntradingpqueue.SubmissionID?.Replace("'", "''")}', ");
             query.Append($"'{Returntradingpqueue.Status.ToString()}', ");
             query.Append($"'{Returntradingpqueue.GetAckAttempts.ToString()}', ");
             query.Append($"'{Returntradingpqueue.SendSubmissionAttempts.ToString()}', ");
+            query.Append($"'{Returntradingpqueue.Timestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Returntradingpqueue.CreatedTimestamp:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var sql = query.ToString();

@@ -72,8 +72,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnTradingPQueueStatus Add(ReturnTradingPQueueStatus Returntradingpqueuestatus)
         {
             var query = new System.Text.StringBuilder("INSERT INTO [ReturnTradingPQueueStatus] (");
+            query.Append("{StatusID}");
             query.Append("{Description}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Returntradingpqueuestatus.StatusID.ToString()}', ");
+            query.Append($"'{Returntradingpqueuestatus.Description?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var sql = query.ToString();

@@ -81,6 +81,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public ReturnType Add(ReturnType Returntype)
         {
             var query = new System.Text.StringBuilder("INSERT INTO [ReturnType] (");
+            query.Append("{ReturnTypeId}");
             query.Append("{Description}");
             query.Append("{TaxedEntity}");
             query.Append("{JurisGroup}");
@@ -91,7 +92,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{SchemaFile}");
             query.Append("{Approved}");
             query.Append("{CanResubmit}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Returntype.ReturnTypeID.ToString()}', ");
+            query.Append($"'{Returntype.Description?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.TaxedEntity?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.JurisdictionGroup?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.JurisdictionCity?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.JurisdictionState?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.Classification?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.PackageDescription?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.SchemaFile?.Replace("'", "''")}', ");
+            query.Append($"'{Returntype.Approved.ToString()}', ");
+            query.Append($"'{Returntype.CanResubmit?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             var sql = query.ToString();

@@ -87,8 +87,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempRefundoPriorYearFunding Add(TempRefundoPriorYearFunding Temprefundoprioryearfunding)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [TEMP_REFUNDO_PRIOR_YEAR_FUNDING] (");
+            sql.Append("{TEMP_REFUNDO_PRIOR_YEAR_FUNDINGID}");
+            sql.Append("{PR_PRIOR_YEAR_FUNDINGID}");
             sql.Append("{PRIOR_YEAR_ERO_EFIN}");	sql.Append("{PRIOR_YEAR_FUNDING_TAXPAYER_NAME}");	sql.Append("{PRIOR_YEAR_FUNDING_TAXPAYER_SSN}");	sql.Append("{PRIOR_YEAR_FUNDING_IRS_ACK_DATE}");	sql.Append("{PRIOR_YEAR_FUNDING_EXPECTED_IRS_REFUND_AMOUNT}");	sql.Append("{PRIOR_YEAR_FUNDING_ACTUAL_IRS_REFUND_AMOUNT}");	sql.Append("{PRIOR_YEAR_FUNDING_IRS_FUNDING_DATE}");	sql.Append("{PROCSTAT}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
+            sql.Append($"'{Temprefundoprioryearfunding.TempRefundoPriorYearFundingID.ToString()}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PRPriorYearFundingID.ToString()}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingEROEFIN?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingTaxpayerName?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingTaxpayerSsn?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingIrsAckDate?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingExpectedIrsRefundAmount?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingActualIrsRefundAmount?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.PriorYearFundingIrsFundingDate?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundoprioryearfunding.ProcessStatus?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append($")");
 
             string resultStr = sql.ToString();

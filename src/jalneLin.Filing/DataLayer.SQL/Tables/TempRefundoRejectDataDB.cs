@@ -80,7 +80,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [TEMP_REFUNDO_REJECT_DATA] (");
             sql.Append("{ERROR_CODE}");	sql.Append("{ERROR_DESC}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
+            sql.Append($"'{Temprefundorejectdata.ErrorCode?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprefundorejectdata.ErrorDesc?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append($")");
 
             string resultStr = sql.ToString();

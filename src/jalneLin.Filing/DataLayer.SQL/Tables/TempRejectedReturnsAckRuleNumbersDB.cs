@@ -85,8 +85,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempRejectedReturnsAckRuleNumbers Add(TempRejectedReturnsAckRuleNumbers Temprejectedreturnsackrulenumbers)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [TEMP_REJECTED_RETURNS_ACK_RULE_NUMBERS] (");
+            sql.Append("{TEMP_REJECTED_RETURNS_ACK_RULE_NUMBERSID}");
+            sql.Append("{RETURN_ID}");
+            sql.Append("{OFFICE_ID}");
             sql.Append("{RETURN_TYPE}");	sql.Append("{RULE_NUMBERS}");	sql.Append("{ACK_RESPONSE}");	sql.Append("{APPROXIMATE_ACK_DATE_TIME}");	sql.Append("{PROCSTAT}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.TempRejectedReturnsAckRuleNumbersID.ToString()}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.ReturnID.ToString()}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.OfficeID.ToString()}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.ReturnType?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.RuleNumbers?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.AckResponse?.Replace("'", "''")}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.ApproximateAckDateTime:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Temprejectedreturnsackrulenumbers.ProcessStatus?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append($")");
 
             string resultStr = sql.ToString();

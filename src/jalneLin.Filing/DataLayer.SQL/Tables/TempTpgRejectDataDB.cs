@@ -80,7 +80,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [TEMP_TPG_REJECT_DATA] (");
             sql.Append("{ERROR_CODE}");	sql.Append("{ERROR_DESC}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
+            sql.Append($"'{Temptpgrejectdata.ErrorCode?.Replace("'", "''")}', ");
+            sql.Append($"'{Temptpgrejectdata.ErrorDesc?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append($")");
 
             string resultStr = sql.ToString();

@@ -84,8 +84,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TicketAction Add(TicketAction Ticketaction)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [TICKETACTION] (");
+            sql.Append("{TICKETACTIONID}");
+            sql.Append("{TICKETID}");
             sql.Append("{TICKETACTION}");	sql.Append("{USERNAME}");	sql.Append("{ADDINT}");	sql.Append("{ADDDTE}");	sql.Append("{NOTES}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
+            sql.Append($"'{Ticketaction.TicketActionID.ToString()}', ");
+            sql.Append($"'{Ticketaction.TicketID.ToString()}', ");
+            sql.Append($"'{Ticketaction.Action?.Replace("'", "''")}', ");
+            sql.Append($"'{Ticketaction.Username?.Replace("'", "''")}', ");
+            sql.Append($"'{Ticketaction.AddInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Ticketaction.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Ticketaction.Notes?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append($")");
 
             string resultStr = sql.ToString();

@@ -104,11 +104,43 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Ticket Add(Ticket Ticket)
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [TICKET] (");
+            sql.Append("{TICKETID}");
+            sql.Append("{OFFICEID}");
+            sql.Append("{RETURNID}");
             sql.Append("{EFIN}");	sql.Append("{PRIORITY}");	sql.Append("{TICKET_STATUS_CODE}");	sql.Append("{SHORT_DESCRIPTION}");	sql.Append("{TICKET_CATEGORY_CODE}");	sql.Append("{TICKET_DESCRIPTION}");	sql.Append("{ASSIGNED_DEPARTMENT}");	sql.Append("{ASSIGNED_BY_INT}");	sql.Append("{ASSIGNED_TO_INT}");	sql.Append("{ASSIGNED_DATE}");	sql.Append("{RESOLVED_DATE}");	sql.Append("{FIRST_NAME}");	sql.Append("{LAST_NAME}");	sql.Append("{PHONE}");	sql.Append("{SEC_PHONE}");	sql.Append("{EMAIL_ADDR}");	sql.Append("{TICKET_SSN}");	sql.Append("{KNOWLEDGEBASE_ID}");	sql.Append("{FILE_NAME}");	sql.Append("{FILE_PATH}");	sql.Append("{TECH_LEVEL}");	sql.Append("{COMMENTS}");	sql.Append("{ADDINT}");	sql.Append("{ADDDTE}");	sql.Append("{UPDINT}");	sql.Append("{UPDDTE}");	sql.Append("{NOTES}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
+            sql.Append($"'{Ticket.TicketID.ToString()}', ");
+            sql.Append($"'{Ticket.OfficeID.ToString()}', ");
+            sql.Append($"'{Ticket.ReturnID.ToString()}', ");
+            sql.Append($"'{Ticket.EFIN?.Replace("'", "''")}', ");
             sql.Append($"'{Ticket.Priority.ToString()}', ");
+			sql.Append($"'{Ticket.TicketStatusCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.ShortDescription?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.TicketCategoryCode?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.TicketDescription?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.AssignedDepartment?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.AssignedByInt?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.AssignedToInt?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.AssignedDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sql.Append($"'{Ticket.ResolvedDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sql.Append($"'{Ticket.FirstName?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.LastName?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.PhoneNumber?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.SecPhone?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.EmailAddress?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.TicketSsn?.Replace("'", "''")}', ");
 			sql.Append($"'{Ticket.KnowledgebaseID.ToString()}', ");
+			sql.Append($"'{Ticket.FileName?.Replace("'", "''")}', ");
+			sql.Append($"'{Ticket.FilePath?.Replace("'", "''")}', ");
 			sql.Append($"'{Ticket.TechLevel.ToString()}', ");
+            sql.Append($"'{Ticket.Comments?.Replace("'", "''")}', ");
+            sql.Append($"'{Ticket.AddInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Ticket.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Ticket.UpdateInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Ticket.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Ticket.Notes?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append($")");
 
             string resultStr = sql.ToString();

@@ -116,6 +116,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [INT_RCB_2_RECORD] (");
 
+            sql.Append("{INT_RCB_2_RECORDID}");
             sql.Append("{PROCSTAT}");
             sql.Append("{PROCDTE}");
             sql.Append("{OFFICEID}");
@@ -148,9 +149,43 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sql.Append("{UPDINT}");
             sql.Append("{UPDDTE}");
             sql.Append("{NOTES}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
 
+            sql.Append($"'{Intrcb2record.IntRcb2RecordID.ToString()}', ");
+            sql.Append($"'{Intrcb2record.ProcessStatus?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql.Append($"'{Intrcb2record.OfficeID.ToString()}', ");
+            sql.Append($"'{Intrcb2record.RecordType?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.SubType?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Filler0?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Master?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.EFIN?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.PSSN?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.HDRFiller?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.ProductName?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.DECDate?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Decision?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection0?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection1?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection2?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection3?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection4?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection5?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection6?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection7?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection8?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Codesection9?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.SWCOTaxpayerID?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.Filler1?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.IsPREAck?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.RecordData?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.AddInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Intrcb2record.UpdateInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb2record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Intrcb2record.Notes?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append(")");
 
             string fields = sql.ToString();

@@ -106,6 +106,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder sql = new StringBuilder("INSERT INTO [INT_RCB_3_RECORD] (");
 
+            sql.Append("{INT_RCB_3_RECORDID}");
             sql.Append("{PROCSTAT}");
             sql.Append("{PROCDTE}");
             sql.Append("{OFFICEID}");
@@ -128,9 +129,33 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sql.Append("{UPDINT}");
             sql.Append("{UPDDTE}");
             sql.Append("{NOTES}");
+            sql.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sql.Append(") VALUES (");
 
+            sql.Append($"'{Intrcb3record.IntRcb3RecordID.ToString()}', ");
+            sql.Append($"'{Intrcb3record.ProcessStatus?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sql.Append($"'{Intrcb3record.OfficeID.ToString()}', ");
+            sql.Append($"'{Intrcb3record.RecordType?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.SubType?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.ReceivedSubType?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.Filler0?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.Master?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.EFIN?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.PSSN?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.HDRFiller?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.Product?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.RecordDate?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.SWCOTaxpayerID?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.Filler1?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.Filler2?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.RecordData?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.AddInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Intrcb3record.UpdateInt?.Replace("'", "''")}', ");
+            sql.Append($"'{Intrcb3record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sql.Append($"'{Intrcb3record.Notes?.Replace("'", "''")}', ");
+            sql.Length -= 2;
             sql.Append(")");
 
             string fields = sql.ToString();

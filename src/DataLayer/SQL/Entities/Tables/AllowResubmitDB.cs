@@ -56,11 +56,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public AllowResubmit Add(AllowResubmit Allowresubmit)
 		{
 			var sqlCmd = new StringBuilder("INSERT INTO [ALLOW_RESUBMIT] (");
+			sqlCmd.Append("{ID}");
 			sqlCmd.Append("{CODE}");
 
 			sqlCmd.Append("{DESCRIPTION}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Allowresubmit.ID.ToString()}', ");
+			sqlCmd.Append($"'{Allowresubmit.Code?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Allowresubmit.Description?.Replace("'", "''")}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

@@ -57,13 +57,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public Application Add(Application Application)
 		{
 			var sqlCmd = new StringBuilder("INSERT INTO [Application] (");
+			sqlCmd.Append("{ApplicationId}");
 			sqlCmd.Append("{ApplicationName}");
 
 			sqlCmd.Append("{ProcessMef}");
 
 			sqlCmd.Append("{ProcessImage}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Application.ApplicationID.ToString()}', ");
+			sqlCmd.Append($"'{Application.ApplicationName?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Application.ProcessMef.ToString()}', ");
+			sqlCmd.Append($"'{Application.ProcessImage.ToString()}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

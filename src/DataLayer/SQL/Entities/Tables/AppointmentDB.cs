@@ -69,6 +69,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public Appointment Add(Appointment Appointment)
 		{
 			var sqlCmd = new StringBuilder("INSERT INTO [Appointment] (");
+			sqlCmd.Append("{AppointmentId}");
 			sqlCmd.Append("{Type}");
 
 			sqlCmd.Append("{StartDate}");
@@ -98,13 +99,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sqlCmd.Append("{OfficeId}");
 
 			sqlCmd.Append("{UserID}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Appointment.AppointmentID.ToString()}', ");
 			sqlCmd.Append($"'{Appointment.Type.ToString()}', ");
+			sqlCmd.Append($"'{Appointment.StartDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sqlCmd.Append($"'{Appointment.EndDate:yyyy-MM-ddTHH:mm:ss}', ");
+			sqlCmd.Append($"'{Appointment.AllDay.ToString()}', ");
+			sqlCmd.Append($"'{Appointment.Subject?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Appointment.Location?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Appointment.Description?.Replace("'", "''")}', ");
 			sqlCmd.Append($"'{Appointment.Status.ToString()}', ");
 			sqlCmd.Append($"'{Appointment.Label.ToString()}', ");
 			sqlCmd.Append($"'{Appointment.ResourceID.ToString()}', ");
+			sqlCmd.Append($"'{Appointment.ResourceIDs?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Appointment.ReminderInfo?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Appointment.RecurrenceInfo?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Appointment.OfficeID?.Replace("'", "''")}', ");
 			sqlCmd.Append($"'{Appointment.UserID.ToString()}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

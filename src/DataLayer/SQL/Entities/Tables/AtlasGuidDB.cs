@@ -55,9 +55,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public AtlasGuid Add(AtlasGuid Atlasguid)
 		{
 			var sqlCmd = new StringBuilder("INSERT INTO [AtlasGuid] (");
+			sqlCmd.Append("{returnId}");
 			sqlCmd.Append("{GuidString}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Atlasguid.ReturnID.ToString()}', ");
+			sqlCmd.Append($"'{Atlasguid.GuidString?.Replace("'", "''")}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

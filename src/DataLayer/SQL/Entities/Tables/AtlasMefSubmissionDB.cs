@@ -70,9 +70,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sqlCmd.Append("{AckRequestXml}");
 
 			sqlCmd.Append("{AckResponseXml}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Atlasmefsubmission.Mailbox?.Replace("'", "''")}', ");
 			sqlCmd.Append($"'{Atlasmefsubmission.ReturnID.ToString()}', ");
+			sqlCmd.Append($"'{Atlasmefsubmission.NTSRSN?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasmefsubmission.AckSend.ToString()}', ");
+			sqlCmd.Append($"'{Atlasmefsubmission.AckRequestXml?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasmefsubmission.AckResponseXml?.Replace("'", "''")}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

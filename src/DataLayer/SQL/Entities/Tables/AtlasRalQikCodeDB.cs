@@ -103,8 +103,27 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sqlCmd.Append("{MONEYTRANSFERFEE}");
 
 			sqlCmd.Append("{CREDITRESTOREFEE}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Atlasralqikcode.Mailbox?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.RALQIKCode?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.RALMinimum?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.RALMaximum?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.RAFFEE?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.TransmitterFEE?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.NTSTechFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.NTSXMTFEE?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.NTSQIKFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.NTSPRPFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.NTSOtherFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.ServiceBureauFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.CheckPercentageFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.LegalShieldFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.AuditShieldFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.MoneyTransferFee?.Replace("'", "''")}', ");
+			sqlCmd.Append($"'{Atlasralqikcode.CreditRestoreFee?.Replace("'", "''")}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

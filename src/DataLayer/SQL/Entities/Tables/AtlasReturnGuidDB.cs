@@ -55,9 +55,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		public AtlasReturnGuid Add(AtlasReturnGuid Atlasreturnguid)
 		{
 			var sqlCmd = new StringBuilder("INSERT INTO [AtlasReturnGuid] (");
+			sqlCmd.Append("{ReturnId}");
 			sqlCmd.Append("{GuidString}");
+			sqlCmd.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
 			sqlCmd.Append(") VALUES (");
+			sqlCmd.Append($"'{Atlasreturnguid.ReturnID.ToString()}', ");
+			sqlCmd.Append($"'{Atlasreturnguid.GuidString?.Replace("'", "''")}', ");
+			sqlCmd.Length -= 2;
 			sqlCmd.Append(")");
 			string query = sqlCmd.ToString(); 
 			ExecuteNonQuery(query);

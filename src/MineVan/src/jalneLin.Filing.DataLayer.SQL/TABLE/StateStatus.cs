@@ -66,9 +66,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public StateStatus Add(StateStatus Statestatus)
         {
             StringBuilder q = new StringBuilder("INSERT INTO [STATE_STATUS] (");
+            q.Append("{STATE_STATUSID}");
             q.Append("{STATUS}");
             q.Append("{DESCRIPTION}");
+            q.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             q.Append(") VALUES (");
+            q.Append($"'{Statestatus.StateStatusID.ToString()}', ");
+            q.Append($"'{Statestatus.Status?.Replace("'", "''")}', ");
+            q.Append($"'{Statestatus.Description?.Replace("'", "''")}', ");
+            q.Length -= 2;
             q.Append(")");
             string query = q.ToString();
             ExecuteNonQuery(query);

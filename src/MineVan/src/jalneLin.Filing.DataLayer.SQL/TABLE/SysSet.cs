@@ -80,6 +80,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public SysSet Add(SysSet Sysset)
         {
             StringBuilder q = new StringBuilder("INSERT INTO [SYSSET] (");
+            q.Append("{SYSSETID}");
             q.Append("{TAXYEAR}");
             q.Append("{PORTAL_SUPPORT_EMAIL_ADDRESS}");
             q.Append("{PORTAL_SUPPORT_EMAIL_PASSWORD}");
@@ -96,11 +97,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             q.Append("{AUTHORIZE_NET_API_LOGIN_ID}");
             q.Append("{AUTHORIZE_NET_API_TRANSACTION_KEY}");
             q.Append("{AUTHORIZE_NET_API_ENVIRONMENT}");
+            q.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             q.Append(") VALUES (");
+            q.Append($"'{Sysset.SYSSetID.ToString()}', ");
             q.Append($"'{Sysset.TaxYear.ToString()}', ");
+            q.Append($"'{Sysset.PortalSupportEmailAddress?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.PortalSupportEmailPassword?.Replace("'", "''")}', ");
             q.Append($"'{Sysset.PortalSupportEmailPort.ToString()}', ");
+            q.Append($"'{Sysset.PortalSupportEmailSmtp?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.PortalSupportOnboardingEmailAddress?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.PortalSupportOnboardingEmailPassword?.Replace("'", "''")}', ");
             q.Append($"'{Sysset.PortalSupportOnboardingEmailPort.ToString()}', ");
+            q.Append($"'{Sysset.PortalSupportOnboardingEmailSmtp?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.TwilioAccountSid?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.TwilioAccountToken?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.TwilioAccountPhoneNumber?.Replace("'", "''")}', ");
             q.Append($"'{Sysset.MaximumPasswordResetCount.ToString()}', ");
+            q.Append($"'{Sysset.AuthorizeNetApiLoginId?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.AuthorizeNetApiTransactionKey?.Replace("'", "''")}', ");
+            q.Append($"'{Sysset.AuthorizeNetApiEnvironment?.Replace("'", "''")}', ");
+            q.Length -= 2;
             q.Append(")");
             string query = q.ToString();
             ExecuteNonQuery(query);

@@ -79,9 +79,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             q.Append("{UPDINT}");
             q.Append("{UPDDTE}");
             q.Append("{NOTES}");
+            q.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             q.Append(") VALUES (");
             q.Append($"'{Taxreturnstatus.StatusTaxReturn.ToString()}', ");
             q.Append($"'{Taxreturnstatus.Status.ToString()}', ");
+            q.Append($"'{Taxreturnstatus.Description?.Replace("'", "''")}', ");
+            q.Append($"'{Taxreturnstatus.AddInt?.Replace("'", "''")}', ");
+            q.Append($"'{Taxreturnstatus.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            q.Append($"'{Taxreturnstatus.UpdateInt?.Replace("'", "''")}', ");
+            q.Append($"'{Taxreturnstatus.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            q.Append($"'{Taxreturnstatus.Notes?.Replace("'", "''")}', ");
+            q.Length -= 2;
             q.Append(")");
             string query = q.ToString();
             ExecuteNonQuery(query);

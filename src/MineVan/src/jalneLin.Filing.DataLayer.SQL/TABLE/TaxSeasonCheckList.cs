@@ -67,10 +67,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TaxSeasonCheckList Add(TaxSeasonCheckList Taxseasonchecklist)
         {
             StringBuilder q = new StringBuilder("INSERT INTO [TAX_SEASON_CHECKLIST] (");
+            q.Append("{TAX_SEASON_CHECKLISTID}");
             q.Append("{CHECKLIST_ITEM_DESC}");
             q.Append("{CHECKLIST_ITEM_COMPLETED}");
             q.Append("{CHECKLIST_ITEM_COMPLETED_BY}");
+            q.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             q.Append(") VALUES (");
+            q.Append($"'{Taxseasonchecklist.TaxSeasonChecklistID.ToString()}', ");
+            q.Append($"'{Taxseasonchecklist.ChecklistItemDesc?.Replace("'", "''")}', ");
+            q.Append($"'{Taxseasonchecklist.ChecklistItemCompleted:yyyy-MM-ddTHH:mm:ss}', ");
+            q.Append($"'{Taxseasonchecklist.ChecklistItemCompletedBy?.Replace("'", "''")}', ");
+            q.Length -= 2;
             q.Append(")");
             string query = q.ToString();
             ExecuteNonQuery(query);

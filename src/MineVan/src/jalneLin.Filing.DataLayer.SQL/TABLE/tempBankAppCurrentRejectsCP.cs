@@ -83,6 +83,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TempBankAppCurrentRejectsCp Add(TempBankAppCurrentRejectsCp Tempbankappcurrentrejectscp)
         {
             StringBuilder q = new StringBuilder("INSERT INTO [TEMP_BANK_APP_CURRENT_REJECTS_CP] (");
+            q.Append("{TEMP_BANK_APP_CURRENT_REJECTS_CPID}");
             q.Append("{PRIMARY_SSN}");
             q.Append("{TAXPAYER_NAME}");
             q.Append("{BANK}");
@@ -102,8 +103,29 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             q.Append("{REJECT_CODE_10}");
             q.Append("{LATEST_REJECT_ADDDTE}");
             q.Append("{PROCSTAT}");
+            q.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             q.Append(") VALUES (");
+            q.Append($"'{Tempbankappcurrentrejectscp.TempBankAppCurrentRejectsCPID.ToString()}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.PrimarySSN?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.TaxpayerName?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.Bank?.Replace("'", "''")}', ");
             q.Append($"'{Tempbankappcurrentrejectscp.OfficeID.ToString()}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.EroPhoneNumber?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.EroCity?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.EroState?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode1?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode2?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode3?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode4?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode5?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode6?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode7?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode8?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode9?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.RejectCode10?.Replace("'", "''")}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.LatestRejectAdddte:yyyy-MM-ddTHH:mm:ss}', ");
+            q.Append($"'{Tempbankappcurrentrejectscp.ProcessStatus?.Replace("'", "''")}', ");
+            q.Length -= 2;
             q.Append(")");
             string query = q.ToString();
             ExecuteNonQuery(query);

@@ -114,6 +114,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Built Query
             StringBuilder query = new StringBuilder("INSERT INTO [TICKETCATEGORY] (");
+            query.Append("{TICKETCATEGORYID}");
             //{TICKETCATEGORYCODE}
             query.Append("{TICKETCATEGORYCODE}");
             //{TICKETCATEGORYDESC}
@@ -130,9 +131,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{UPDINT}");
             //{CATEGORYPARENTID}
             query.Append("{CATEGORYPARENTID}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Ticketcategory.TicketCategoryID.ToString()}', ");
+            query.Append($"'{Ticketcategory.TicketCategoryCode?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketcategory.TicketCategoryDescription?.Replace("'", "''")}', ");
             query.Append($"'{Ticketcategory.SortOrder.ToString()}', ");
+            query.Append($"'{Ticketcategory.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketcategory.AddInt?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketcategory.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketcategory.UpdateInt?.Replace("'", "''")}', ");
             query.Append($"'{Ticketcategory.CategoryParentID.ToString()}', ");
+            query.Length -= 2;
             query.Append(")");
 
             //Execute Non Query

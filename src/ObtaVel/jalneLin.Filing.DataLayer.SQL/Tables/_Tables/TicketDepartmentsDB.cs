@@ -112,6 +112,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Built Query
             StringBuilder query = new StringBuilder("INSERT INTO [TICKETDEPARTMENTS] (");
+            query.Append("{TICKETDEPARTMENTSID}");
             //{DEPARTMENT_CODE}
             query.Append("{DEPARTMENT_CODE}");
             //{DEPARTMENT_DESC}
@@ -126,7 +127,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{UPDDTE}");
             //{UPDINT}
             query.Append("{UPDINT}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Ticketdepartments.TicketDepartmentsID.ToString()}', ");
+            query.Append($"'{Ticketdepartments.DepartmentCode?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketdepartments.DepartmentDesc?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketdepartments.ResponsibleInitials?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketdepartments.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketdepartments.AddInt?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketdepartments.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketdepartments.UpdateInt?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             //Execute Non Query

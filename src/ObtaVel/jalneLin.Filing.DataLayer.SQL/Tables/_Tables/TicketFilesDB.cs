@@ -117,6 +117,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Built Query
             StringBuilder query = new StringBuilder("INSERT INTO [TICKETFILES] (");
+            query.Append("{TICKETFILESID}");
+            query.Append("{TICKETID}");
             //{NAME}
             query.Append("{NAME}");
             //{CONTENT_TYPE}
@@ -133,7 +135,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{UPDDTE}");
             //{NOTES}
             query.Append("{NOTES}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Ticketfiles.TicketFilesID.ToString()}', ");
+            query.Append($"'{Ticketfiles.TicketID.ToString()}', ");
+            query.Append($"'{Ticketfiles.Name?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketfiles.ContentType?.Replace("'", "''")}', ");
+            query.Append($"0x{Convert.ToHexString(Ticketfiles.FileData as byte[] ?? [])}, ");
+            query.Append($"'{Ticketfiles.AddInt?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketfiles.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketfiles.UpdateInt?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketfiles.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketfiles.Notes?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             //Execute Non Query

@@ -110,6 +110,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Built Query
             StringBuilder query = new StringBuilder("INSERT INTO [TICKETPRIORITY] (");
+            query.Append("{TICKETPRIORITYID}");
             //{TICKETPRIORITY}
             query.Append("{TICKETPRIORITY}");
             //{TICKETPRIORITYDESC}
@@ -122,8 +123,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{UPDDTE}");
             //{UPDINT}
             query.Append("{UPDINT}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Ticketpriority.TicketPriorityID.ToString()}', ");
             query.Append($"'{Ticketpriority.PriorityTicket.ToString()}', ");
+            query.Append($"'{Ticketpriority.TicketPriorityDescription?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketpriority.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketpriority.AddInt?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketpriority.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketpriority.UpdateInt?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             //Execute Non Query

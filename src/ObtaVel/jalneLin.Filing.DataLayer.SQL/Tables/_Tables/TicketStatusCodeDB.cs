@@ -108,6 +108,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Built Query
             StringBuilder query = new StringBuilder("INSERT INTO [TICKETSTATUSCODE] (");
+            query.Append("{TICKETSTATUSCODEID}");
             //{TICKETSTATUSCODE}
             query.Append("{TICKETSTATUSCODE}");
             //{TICKETSTATUSDESCRIPTION}
@@ -118,8 +119,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{ADDDTE}");
             //{ADDINT}
             query.Append("{ADDINT}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Ticketstatuscode.TicketStatusCodeID.ToString()}', ");
+            query.Append($"'{Ticketstatuscode.CodeTicketStatus?.Replace("'", "''")}', ");
+            query.Append($"'{Ticketstatuscode.TicketStatusDescription?.Replace("'", "''")}', ");
             query.Append($"'{Ticketstatuscode.SortOrder.ToString()}', ");
+            query.Append($"'{Ticketstatuscode.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Ticketstatuscode.AddInt?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             //Execute Non Query

@@ -114,6 +114,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             //Built Query
             StringBuilder query = new StringBuilder("INSERT INTO [TPG_ERROR_CODES] (");
+            query.Append("{TPG_ERROR_CODESID}");
             //{ERROR_CODE}
             query.Append("{ERROR_CODE}");
             //{ERROR_DESCRIPTION}
@@ -130,7 +131,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             query.Append("{UPDDTE}");
             //{NOTES}
             query.Append("{NOTES}");
+            query.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             query.Append(") VALUES (");
+            query.Append($"'{Tpgerrorcodes.TpgErrorCodesID.ToString()}', ");
+            query.Append($"'{Tpgerrorcodes.ErrorCode?.Replace("'", "''")}', ");
+            query.Append($"'{Tpgerrorcodes.ErrorDescription?.Replace("'", "''")}', ");
+            query.Append($"'{Tpgerrorcodes.RecordType?.Replace("'", "''")}', ");
+            query.Append($"'{Tpgerrorcodes.AddInt?.Replace("'", "''")}', ");
+            query.Append($"'{Tpgerrorcodes.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Tpgerrorcodes.UpdateInt?.Replace("'", "''")}', ");
+            query.Append($"'{Tpgerrorcodes.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            query.Append($"'{Tpgerrorcodes.Notes?.Replace("'", "''")}', ");
+            query.Length -= 2;
             query.Append(")");
 
             //Execute Non Query

@@ -93,6 +93,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder names = new StringBuilder("INSERT INTO [WEB_SERVICE_SECURITY] (");
 
+            names.Append("{WEB_SERVICE_SECURITYID}");
             names.Append("{USERNAME}");
             names.Append("{PASSWORD}");
             names.Append("{ACTIVE}");
@@ -119,9 +120,38 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             names.Append("{UPDINT}");
             names.Append("{UPDDTE}");
             names.Append("{NOTES}");
+            names.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             names.Append(") VALUES (");
 
+            names.Append($"'{Webservicesecurity.WebServiceSecurityID.ToString()}', ");
+            names.Append($"'{Webservicesecurity.Username?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.Password?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.Active?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.CompanyName?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.LastLoginDate:yyyy-MM-ddTHH:mm:ss}', ");
+            names.Append($"'{Webservicesecurity.EmailAddress?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.ServiceType?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.TicketSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.EnrollmentSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.ServiceBureauReceive?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.ClientIntakeFormsEnd?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.PRClientIntakeFormSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.ClientConversionBackup?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.RefundoAck?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.RefundoEnrollmentResponseReceive?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.GetFederalReturnSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.JsonGetauthtoken?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.CreateTwoFactorAuthSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.ValidateTwoFactorAuthSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.TaxReturnReceive?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.TaxpayerNotificationSend?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.AddInt?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            names.Append($"'{Webservicesecurity.UpdateInt?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicesecurity.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            names.Append($"'{Webservicesecurity.Notes?.Replace("'", "''")}', ");
+            names.Length -= 2;
             names.Append(")");
             string sql = names.ToString();
             ExecuteNonQuery(sql);

@@ -72,16 +72,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder names = new StringBuilder("INSERT INTO [WEB_SERVICETYPE] (");
 
+            names.Append("{WEB_SERVICETYPEID}");
             names.Append("{SERVICETYPE}");
             names.Append("{URL}");
             names.Append("{TOKEN}");
             names.Append("{TOKEN_EXPIRE_MINUTES}");
             names.Append("{LAST_TOKEN_DATE}");
+            names.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             names.Append(") VALUES (");
 
+            names.Append($"'{Webservicetype.WebServiceTypeID.ToString()}', ");
+            names.Append($"'{Webservicetype.ServiceType?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicetype.URL?.Replace("'", "''")}', ");
+            names.Append($"'{Webservicetype.Token?.Replace("'", "''")}', ");
             names.Append($"'{Webservicetype.TokenExpireMinutes.ToString()}', ");
 
+            names.Append($"'{Webservicetype.LastTokenDate:yyyy-MM-ddTHH:mm:ss}', ");
+            names.Length -= 2;
             names.Append(")");
             string sql = names.ToString();
             ExecuteNonQuery(sql);

@@ -71,15 +71,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             StringBuilder names = new StringBuilder("INSERT INTO [YESNO] (");
 
+            names.Append("{YESNOID}");
             names.Append("{VALUE}");
             names.Append("{DESCRIPTION}");
             names.Append("{COLOR}");
             names.Append("{INTEGER_VALUE}");
+            names.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             names.Append(") VALUES (");
 
+            names.Append($"'{Yesno.YesNoID.ToString()}', ");
+            names.Append($"'{Yesno.Value?.Replace("'", "''")}', ");
+            names.Append($"'{Yesno.Description?.Replace("'", "''")}', ");
+            names.Append($"'{Yesno.Color?.Replace("'", "''")}', ");
             names.Append($"'{Yesno.IntegerValue.ToString()}', ");
 
+            names.Length -= 2;
             names.Append(")");
             string sql = names.ToString();
             ExecuteNonQuery(sql);

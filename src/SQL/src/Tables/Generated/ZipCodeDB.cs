@@ -73,11 +73,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             names.Append("{City}");
             names.Append("{State}");
             names.Append("{County}");
+            names.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             names.Append(") VALUES (");
 
             names.Append($"'{Zipcode.CodeZip.ToString()}', ");
 
+            names.Append($"'{Zipcode.City?.Replace("'", "''")}', ");
+            names.Append($"'{Zipcode.State?.Replace("'", "''")}', ");
+            names.Append($"'{Zipcode.County?.Replace("'", "''")}', ");
+            names.Length -= 2;
             names.Append(")");
             string sql = names.ToString();
             ExecuteNonQuery(sql);

@@ -101,10 +101,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TradingPTransmissionStatus Add(TradingPTransmissionStatus Tradingptransmissionstatus)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [TradingPTransmissionStatus] (");
+            sb.Append("{TradingPTransmissionStatusID}");
             sb.Append("{Description}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append(") VALUES (");
             
+            sb.Append($"'{Tradingptransmissionstatus.TradingPTransmissionStatusID.ToString()}', ");
+            sb.Append($"'{Tradingptransmissionstatus.Description?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             ExecuteNonQuery(query);

@@ -101,10 +101,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TradingPTransmissionType Add(TradingPTransmissionType Tradingptransmissiontype)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [TradingPTransmissionType] (");
+            sb.Append("{TransmissionTypeID}");
             sb.Append("{Description}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append(") VALUES (");
             
+            sb.Append($"'{Tradingptransmissiontype.TransmissionTypeID.ToString()}', ");
+            sb.Append($"'{Tradingptransmissiontype.Description?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             ExecuteNonQuery(query);

@@ -111,6 +111,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public Traffic Add(Traffic Traffic)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [TRAFFIC] (");
+            sb.Append("{TRAFFICID}");
             sb.Append("{PROCNAME}");
             sb.Append("{PROCAUDIT}");
             sb.Append("{RUNNING}");
@@ -122,9 +123,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDDTE}");
             sb.Append("{COMMENTS}");
             sb.Append("{NOTES}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append(") VALUES (");
             
+            sb.Append($"'{Traffic.TrafficID.ToString()}', ");
+            sb.Append($"'{Traffic.ProcessName?.Replace("'", "''")}', ");
+            sb.Append($"'{Traffic.ProcessAudit?.Replace("'", "''")}', ");
+            sb.Append($"'{Traffic.Running?.Replace("'", "''")}', ");
+            sb.Append($"'{Traffic.PRCSTRTDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Traffic.PRCEndDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Traffic.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Traffic.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Traffic.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Traffic.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Traffic.Comments?.Replace("'", "''")}', ");
+            sb.Append($"'{Traffic.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             ExecuteNonQuery(query);

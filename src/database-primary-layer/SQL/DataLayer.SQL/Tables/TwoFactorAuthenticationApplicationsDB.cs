@@ -110,6 +110,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TwoFactorAuthenticationApplications Add(TwoFactorAuthenticationApplications Twofactorauthenticationapplications)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [TWO_FACTOR_AUTHENTICATION_APPLICATIONS] (");
+            sb.Append("{TWO_FACTOR_AUTHENTICATION_APPLICATIONSID}");
             sb.Append("{APPLICATION_NAME}");
             sb.Append("{TWO_FACTOR_INTERVAL}");
             sb.Append("{ACCOUNT_LOCKOUT_ATTEMPTS}");
@@ -120,12 +121,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
             sb.Append("{COMMENTS}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append(") VALUES (");
             
+            sb.Append($"'{Twofactorauthenticationapplications.TwoFactorAuthenticationApplicationsID.ToString()}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.ApplicationName?.Replace("'", "''")}', ");
             sb.Append($"'{Twofactorauthenticationapplications.TwoFactorInterval.ToString()}', ");
             sb.Append($"'{Twofactorauthenticationapplications.AccountLockoutAttempts.ToString()}', ");
             
+            sb.Append($"'{Twofactorauthenticationapplications.Active?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.Notes?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthenticationapplications.Comments?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             ExecuteNonQuery(query);

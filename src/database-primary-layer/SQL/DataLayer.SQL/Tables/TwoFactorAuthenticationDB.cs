@@ -114,6 +114,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public TwoFactorAuthentication Add(TwoFactorAuthentication Twofactorauthentication)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [TWO_FACTOR_AUTHENTICATION] (");
+            sb.Append("{TWO_FACTOR_AUTHENTICATIONID}");
             sb.Append("{USERNAME}");
             sb.Append("{APPLICATION_NAME}");
             sb.Append("{SECURITY_TOKEN}");
@@ -128,9 +129,26 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append("{UPDDTE}");
             sb.Append("{NOTES}");
             sb.Append("{COMMENTS}");
+            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
 
             sb.Append(") VALUES (");
             
+            sb.Append($"'{Twofactorauthentication.TwoFactorAuthenticationID.ToString()}', ");
+            sb.Append($"'{Twofactorauthentication.Username?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.ApplicationName?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.SecurityToken?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.SecurityTokenValid?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.SecurityTokenExpires:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Twofactorauthentication.CommunicationMethod?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.EmailAddress?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.SmsNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Twofactorauthentication.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Twofactorauthentication.Notes?.Replace("'", "''")}', ");
+            sb.Append($"'{Twofactorauthentication.Comments?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             ExecuteNonQuery(query);

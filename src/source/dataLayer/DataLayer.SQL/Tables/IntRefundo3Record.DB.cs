@@ -93,6 +93,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRefundo3Record Add(IntRefundo3Record Intrefundo3record)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [INT_REFUNDO_3_RECORD] (");
+	            sb.Append("{INT_REFUNDO_3_RECORDID}");
 	            sb.Append("{PROCSTAT}");
 	            sb.Append("{PROCDTE}");
 	            sb.Append("{OFFICEID}");
@@ -122,8 +123,39 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 	            sb.Append("{UPDINT}");
 	            sb.Append("{UPDDTE}");
 	            sb.Append("{NOTES}");
+	            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrefundo3record.IntRefundo3RecordID.ToString()}', ");
+            sb.Append($"'{Intrefundo3record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrefundo3record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrefundo3record.Type?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.MasterEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.TaxOfficeEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.TransmitterTrackingID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.PreAuthorizedDebit?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.EroOfficeStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.EroProductStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.EroCardProcessingStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.ProductAp?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.ProductBp?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.ProductPp?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.SpaIndicator?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.SpaAmountRequested?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.SpaAgreementDateTimeStamp?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.ApprovedSpaAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.SpaStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.SpaApprovalDateTimeStamp?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.ProductEroAdv?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo3record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo3record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo3record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             this.ExecuteNonQuery(query);

@@ -87,6 +87,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         public IntRefundo6Record Add(IntRefundo6Record Intrefundo6record)
         {
             StringBuilder sb = new StringBuilder("INSERT INTO [INT_REFUNDO_6_RECORD] (");
+	            sb.Append("{INT_REFUNDO_6_RECORDID}");
 	            sb.Append("{PROCSTAT}");
 	            sb.Append("{PROCDTE}");
 	            sb.Append("{OFFICEID}");
@@ -110,8 +111,33 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 	            sb.Append("{UPDINT}");
 	            sb.Append("{UPDDTE}");
 	            sb.Append("{NOTES}");
+	            sb.Replace("}{", "], [").Replace("{", "[").Replace("}", "]");
             sb.Append(") VALUES (");
+            sb.Append($"'{Intrefundo6record.IntRefundo6RecordID.ToString()}', ");
+            sb.Append($"'{Intrefundo6record.ProcessStatus?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Intrefundo6record.OfficeID.ToString()}', ");
+            sb.Append($"'{Intrefundo6record.Type?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.SubType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.PrimarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.SecondarySSN?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.MasterEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.TaxOfficeEfin?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.Filler0?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.CheckNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.TransactionDate?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.CheckAmount?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.CheckType?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.AuthorizationNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.SequenceNumber?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.TaxpayerID?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.RecordData?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.AddInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo6record.UpdateInt?.Replace("'", "''")}', ");
+            sb.Append($"'{Intrefundo6record.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
+            sb.Append($"'{Intrefundo6record.Notes?.Replace("'", "''")}', ");
+            sb.Length -= 2;
             sb.Append(")");
             string query = sb.ToString();
             this.ExecuteNonQuery(query);
