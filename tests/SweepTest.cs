@@ -41,10 +41,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
             List<Dictionary<string, object>> rows = TestRows.Make(table, 2);
             object db = Activator.CreateInstance(type);
             MethodInfo add = type.GetMethods().Single(method => method.Name == "Add" && method.GetParameters()[0].ParameterType.IsGenericType);
-            var models = (IList)Activator.CreateInstance(add.GetParameters()[0].ParameterType);
+            Type listType = add.GetParameters()[0].ParameterType;
+            var models = (IList)Activator.CreateInstance(listType);
             foreach (Dictionary<string, object> row in rows)
             {
-                object model = Activator.CreateInstance(add.GetParameters()[0].ParameterType.GetGenericArguments()[0]);
+                object model = Activator.CreateInstance(listType.GetGenericArguments()[0]);
                 foreach (PropertyInfo property in model.GetType().GetProperties())
                 {
                     property.SetValue(model, Typed(row[Column(property)], property));
