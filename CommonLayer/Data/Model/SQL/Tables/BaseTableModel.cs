@@ -24,7 +24,7 @@ namespace jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables
                     object value = property.GetValue(this);
                     return value is DateTime date
                         ? date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)
-                        : Convert.ToString(value, CultureInfo.InvariantCulture);
+                        : value == null ? null : Convert.ToString(value, CultureInfo.InvariantCulture);
                 }
             }
             return null;
