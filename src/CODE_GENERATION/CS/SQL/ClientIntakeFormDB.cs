@@ -12,6 +12,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
     {
         public const string TABLE_NAME = @"CLIENT_INTAKE_FORM";
 
+        private static object DbValue(object value)
+        {
+            return value == DBNull.Value ? null : value;
+        }
+
         /// <summary>
         /// Converts the SQL request/record into a Client Intake Form model object.
         /// </summary>
@@ -29,7 +34,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.TaxpayerMiddlename = Convert.ToString(row[@"TAXPAYER_MIDDLENAME"]);
 				model.TaxpayerLastname = Convert.ToString(row[@"TAXPAYER_LASTNAME"]);
 				model.TaxpayerSsn = Convert.ToString(row[@"TAXPAYER_SSN"]);
-				model.TaxpayerDob = Convert.ToDateTime(row[@"TAXPAYER_DOB"]);
+				model.TaxpayerDob = Convert.ToDateTime(DbValue(row[@"TAXPAYER_DOB"]));
 				model.TaxpayerSex = Convert.ToString(row[@"TAXPAYER_SEX"]);
 				model.TaxpayerHomephone = Convert.ToString(row[@"TAXPAYER_HOMEPHONE"]);
 				model.TaxpayerWorkphone = Convert.ToString(row[@"TAXPAYER_WORKPHONE"]);
@@ -42,7 +47,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.SpouseMiddlename = Convert.ToString(row[@"SPOUSE_MIDDLENAME"]);
 				model.SpouseLastname = Convert.ToString(row[@"SPOUSE_LASTNAME"]);
 				model.SpouseSsn = Convert.ToString(row[@"SPOUSE_SSN"]);
-				model.SpouseDob = Convert.ToDateTime(row[@"SPOUSE_DOB"]);
+				model.SpouseDob = Convert.ToDateTime(DbValue(row[@"SPOUSE_DOB"]));
 				model.SpouseSex = Convert.ToString(row[@"SPOUSE_SEX"]);
 				model.SpouseDaytimetelephone = Convert.ToString(row[@"SPOUSE_DAYTIMETELEPHONE"]);
 				model.SpouseUscitizen = Convert.ToString(row[@"SPOUSE_USCITIZEN"]);
@@ -61,16 +66,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.TaxpayerFilingStatus = Convert.ToString(row[@"TAXPAYER_FILING_STATUS"]);
 				model.GotMarriedInDecemberOfPreviousTaxyear = Convert.ToString(row[@"GOT_MARRIED_IN_DECEMBER_OF_PREVIOUS_TAXYEAR"]);
 				model.LivedWithSpouseLastSixMonths = Convert.ToString(row[@"LIVED_WITH_SPOUSE_LAST_SIX_MONTHS"]);
-				model.DateOfFinalDecree = Convert.ToDateTime(row[@"DATE_OF_FINAL_DECREE"]);
-				model.DateOfSeparateMaintenanceDecree = Convert.ToDateTime(row[@"DATE_OF_SEPARATE_MAINTENANCE_DECREE"]);
+				model.DateOfFinalDecree = Convert.ToDateTime(DbValue(row[@"DATE_OF_FINAL_DECREE"]));
+				model.DateOfSeparateMaintenanceDecree = Convert.ToDateTime(DbValue(row[@"DATE_OF_SEPARATE_MAINTENANCE_DECREE"]));
 				model.YearOfSpouseDeaths = Convert.ToString(row[@"YEAR_OF_SPOUSE_DEATHS"]);
 				model.Dependent1Firstname = Convert.ToString(row[@"DEPENDENT_1_FIRSTNAME"]);
 				model.Dependent1Middlename = Convert.ToString(row[@"DEPENDENT_1_MIDDLENAME"]);
 				model.Dependent1Lastname = Convert.ToString(row[@"DEPENDENT_1_LASTNAME"]);
 				model.Dependent1Ssn = Convert.ToString(row[@"DEPENDENT_1_SSN"]);
-				model.Dependent1Dob = Convert.ToDateTime(row[@"DEPENDENT_1_DOB"]);
+				model.Dependent1Dob = Convert.ToDateTime(DbValue(row[@"DEPENDENT_1_DOB"]));
 				model.Dependent1RelationshipToYou = Convert.ToString(row[@"DEPENDENT_1_RELATIONSHIP_TO_YOU"]);
-				model.Dependent1NumberOfMonthsLivedInYourHome = Convert.ToInt32(row[@"DEPENDENT_1_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]);
+				model.Dependent1NumberOfMonthsLivedInYourHome = Convert.ToInt32(DbValue(row[@"DEPENDENT_1_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]));
 				model.Dependent1UsCitizen = Convert.ToString(row[@"DEPENDENT_1_US_CITIZEN"]);
 				model.Dependent1SingleOrMarried = Convert.ToString(row[@"DEPENDENT_1_SINGLE_OR_MARRIED"]);
 				model.Dependent1FullTimeStudentLastYear = Convert.ToString(row[@"DEPENDENT_1_FULL_TIME_STUDENT_LAST_YEAR"]);
@@ -79,9 +84,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.Dependent2Middlename = Convert.ToString(row[@"DEPENDENT_2_MIDDLENAME"]);
 				model.Dependent2Lastname = Convert.ToString(row[@"DEPENDENT_2_LASTNAME"]);
 				model.Dependent2Ssn = Convert.ToString(row[@"DEPENDENT_2_SSN"]);
-				model.Dependent2Dob = Convert.ToDateTime(row[@"DEPENDENT_2_DOB"]);
+				model.Dependent2Dob = Convert.ToDateTime(DbValue(row[@"DEPENDENT_2_DOB"]));
 				model.Dependent2RelationshipToYou = Convert.ToString(row[@"DEPENDENT_2_RELATIONSHIP_TO_YOU"]);
-				model.Dependent2NumberOfMonthsLivedInYourHome = Convert.ToInt32(row[@"DEPENDENT_2_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]);
+				model.Dependent2NumberOfMonthsLivedInYourHome = Convert.ToInt32(DbValue(row[@"DEPENDENT_2_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]));
 				model.Dependent2UsCitizen = Convert.ToString(row[@"DEPENDENT_2_US_CITIZEN"]);
 				model.Dependent2SingleOrMarried = Convert.ToString(row[@"DEPENDENT_2_SINGLE_OR_MARRIED"]);
 				model.Dependent2FullTimeStudentLastYear = Convert.ToString(row[@"DEPENDENT_2_FULL_TIME_STUDENT_LAST_YEAR"]);
@@ -90,9 +95,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.Dependent3Middlename = Convert.ToString(row[@"DEPENDENT_3_MIDDLENAME"]);
 				model.Dependent3Lastname = Convert.ToString(row[@"DEPENDENT_3_LASTNAME"]);
 				model.Dependent3Ssn = Convert.ToString(row[@"DEPENDENT_3_SSN"]);
-				model.Dependent3Dob = Convert.ToDateTime(row[@"DEPENDENT_3_DOB"]);
+				model.Dependent3Dob = Convert.ToDateTime(DbValue(row[@"DEPENDENT_3_DOB"]));
 				model.Dependent3RelationshipToYou = Convert.ToString(row[@"DEPENDENT_3_RELATIONSHIP_TO_YOU"]);
-				model.Dependent3NumberOfMonthsLivedInYourHome = Convert.ToInt32(row[@"DEPENDENT_3_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]);
+				model.Dependent3NumberOfMonthsLivedInYourHome = Convert.ToInt32(DbValue(row[@"DEPENDENT_3_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]));
 				model.Dependent3UsCitizen = Convert.ToString(row[@"DEPENDENT_3_US_CITIZEN"]);
 				model.Dependent3SingleOrMarried = Convert.ToString(row[@"DEPENDENT_3_SINGLE_OR_MARRIED"]);
 				model.Dependent3FullTimeStudentLastYear = Convert.ToString(row[@"DEPENDENT_3_FULL_TIME_STUDENT_LAST_YEAR"]);
@@ -101,15 +106,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.Dependent4Middlename = Convert.ToString(row[@"DEPENDENT_4_MIDDLENAME"]);
 				model.Dependent4Lastname = Convert.ToString(row[@"DEPENDENT_4_LASTNAME"]);
 				model.Dependent4Ssn = Convert.ToString(row[@"DEPENDENT_4_SSN"]);
-				model.Dependent4Dob = Convert.ToDateTime(row[@"DEPENDENT_4_DOB"]);
+				model.Dependent4Dob = Convert.ToDateTime(DbValue(row[@"DEPENDENT_4_DOB"]));
 				model.Dependent4RelationshipToYou = Convert.ToString(row[@"DEPENDENT_4_RELATIONSHIP_TO_YOU"]);
-				model.Dependent4NumberOfMonthsLivedInYourHome = Convert.ToInt32(row[@"DEPENDENT_4_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]);
+				model.Dependent4NumberOfMonthsLivedInYourHome = Convert.ToInt32(DbValue(row[@"DEPENDENT_4_NUMBER_OF_MONTHS_LIVED_IN_YOUR_HOME"]));
 				model.Dependent4UsCitizen = Convert.ToString(row[@"DEPENDENT_4_US_CITIZEN"]);
 				model.Dependent4SingleOrMarried = Convert.ToString(row[@"DEPENDENT_4_SINGLE_OR_MARRIED"]);
 				model.Dependent4FullTimeStudentLastYear = Convert.ToString(row[@"DEPENDENT_4_FULL_TIME_STUDENT_LAST_YEAR"]);
 				model.Dependent4TotallyAndPermanentlyDisabled = Convert.ToString(row[@"DEPENDENT_4_TOTALLY_AND_PERMANENTLY_DISABLED"]);
 				model.WagesOrSalaryFromJobs = Convert.ToString(row[@"WAGES_OR_SALARY_FROM_JOBS"]);
-				model.WagesOrSalaryFromJobsAmount = Convert.ToSingle(row[@"WAGES_OR_SALARY_FROM_JOBS_AMOUNT"]);
+				model.WagesOrSalaryFromJobsAmount = Convert.ToSingle(DbValue(row[@"WAGES_OR_SALARY_FROM_JOBS_AMOUNT"]));
 				model.TipIncome = Convert.ToString(row[@"TIP_INCOME"]);
 				model.Scholarships = Convert.ToString(row[@"SCHOLARSHIPS"]);
 				model.ScholarshipsFormW2 = Convert.ToString(row[@"SCHOLARSHIPS_FORM_W_2"]);
@@ -165,11 +170,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.CreditCardOrMortgageDebtCancelledForm1099A = Convert.ToString(row[@"CREDIT_CARD_OR_MORTGAGE_DEBT_CANCELLED_FORM_1099_A"]);
 				model.AdoptAChild = Convert.ToString(row[@"ADOPT_A_CHILD"]);
 				model.HaveEarnedIncomeCredit = Convert.ToString(row[@"HAVE_EARNED_INCOME_CREDIT"]);
-				model.HaveEarnedIncomeCreditAmount = Convert.ToSingle(row[@"HAVE_EARNED_INCOME_CREDIT_AMOUNT"]);
+				model.HaveEarnedIncomeCreditAmount = Convert.ToSingle(DbValue(row[@"HAVE_EARNED_INCOME_CREDIT_AMOUNT"]));
 				model.PurchaseAndInstallEnergyEfficient = Convert.ToString(row[@"PURCHASE_AND_INSTALL_ENERGY_EFFICIENT"]);
 				model.ReceiveTheFirstTimeHomebuyers = Convert.ToString(row[@"RECEIVE_THE_FIRST_TIME_HOMEBUYERS"]);
 				model.MakeEstimatedTaxPayments = Convert.ToString(row[@"MAKE_ESTIMATED_TAX_PAYMENTS"]);
-				model.MakeEstimatedTaxPaymentsAmount = Convert.ToSingle(row[@"MAKE_ESTIMATED_TAX_PAYMENTS_AMOUNT"]);
+				model.MakeEstimatedTaxPaymentsAmount = Convert.ToSingle(DbValue(row[@"MAKE_ESTIMATED_TAX_PAYMENTS_AMOUNT"]));
 				model.FileAFederalReturnLastYearWithCapitalLossCarryover = Convert.ToString(row[@"FILE_A_FEDERAL_RETURN_LAST_YEAR_WITH_CAPITAL_LOSS_CARRYOVER"]);
 				model.HaveHealthCoverageThroughTheMarketplace = Convert.ToString(row[@"HAVE_HEALTH_COVERAGE_THROUGH_THE_MARKETPLACE"]);
 				model.ReceiveAnEconomicImpactPayment = Convert.ToString(row[@"RECEIVE_AN_ECONOMIC_IMPACT_PAYMENT"]);
@@ -186,15 +191,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.CarInsurance = Convert.ToString(row[@"CAR_INSURANCE"]);
 				model.TaxpayerPrintedName = Convert.ToString(row[@"TAXPAYER_PRINTED_NAME"]);
 				model.TaxpayerPin = Convert.ToString(row[@"TAXPAYER_PIN"]);
-				model.TaxpayerDate = Convert.ToDateTime(row[@"TAXPAYER_DATE"]);
+				model.TaxpayerDate = Convert.ToDateTime(DbValue(row[@"TAXPAYER_DATE"]));
 				model.SpousePrintedName = Convert.ToString(row[@"SPOUSE_PRINTED_NAME"]);
 				model.SpousePin = Convert.ToString(row[@"SPOUSE_PIN"]);
-				model.SpouseDate = Convert.ToDateTime(row[@"SPOUSE_DATE"]);
+				model.SpouseDate = Convert.ToDateTime(DbValue(row[@"SPOUSE_DATE"]));
 				model.RequestData = Convert.ToString(row[@"REQUEST_DATA"]);
 				model.AddInt = Convert.ToString(row[@"ADDINT"]);
-				model.AddDate = Convert.ToDateTime(row[@"ADDDTE"]);
+				model.AddDate = Convert.ToDateTime(DbValue(row[@"ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row[@"UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(row[@"UPDDTE"]);
+				model.UpdateDate = Convert.ToDateTime(DbValue(row[@"UPDDTE"]));
 				model.Notes = Convert.ToString(row[@"NOTES"]);
 				model.Comments = Convert.ToString(row[@"COMMENTS"]);
 			
