@@ -20,16 +20,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.MBBatchID = Convert.ToInt32(row["METABANK_BATCHID"]);
                 model.Status = Convert.ToInt32(row["STATUS"]);
                 model.ProcStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcDttm = Convert.ToDateTime(row["PROCDTE"]);
+                model.ProcDttm = row.IsNull("PROCDTE") ? default(DateTime) : Convert.ToDateTime(row["PROCDTE"]);
                 model.SituationalDataOfficialCode = Convert.ToString(row["SITUATIONAL_DATA_OFFICIAL_CODE"]);
                 model.OfficeFilename = Convert.ToString(row["OFFICE_FILENAME"]);
-                model.OfficeCount = Convert.ToInt32(row["OFFICE_COUNT"]);
+                model.OfficeCount = row.IsNull("OFFICE_COUNT") ? 0 : Convert.ToInt32(row["OFFICE_COUNT"]);
                 model.UserFilename = Convert.ToString(row["USER_FILENAME"]);
-                model.UserCount = Convert.ToInt32(row["USER_COUNT"]);
+                model.UserCount = row.IsNull("USER_COUNT") ? 0 : Convert.ToInt32(row["USER_COUNT"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = row.IsNull("ADDDTE") ? default(DateTime) : Convert.ToDateTime(row["ADDDTE"]);
                 model.UpdInt = Convert.ToString(row["UPDINT"]);
-                model.UpdDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdDate = row.IsNull("UPDDTE") ? default(DateTime) : Convert.ToDateTime(row["UPDDTE"]);
                 model.Notes = Convert.ToString(row["NOTES"]);
                 return model;
             }
