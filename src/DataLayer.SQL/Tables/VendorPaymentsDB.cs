@@ -109,7 +109,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SQL.Append($"'{Vendorpayments.ProcessDate:yyyy-MM-ddTHH:mm:ss}', ");
 			SQL.Append($"'{Vendorpayments.PaymentType?.Replace("'", "''")}', ");
 			SQL.Append($"'{Vendorpayments.PayTo?.Replace("'", "''")}', ");
-			SQL.Append($"'{Vendorpayments.PaymentAmount.ToString()}', ");
+			SQL.Append($"'{Vendorpayments.PaymentAmount.ToString(System.Globalization.CultureInfo.InvariantCulture)}', ");
 			SQL.Append($"'{Vendorpayments.CheckNumber?.Replace("'", "''")}', ");
 			SQL.Append($"'{Vendorpayments.AchNumber?.Replace("'", "''")}', ");
 			SQL.Append($"'{Vendorpayments.ConfirmationNumber?.Replace("'", "''")}', ");
