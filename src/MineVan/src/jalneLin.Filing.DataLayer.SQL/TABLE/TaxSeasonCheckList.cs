@@ -22,7 +22,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             {
             result.TaxSeasonChecklistID = Convert.ToInt32(row["TAX_SEASON_CHECKLISTID"]);
             result.ChecklistItemDesc = Convert.ToString(row["CHECKLIST_ITEM_DESC"]);
-            result.ChecklistItemCompleted = Convert.ToDateTime(row["CHECKLIST_ITEM_COMPLETED"]);
+            if (row["CHECKLIST_ITEM_COMPLETED"] != DBNull.Value)
+                result.ChecklistItemCompleted = Convert.ToDateTime(row["CHECKLIST_ITEM_COMPLETED"]);
             result.ChecklistItemCompletedBy = Convert.ToString(row["CHECKLIST_ITEM_COMPLETED_BY"]);
 
             }
