@@ -24,6 +24,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 
 
+        private static DateTime ToDate(object value)
+        {
+            return value == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(value);
+        }
+
         /// <summary> Use to translate between table and object, data source
         /// </summary>
         private Traffic ToModel(DataRow row)
@@ -35,12 +40,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 obj.ProcessName = Convert.ToString(row["PROCNAME"]);
                 obj.ProcessAudit = Convert.ToString(row["PROCAUDIT"]);
                 obj.Running = Convert.ToString(row["RUNNING"]);
-                obj.PRCSTRTDate = Convert.ToDateTime(row["PRCSTRTDTE"]);
-                obj.PRCEndDate = Convert.ToDateTime(row["PRCENDDTE"]);
+                obj.PRCSTRTDate = ToDate(row["PRCSTRTDTE"]);
+                obj.PRCEndDate = ToDate(row["PRCENDDTE"]);
                 obj.AddInt = Convert.ToString(row["ADDINT"]);
-                obj.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                obj.AddDate = ToDate(row["ADDDTE"]);
                 obj.UpdateInt = Convert.ToString(row["UPDINT"]);
-                obj.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                obj.UpdateDate = ToDate(row["UPDDTE"]);
                 obj.Comments = Convert.ToString(row["COMMENTS"]);
                 obj.Notes = Convert.ToString(row["NOTES"]);
 
