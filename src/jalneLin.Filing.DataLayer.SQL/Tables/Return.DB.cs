@@ -20,25 +20,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                dataModel.ReturnID = Convert.ToInt32(row["ReturnId"]);
-               dataModel.SSN = Convert.ToInt32(row["SSN"]);
-               dataModel.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-               dataModel.OfficeID = Convert.ToInt32(row["OfficeId"]);
+               if (!row.IsNull("SSN")) dataModel.SSN = Convert.ToInt32(row["SSN"]);
+               if (!row.IsNull("ReturnTypeId")) dataModel.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
+               if (!row.IsNull("OfficeId")) dataModel.OfficeID = Convert.ToInt32(row["OfficeId"]);
                dataModel.BankProduct = Convert.ToString(row["BankProduct"]);
-               dataModel.Active = Convert.ToBoolean(row["Active"]);
-               dataModel.CreatedSessionID = Convert.ToInt32(row["CreatedSessionId"]);
-               dataModel.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-               dataModel.ClientID = Convert.ToInt32(row["ClientId"]);
-               dataModel.Status = Convert.ToInt32(row["Status"]);
-               dataModel.ApplicationID = Convert.ToInt32(row["ApplicationId"]);
+               if (!row.IsNull("Active")) dataModel.Active = Convert.ToBoolean(row["Active"]);
+               if (!row.IsNull("CreatedSessionId")) dataModel.CreatedSessionID = Convert.ToInt32(row["CreatedSessionId"]);
+               if (!row.IsNull("UpdatedSessionId")) dataModel.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+               if (!row.IsNull("ClientId")) dataModel.ClientID = Convert.ToInt32(row["ClientId"]);
+               if (!row.IsNull("Status")) dataModel.Status = Convert.ToInt32(row["Status"]);
+               if (!row.IsNull("ApplicationId")) dataModel.ApplicationID = Convert.ToInt32(row["ApplicationId"]);
                dataModel.EFIN = Convert.ToString(row["EFIN"]);
-               dataModel.RefundAmount = Convert.ToSingle(row["RefundAmt"]);
-               dataModel.IsArc = Convert.ToBoolean(row["IsArc"]);
-               dataModel.ArcDate = Convert.ToDateTime(row["ArcDate"]);
-               dataModel.UploadMefID = Convert.ToInt32(row["UploadMefID"]);
-               dataModel.ProcessPackage = Convert.ToBoolean(row["ProcessPackage"]);
+               if (!row.IsNull("RefundAmt")) dataModel.RefundAmount = Convert.ToSingle(row["RefundAmt"]);
+               if (!row.IsNull("IsArc")) dataModel.IsArc = Convert.ToBoolean(row["IsArc"]);
+               if (!row.IsNull("ArcDate")) dataModel.ArcDate = Convert.ToDateTime(row["ArcDate"]);
+               if (!row.IsNull("UploadMefID")) dataModel.UploadMefID = Convert.ToInt32(row["UploadMefID"]);
+               if (!row.IsNull("ProcessPackage")) dataModel.ProcessPackage = Convert.ToBoolean(row["ProcessPackage"]);
                dataModel.SchemaFile = Convert.ToString(row["SchemaFile"]);
                dataModel.XML = Convert.ToString(row["Xml"]);
-               dataModel.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
+               if (!row.IsNull("CreatedDate")) dataModel.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
                dataModel.CreatedBy = Convert.ToString(row["CreatedBy"]);
                dataModel.CanResubmit = Convert.ToString(row["CanResubmit"]);
             }
