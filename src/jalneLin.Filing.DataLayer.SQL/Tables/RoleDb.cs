@@ -10,24 +10,29 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
     public class RoleDB : BaseSQLTable
     {
+        private static object Value(DataRow row, string column)
+        {
+            return row[column] == DBNull.Value ? null : row[column];
+        }
+
         private Role ToModel(DataRow row)
         {
             Role model = new Role();
             try
             {
-                model.RoleID = Convert.ToInt32(row["RoleId"]);
+                model.RoleID = Convert.ToInt32(Value(row, "RoleId"));
                 model.Name = Convert.ToString(row["Name"]);
                 model.Description = Convert.ToString(row["Description"]);
-                model.IsPredefined = Convert.ToBoolean(row["IsPredefined"]);
-                model.CreatedByUserId = Convert.ToInt32(row["CreatedByUserId"]);
-                model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-                model.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
-                model.CreatedBy = Convert.ToInt32(row["CreatedBy"]);
-                model.UpdatedDate = Convert.ToDateTime(row["UpdatedDate"]);
-                model.UpdatedBy = Convert.ToInt32(row["UpdatedBy"]);
-                model.DeletedDate = Convert.ToDateTime(row["DeletedDate"]);
-                model.DeletedBy = Convert.ToInt32(row["DeletedBy"]);
-                model.IsDeleted = Convert.ToBoolean(row["IsDeleted"]);
+                model.IsPredefined = Convert.ToBoolean(Value(row, "IsPredefined"));
+                model.CreatedByUserId = Convert.ToInt32(Value(row, "CreatedByUserId"));
+                model.UpdatedSessionID = Convert.ToInt32(Value(row, "UpdatedSessionId"));
+                model.CreatedDate = Convert.ToDateTime(Value(row, "CreatedDate"));
+                model.CreatedBy = Convert.ToInt32(Value(row, "CreatedBy"));
+                model.UpdatedDate = Convert.ToDateTime(Value(row, "UpdatedDate"));
+                model.UpdatedBy = Convert.ToInt32(Value(row, "UpdatedBy"));
+                model.DeletedDate = Convert.ToDateTime(Value(row, "DeletedDate"));
+                model.DeletedBy = Convert.ToInt32(Value(row, "DeletedBy"));
+                model.IsDeleted = Convert.ToBoolean(Value(row, "IsDeleted"));
             }
             catch (Exception ex)
             {
