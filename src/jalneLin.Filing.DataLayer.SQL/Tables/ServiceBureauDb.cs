@@ -17,12 +17,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             {
                 model.ServiceBureauID = Convert.ToInt32(row["ServiceBureauId"]);
                 model.Name = Convert.ToString(row["Name"]);
-                model.ParentServiceBureauId = Convert.ToInt32(row["Parent_ServiceBureauId"]);
+                if (!row.IsNull("Parent_ServiceBureauId"))
+                    model.ParentServiceBureauId = Convert.ToInt32(row["Parent_ServiceBureauId"]);
                 model.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
                 model.CreatedBy = Convert.ToInt32(row["CreatedBy"]);
                 model.UpdatedDate = Convert.ToDateTime(row["UpdatedDate"]);
                 model.UpdatedBy = Convert.ToInt32(row["UpdatedBy"]);
-                model.DeletedDate = Convert.ToDateTime(row["DeletedDate"]);
+                if (!row.IsNull("DeletedDate"))
+                    model.DeletedDate = Convert.ToDateTime(row["DeletedDate"]);
                 model.DeletedBy = Convert.ToInt32(row["DeletedBy"]);
                 model.IsDeleted = Convert.ToBoolean(row["IsDeleted"]);
                 model.EmailAddress = Convert.ToString(row["Email"]);
