@@ -19,10 +19,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.IntTpgURecordID = Convert.ToInt32(row["INT_TPG_U_RECORDID"]);
+                model.IntTpgURecordID = Convert.ToInt32(DbValue(row["INT_TPG_U_RECORDID"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 model.Type = Convert.ToString(row["TYPE"]);
                 model.SubType = Convert.ToString(row["SUBTYPE"]);
                 model.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -93,9 +93,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.Filler3 = Convert.ToString(row["FILLER3"]);
                 model.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

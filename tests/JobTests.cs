@@ -61,6 +61,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
 
             Assert.Equal(rows[1]["TICKETSTATUSDESCRIPTION"], db.Get(200).TicketStatusDescription);
             Assert.Null(db.Get(300));
+
+            new BaseSQLTable().ExecuteNonQuery("UPDATE [TICKETSTATUSCODE] SET [SORTORDER] = NULL, [ADDDTE] = NULL WHERE [TICKETSTATUSCODEID] = 200");
+            TicketStatusCode withNulls = db.Get(200);
+            Assert.Equal(0, withNulls.SortOrder);
+            Assert.Equal(default, withNulls.AddDate);
+            Assert.Equal(rows[1]["ADDINT"], withNulls.AddInt);
         }
 
         [Fact]

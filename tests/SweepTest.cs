@@ -62,6 +62,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
             if (parameters.Length == 0)
             {
                 Match("Get()", rows.Take(1), new[] { get.Invoke(db, null) });
+                ReadNulls(db, table, []);
                 return;
             }
             string[] keyColumns = parameters.Select(parameter => Column(get.ReturnType.GetProperty(parameter.Name, AnyCase))).ToArray();
@@ -80,6 +81,32 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
 
             type.GetMethod("Delete").Invoke(db, key);
             Match("Delete", rows.Take(1), Page(db));
+            ReadNulls(db, table, keyColumns);
+        }
+
+        /// <summary>
+        /// With every other column NULL, the rows still read without a conversion error (ToModel prints the ones it catches)
+        /// </summary>
+        private static void ReadNulls(object db, string table, string[] keyColumns)
+        {
+            List<string> columns = TestRows.Tables[table].Select(column => column.Name).Where(column => !keyColumns.Contains(column, StringComparer.OrdinalIgnoreCase)).ToList();
+            if (columns.Count == 0)
+            {
+                return;
+            }
+            new BaseSQLTable().ExecuteNonQuery($"UPDATE [{table}] SET {string.Join(", ", columns.Select(column => $"[{column}] = NULL"))}");
+            TextWriter console = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(printed);
+            try
+            {
+                Page(db);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.True(printed.ToString() == "", $"a row with NULL columns: {printed}");
         }
 
         private static List<object> Page(object db) => ((IEnumerable)db.GetType().GetMethod("GetPage").Invoke(db, new object[] { 0, 0 })).Cast<object>().ToList();

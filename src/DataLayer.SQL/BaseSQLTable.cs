@@ -14,6 +14,12 @@ namespace jalneLin.Filing.DataLayer.SQL
             return new SqlConnection(connectionString);
         }
 
+        // A column's value for Convert, a database NULL as null, which converts to the type's default
+        protected static object DbValue(object value)
+        {
+            return value == DBNull.Value ? null : value;
+        }
+
         public DataTable GetData(string cmdText)
         {
             using SqlConnection connection = Connection();

@@ -38,10 +38,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var model = new ExtRefundoBankApp();
             try
             {
-                model.ExtRefundoBankAppID = Convert.ToInt32(row["EXT_REFUNDO_BANKAPPID"]);
+                model.ExtRefundoBankAppID = Convert.ToInt32(DbValue(row["EXT_REFUNDO_BANKAPPID"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
+                model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
                 model.Type = Convert.ToString(row["TYPE"]);
                 model.SubType = Convert.ToString(row["SUBTYPE"]);
                 model.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -125,9 +125,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.AuditProductFee = Convert.ToString(row["AUDIT_PRODUCT_FEE"]);
                 model.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

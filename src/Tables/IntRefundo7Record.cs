@@ -22,10 +22,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                newIntRefundo7Record.IntRefundo7RecordID = Convert.ToInt32(row["INT_REFUNDO_7_RECORDID"]);
+                newIntRefundo7Record.IntRefundo7RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_7_RECORDID"]));
                 newIntRefundo7Record.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                newIntRefundo7Record.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                newIntRefundo7Record.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                newIntRefundo7Record.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                newIntRefundo7Record.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 newIntRefundo7Record.Type = Convert.ToString(row["TYPE"]);
                 newIntRefundo7Record.SubType = Convert.ToString(row["SUBTYPE"]);
                 newIntRefundo7Record.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -70,9 +70,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 newIntRefundo7Record.YtdAuditProductFee = Convert.ToString(row["YTD_AUDIT_PRODUCT_FEE"]);
                 newIntRefundo7Record.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 newIntRefundo7Record.AddInt = Convert.ToString(row["ADDINT"]);
-                newIntRefundo7Record.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                newIntRefundo7Record.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 newIntRefundo7Record.UpdateInt = Convert.ToString(row["UPDINT"]);
-                newIntRefundo7Record.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                newIntRefundo7Record.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 newIntRefundo7Record.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

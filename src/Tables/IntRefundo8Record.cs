@@ -22,10 +22,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                newIntRefundo8Record.IntRefundo8RecordID = Convert.ToInt32(row["INT_REFUNDO_8_RECORDID"]);
+                newIntRefundo8Record.IntRefundo8RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_8_RECORDID"]));
                 newIntRefundo8Record.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                newIntRefundo8Record.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                newIntRefundo8Record.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                newIntRefundo8Record.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                newIntRefundo8Record.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 newIntRefundo8Record.Type = Convert.ToString(row["TYPE"]);
                 newIntRefundo8Record.SubType = Convert.ToString(row["SUBTYPE"]);
                 newIntRefundo8Record.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -42,9 +42,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 newIntRefundo8Record.PaymentType = Convert.ToString(row["PAYMENT_TYPE"]);
                 newIntRefundo8Record.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 newIntRefundo8Record.AddInt = Convert.ToString(row["ADDINT"]);
-                newIntRefundo8Record.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                newIntRefundo8Record.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 newIntRefundo8Record.UpdateInt = Convert.ToString(row["UPDINT"]);
-                newIntRefundo8Record.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                newIntRefundo8Record.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 newIntRefundo8Record.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

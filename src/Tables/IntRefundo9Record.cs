@@ -22,10 +22,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                newIntRefundo9Record.IntRefundo9RecordID = Convert.ToInt32(row["INT_REFUNDO_9_RECORDID"]);
+                newIntRefundo9Record.IntRefundo9RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_9_RECORDID"]));
                 newIntRefundo9Record.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                newIntRefundo9Record.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                newIntRefundo9Record.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                newIntRefundo9Record.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                newIntRefundo9Record.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 newIntRefundo9Record.Type = Convert.ToString(row["TYPE"]);
                 newIntRefundo9Record.SubType = Convert.ToString(row["SUBTYPE"]);
                 newIntRefundo9Record.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -42,9 +42,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 newIntRefundo9Record.TaxpayerID = Convert.ToString(row["TAXPAYER_ID"]);
                 newIntRefundo9Record.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 newIntRefundo9Record.AddInt = Convert.ToString(row["ADDINT"]);
-                newIntRefundo9Record.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                newIntRefundo9Record.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 newIntRefundo9Record.UpdateInt = Convert.ToString(row["UPDINT"]);
-                newIntRefundo9Record.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                newIntRefundo9Record.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 newIntRefundo9Record.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

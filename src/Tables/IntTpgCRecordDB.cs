@@ -17,10 +17,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables.IntTpgCRecord result = new jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables.IntTpgCRecord();
 			try
 			{
-				result.IntTpgCRecordID 	= Convert.ToInt32(row["INT_TPG_C_RECORDID"]);
+				result.IntTpgCRecordID 	= Convert.ToInt32(DbValue(row["INT_TPG_C_RECORDID"]));
 				result.ProcessStatus 	= Convert.ToString(row["PROCSTAT"]);
-				result.ProcessDate 	= Convert.ToDateTime(row["PROCDTE"]);
-				result.OfficeID 	= Convert.ToInt32(row["OFFICEID"]);
+				result.ProcessDate 	= Convert.ToDateTime(DbValue(row["PROCDTE"]));
+				result.OfficeID 	= Convert.ToInt32(DbValue(row["OFFICEID"]));
 				result.Type 	= Convert.ToString(row["TYPE"]);
 				result.SubType 	= Convert.ToString(row["SUBTYPE"]);
 				result.PrimarySSN 	= Convert.ToString(row["PRIMARY_SSN"]);
@@ -41,9 +41,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				result.Filler0 	= Convert.ToString(row["FILLER0"]);
 				result.RecordData 	= Convert.ToString(row["RECORD_DATA"]);
 				result.AddInt 	= Convert.ToString(row["ADDINT"]);
-				result.AddDate 	= Convert.ToDateTime(row["ADDDTE"]);
+				result.AddDate 	= Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				result.UpdateInt 	= Convert.ToString(row["UPDINT"]);
-				result.UpdateDate 	= Convert.ToDateTime(row["UPDDTE"]);
+				result.UpdateDate 	= Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				result.Notes 	= Convert.ToString(row["NOTES"]);
 			}
 			catch (Exception exNot)

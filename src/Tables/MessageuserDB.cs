@@ -12,9 +12,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       Messageuser item = new Messageuser();
       try
       {
-item.MessageID =System.Convert.ToInt32(row["MessageId"]);
-item.UserID =System.Convert.ToInt32(row["UserId"]);
-item.DeliveredTimeStamp =System.Convert.ToDateTime(row["DeliveredTimeStamp"]);
+item.MessageID =System.Convert.ToInt32(DbValue(row["MessageId"]));
+item.UserID =System.Convert.ToInt32(DbValue(row["UserId"]));
+item.DeliveredTimeStamp =System.Convert.ToDateTime(DbValue(row["DeliveredTimeStamp"]));
       }
       catch (System.Exception ex)
       {

@@ -12,7 +12,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       MetabankErrorCodes item = new MetabankErrorCodes();
       try
       {
-item.MetabankErrorCodesID =System.Convert.ToInt32(row["METABANK_ERROR_CODESID"]);
+item.MetabankErrorCodesID =System.Convert.ToInt32(DbValue(row["METABANK_ERROR_CODESID"]));
 item.ErrorCode =System.Convert.ToString(row["ERROR_CODE"]);
 item.ErrorDescription =System.Convert.ToString(row["ERROR_DESCRIPTION"]);
 item.RecordType =System.Convert.ToString(row["RECORD_TYPE"]);

@@ -12,11 +12,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       NavPriorYearFunding item = new NavPriorYearFunding();
       try
       {
-item.NavPriorYearFundingID =System.Convert.ToInt32(row["NAV_PRIOR_YEAR_FUNDINGID"]);
-item.EFIN =System.Convert.ToInt32(row["EFIN"]);
+item.NavPriorYearFundingID =System.Convert.ToInt32(DbValue(row["NAV_PRIOR_YEAR_FUNDINGID"]));
+item.EFIN =System.Convert.ToInt32(DbValue(row["EFIN"]));
 item.OfficeName =System.Convert.ToString(row["OFFICE_NAME"]);
-item.BankApplicationCount =System.Convert.ToInt32(row["BANK_APPLICATION_COUNT"]);
-item.FundedBankApplicationCount =System.Convert.ToInt32(row["FUNDED_BANK_APPLICATION_COUNT"]);
+item.BankApplicationCount =System.Convert.ToInt32(DbValue(row["BANK_APPLICATION_COUNT"]));
+item.FundedBankApplicationCount =System.Convert.ToInt32(DbValue(row["FUNDED_BANK_APPLICATION_COUNT"]));
       }
       catch (System.Exception ex)
       {

@@ -12,15 +12,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       Notification item = new Notification();
       try
       {
-item.NotificationID =System.Convert.ToInt32(row["NOTIFICATIONID"]);
-item.OfficeID =System.Convert.ToInt32(row["OFFICEID"]);
-item.ClientID =System.Convert.ToInt32(row["CLIENTID"]);
+item.NotificationID =System.Convert.ToInt32(DbValue(row["NOTIFICATIONID"]));
+item.OfficeID =System.Convert.ToInt32(DbValue(row["OFFICEID"]));
+item.ClientID =System.Convert.ToInt32(DbValue(row["CLIENTID"]));
 item.EmailAddress =System.Convert.ToString(row["EMAIL"]);
 item.SMS =System.Convert.ToString(row["SMS"]);
 item.AddInt =System.Convert.ToString(row["ADDINT"]);
-item.AddDate =System.Convert.ToDateTime(row["ADDDTE"]);
+item.AddDate =System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
 item.UpdateInt =System.Convert.ToString(row["UPDINT"]);
-item.UpdateDate =System.Convert.ToDateTime(row["UPDDTE"]);
+item.UpdateDate =System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
 item.Notes =System.Convert.ToString(row["NOTES"]);
       }
       catch (System.Exception ex)

@@ -12,15 +12,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       NotificationUnsubscribe item = new NotificationUnsubscribe();
       try
       {
-item.NotificationUnsubscribeID =System.Convert.ToInt32(row["NOTIFICATION_UNSUBSCRIBEID"]);
-item.NotificationID =System.Convert.ToInt32(row["NOTIFICATIONID"]);
+item.NotificationUnsubscribeID =System.Convert.ToInt32(DbValue(row["NOTIFICATION_UNSUBSCRIBEID"]));
+item.NotificationID =System.Convert.ToInt32(DbValue(row["NOTIFICATIONID"]));
 item.Application =System.Convert.ToString(row["APPLICATION"]);
 item.EmailAddress =System.Convert.ToString(row["EMAIL_ADDRESS"]);
 item.SmsNumber =System.Convert.ToString(row["SMS_NUMBER"]);
 item.AddInt =System.Convert.ToString(row["ADDINT"]);
-item.AddDate =System.Convert.ToDateTime(row["ADDDTE"]);
+item.AddDate =System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
 item.UpdateInt =System.Convert.ToString(row["UPDINT"]);
-item.UpdateDate =System.Convert.ToDateTime(row["UPDDTE"]);
+item.UpdateDate =System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
 item.Notes =System.Convert.ToString(row["NOTES"]);
       }
       catch (System.Exception ex)

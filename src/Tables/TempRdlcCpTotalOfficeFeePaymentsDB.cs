@@ -31,16 +31,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.TempRdlcCpTotalOfficeFeePaymentsid = Convert.ToInt32(row["TEMP_RDLC_CP_TOTAL_OFFICE_FEE_PAYMENTSID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                model.ServiceBureauiD = Convert.ToInt32(row["SERVICE_BUREAUID"]);
+                model.TempRdlcCpTotalOfficeFeePaymentsid = Convert.ToInt32(DbValue(row["TEMP_RDLC_CP_TOTAL_OFFICE_FEE_PAYMENTSID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.ServiceBureauiD = Convert.ToInt32(DbValue(row["SERVICE_BUREAUID"]));
                 model.EFIN = Convert.ToString(row["EFIN"]);
                 
-                model.Bank = Convert.ToInt32(row["BANK"]);
+                model.Bank = Convert.ToInt32(DbValue(row["BANK"]));
                 model.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
-                model.TaxPrepFee = Convert.ToSingle(row["TAX_PREP_FEE"]);
-                model.TechTranFee = Convert.ToSingle(row["TECH_TRAN_FEE"]);
-                model.ServiceBureauFee = Convert.ToSingle(row["SERVICE_BUREAU_FEE"]);
+                model.TaxPrepFee = Convert.ToSingle(DbValue(row["TAX_PREP_FEE"]));
+                model.TechTranFee = Convert.ToSingle(DbValue(row["TECH_TRAN_FEE"]));
+                model.ServiceBureauFee = Convert.ToSingle(DbValue(row["SERVICE_BUREAU_FEE"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
             }
             catch (Exception ex)

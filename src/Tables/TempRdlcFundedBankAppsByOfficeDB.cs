@@ -31,14 +31,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.TempRdlcFundedBankAppsByOfficeID = Convert.ToInt32(row["TEMP_RDLC_FUNDED_BANK_APPS_BY_OFFICEID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                model.TempRdlcFundedBankAppsByOfficeID = Convert.ToInt32(DbValue(row["TEMP_RDLC_FUNDED_BANK_APPS_BY_OFFICEID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 model.TaxpayerSsn = Convert.ToString(row["TAXPAYER_SSN"]);
                 
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
-                model.TradingPartnerID = Convert.ToInt32(row["TRADING_PARTNER_ID"]);
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
+                model.TradingPartnerID = Convert.ToInt32(DbValue(row["TRADING_PARTNER_ID"]));
                 model.FundingStatus = Convert.ToString(row["FUNDING_STATUS"]);
-                model.FundingDate = Convert.ToDateTime(row["FUNDING_DATE"]);
+                model.FundingDate = Convert.ToDateTime(DbValue(row["FUNDING_DATE"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
             }
             catch (Exception ex)

@@ -31,16 +31,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.TempRdlcGetOfficesWithSoftwarePackagesPayPerReturnID = Convert.ToInt32(row["TEMP_RDLC_GET_OFFICES_WITH_SOFTWARE_PACKAGES_PAY_PER_RETURNID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                model.TempRdlcGetOfficesWithSoftwarePackagesPayPerReturnID = Convert.ToInt32(DbValue(row["TEMP_RDLC_GET_OFFICES_WITH_SOFTWARE_PACKAGES_PAY_PER_RETURNID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 model.OfficeName = Convert.ToString(row["OFFICE_NAME"]);
                 model.OfficeServiceBureau = Convert.ToString(row["OFFICE_SERVICE_BUREAU"]);
                 model.SoftwarePackage = Convert.ToString(row["SOFTWARE_PACKAGE"]);
-                model.CurrentEfileCreditCount = Convert.ToInt32(row["CURRENT_EFILE_CREDIT_COUNT"]);
-                model.EfileCreditManualCount = Convert.ToInt32(row["EFILE_CREDIT_MANUAL_COUNT"]);
-                model.EfileCreditUsedYtd = Convert.ToInt32(row["EFILE_CREDIT_USED_YTD"]);
-                model.EfileCreditPurchasedOrAddedYtd = Convert.ToInt32(row["EFILE_CREDIT_PURCHASED_OR_ADDED_YTD"]);
-                model.EfileCreditBalanceDue = Convert.ToInt32(row["EFILE_CREDIT_BALANCE_DUE"]);
+                model.CurrentEfileCreditCount = Convert.ToInt32(DbValue(row["CURRENT_EFILE_CREDIT_COUNT"]));
+                model.EfileCreditManualCount = Convert.ToInt32(DbValue(row["EFILE_CREDIT_MANUAL_COUNT"]));
+                model.EfileCreditUsedYtd = Convert.ToInt32(DbValue(row["EFILE_CREDIT_USED_YTD"]));
+                model.EfileCreditPurchasedOrAddedYtd = Convert.ToInt32(DbValue(row["EFILE_CREDIT_PURCHASED_OR_ADDED_YTD"]));
+                model.EfileCreditBalanceDue = Convert.ToInt32(DbValue(row["EFILE_CREDIT_BALANCE_DUE"]));
                 model.LastAuthorizeNetPurchaseDate = Convert.ToString(row["LAST_AUTHORIZE_NET_PURCHASE_DATE"]);
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
             }

@@ -31,17 +31,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.TempRdlcOfficeFundedBankAppsID = Convert.ToInt32(row["TEMP_RDLC_OFFICE_FUNDED_BANK_APPSID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                model.TempRdlcOfficeFundedBankAppsID = Convert.ToInt32(DbValue(row["TEMP_RDLC_OFFICE_FUNDED_BANK_APPSID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 model.OfficeName = Convert.ToString(row["OFFICE_NAME"]);
                 model.OfficeEfin = Convert.ToString(row["OFFICE_EFIN"]);
                 model.OfficeManagerFirstName = Convert.ToString(row["OFFICE_MANAGER_FIRST_NAME"]);
                 model.OfficeManagerLastName = Convert.ToString(row["OFFICE_MANAGER_LAST_NAME"]);
                 model.OfficePhone = Convert.ToString(row["OFFICE_PHONE"]);
                 model.OfficeState = Convert.ToString(row["OFFICE_STATE"]);
-                model.TpgBankAppCount = Convert.ToInt32(row["TPG_BANK_APP_COUNT"]);
-                model.RefundoBankAppCount = Convert.ToInt32(row["REFUNDO_BANK_APP_COUNT"]);
-                model.TotalFundedBankAppCount = Convert.ToInt32(row["TOTAL_FUNDED_BANK_APP_COUNT"]);
+                model.TpgBankAppCount = Convert.ToInt32(DbValue(row["TPG_BANK_APP_COUNT"]));
+                model.RefundoBankAppCount = Convert.ToInt32(DbValue(row["REFUNDO_BANK_APP_COUNT"]));
+                model.TotalFundedBankAppCount = Convert.ToInt32(DbValue(row["TOTAL_FUNDED_BANK_APP_COUNT"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
             }
             catch (Exception ex)

@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VwClientReport entity = new VwClientReport();
 			try
 			{
-				entity.ReturnID = Convert.ToInt32(row["ReturnID"]);
+				entity.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
 				entity.OfficeID = Convert.ToString(row["OfficeID"]);
 				entity.ReturnTypeID = Convert.ToString(row["ReturnTypeID"]);
 				entity.InvoiceID = Convert.ToString(row["InvoiceID"]);

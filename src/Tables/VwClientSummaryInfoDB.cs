@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VwClientSummaryInfo entity = new VwClientSummaryInfo();
 			try
 			{
-				entity.ReturnID = Convert.ToInt32(row["ReturnID"]);
+				entity.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
 				entity.ReturnStatus = Convert.ToString(row["ReturnStatus"]);
 				entity.ReturnTypeID = Convert.ToString(row["ReturnTypeID"]);
 				entity.TaxPrepNotes = Convert.ToString(row["TaxPrepNotes"]);

@@ -27,21 +27,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VwFC entity = new VwFC();
 			try
 			{
-				entity.ReturnID = Convert.ToInt32(row["ReturnId"]);
-				entity.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-				entity.OfficeID = Convert.ToInt32(row["OfficeId"]);
+				entity.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
+				entity.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
+				entity.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
 				entity.EFIN = Convert.ToString(row["EFIN"]);
-				entity.TradingPID = Convert.ToInt32(row["TradingPID"]);
+				entity.TradingPID = Convert.ToInt32(DbValue(row["TradingPID"]));
 				entity.SubmissionID = Convert.ToString(row["SubmissionID"]);
-				entity.TradingPStatus = Convert.ToInt32(row["TradingPStatus"]);
-				entity.SentTransmissionID = Convert.ToInt64(row["SentTransmissionID"]);
-				entity.RecordedTransmissionID = Convert.ToInt64(row["RecdTransmissionID"]);
+				entity.TradingPStatus = Convert.ToInt32(DbValue(row["TradingPStatus"]));
+				entity.SentTransmissionID = Convert.ToInt64(DbValue(row["SentTransmissionID"]));
+				entity.RecordedTransmissionID = Convert.ToInt64(DbValue(row["RecdTransmissionID"]));
 				entity.AckResponse = Convert.ToString(row["AckResponse"]);
 				entity.SubResponse = Convert.ToString(row["SubResponse"]);
 				entity.PackResponse = Convert.ToString(row["PackResponse"]);
-				entity.RetryCount = Convert.ToInt32(row["RetryCount"]);
-				entity.Timestamp = Convert.ToDateTime(row["Timestamp"]);
-				entity.CreatedTimestamp = Convert.ToDateTime(row["CreatedTimestamp"]);
+				entity.RetryCount = Convert.ToInt32(DbValue(row["RetryCount"]));
+				entity.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
+				entity.CreatedTimestamp = Convert.ToDateTime(DbValue(row["CreatedTimestamp"]));
 				entity.UpdateSource = Convert.ToString(row["UpdateSource"]);
 				
 			}

@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VwFSTest entity = new VwFSTest();
 			try
 			{
-				entity.ReturnID = Convert.ToInt32(row["ReturnID"]);
+				entity.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
 				entity.OfficeID = Convert.ToString(row["OfficeID"]);
 				entity.ReturnTypeID = Convert.ToString(row["ReturnTypeID"]);
 				entity.ReturnStatus = Convert.ToString(row["ReturnStatus"]);

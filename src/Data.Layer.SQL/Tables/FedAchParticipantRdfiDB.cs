@@ -16,7 +16,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             FedAchParticipantRdfi model = new();
             try
             {
-                model.FedAchParticipantRdfiID = Convert.ToInt32(row["FED_ACH_PARTICIPANT_RDFIID"]);
+                model.FedAchParticipantRdfiID = Convert.ToInt32(DbValue(row["FED_ACH_PARTICIPANT_RDFIID"]));
                 model.RoutingTransitNumber = Convert.ToString(row["ROUTING_TRANSIT_NUMBER"]);
                 model.ServicingFrbNumber = Convert.ToString(row["SERVICING_FRB_NUMBER"]);
                 model.BankName = Convert.ToString(row["BANK_NAME"]);
@@ -29,9 +29,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.ChangeDate = Convert.ToString(row["CHANGE_DATE"]);
                 model.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception x)

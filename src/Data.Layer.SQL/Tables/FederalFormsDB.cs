@@ -16,24 +16,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             FederalForms model = new();
             try
             {
-                model.FederalFormsID = Convert.ToInt32(row["FEDERAL_FORMSID"]);
-                model.ReturnTypeID = Convert.ToInt32(row["RETURN_TYPE_ID"]);
+                model.FederalFormsID = Convert.ToInt32(DbValue(row["FEDERAL_FORMSID"]));
+                model.ReturnTypeID = Convert.ToInt32(DbValue(row["RETURN_TYPE_ID"]));
                 model.FormName = Convert.ToString(row["FORM_NAME"]);
                 model.FormStatus = Convert.ToString(row["FORM_STATUS"]);
                 model.ContactPhone = Convert.ToString(row["CONTACT_PHONE"]);
                 model.ContactName = Convert.ToString(row["CONTACT_NAME"]);
                 model.ContactEmailAddress = Convert.ToString(row["CONTACT_EMAIL_ADDRESS"]);
                 model.SoftwareId = Convert.ToString(row["SOFTWARE_ID"]);
-                model.AtsApprovalDate = Convert.ToDateTime(row["ATS_APPROVAL_DATE"]);
-                model.RegistrationBeginDate = Convert.ToDateTime(row["REGISTRATION_BEGIN_DATE"]);
-                model.RegistrationEndDate = Convert.ToDateTime(row["REGISTRATION_END_DATE"]);
-                model.TestingDeadlineDate = Convert.ToDateTime(row["TESTING_DEADLINE_DATE"]);
-                model.TestingInitialSubmissionDate = Convert.ToDateTime(row["TESTING_INITIAL_SUBMISSION_DATE"]);
+                model.AtsApprovalDate = Convert.ToDateTime(DbValue(row["ATS_APPROVAL_DATE"]));
+                model.RegistrationBeginDate = Convert.ToDateTime(DbValue(row["REGISTRATION_BEGIN_DATE"]));
+                model.RegistrationEndDate = Convert.ToDateTime(DbValue(row["REGISTRATION_END_DATE"]));
+                model.TestingDeadlineDate = Convert.ToDateTime(DbValue(row["TESTING_DEADLINE_DATE"]));
+                model.TestingInitialSubmissionDate = Convert.ToDateTime(DbValue(row["TESTING_INITIAL_SUBMISSION_DATE"]));
                 model.Country = Convert.ToString(row["COUNTRY"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Comments = Convert.ToString(row["COMMENTS"]);
                 model.Notes = Convert.ToString(row["NOTES"]);
                 model.ALLOW_RESUBMIT = Convert.ToString(row["ALLOW_RESUBMIT"]);

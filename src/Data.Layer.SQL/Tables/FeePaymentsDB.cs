@@ -16,25 +16,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             FeePayments model = new();
             try
             {
-                model.FeePaymentsID = Convert.ToInt32(row["FEE_PAYMENTSID"]);
+                model.FeePaymentsID = Convert.ToInt32(DbValue(row["FEE_PAYMENTSID"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
-                model.ServiceBureauID = Convert.ToInt32(row["SERVICE_BUREAU_ID"]);
+                model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
+                model.ServiceBureauID = Convert.ToInt32(DbValue(row["SERVICE_BUREAU_ID"]));
                 model.MasterEfin = Convert.ToString(row["MASTER_EFIN"]);
                 model.EFIN = Convert.ToString(row["EFIN"]);
                 model.PaymentType = Convert.ToString(row["PAYMENT_TYPE"]);
                 model.PayTo = Convert.ToString(row["PAY_TO"]);
-                model.FeeAmount = Convert.ToSingle(row["FEE_AMOUNT"]);
+                model.FeeAmount = Convert.ToSingle(DbValue(row["FEE_AMOUNT"]));
                 model.CheckNumber = Convert.ToString(row["CHECK_NUMBER"]);
                 model.AchNumber = Convert.ToString(row["ACH_NUMBER"]);
                 model.ConfirmationNumber = Convert.ToString(row["CONFIRMATION_NUMBER"]);
                 model.WireTransferNumber = Convert.ToString(row["WIRE_TRANSFER_NUMBER"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 model.Comments = Convert.ToString(row["COMMENTS"]);
             }

@@ -16,7 +16,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             FoiaActiveEA model = new();
             try
             {
-                model.FOIAActiveEAID = Convert.ToInt32(row["FOIA_ACTIVE_EAID"]);
+                model.FOIAActiveEAID = Convert.ToInt32(DbValue(row["FOIA_ACTIVE_EAID"]));
                 model.FirstName = Convert.ToString(row["FIRST_NAME"]);
                 model.LastName = Convert.ToString(row["LAST_NAME"]);
                 model.PhoneNumber = Convert.ToString(row["PHONE"]);
@@ -28,9 +28,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.ZipCode = Convert.ToString(row["ZIPCODE"]);
                 model.Country = Convert.ToString(row["COUNTRY"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 model.Comments = Convert.ToString(row["COMMENTS"]);
             }

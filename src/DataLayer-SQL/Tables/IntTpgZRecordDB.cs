@@ -21,10 +21,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                        item.IntTpgZRecordID = Convert.ToInt32(row["INT_TPG_Z_RECORDID"]);
+                        item.IntTpgZRecordID = Convert.ToInt32(DbValue(row["INT_TPG_Z_RECORDID"]));
                         item.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                        item.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                        item.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                        item.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                        item.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                         item.Type = Convert.ToString(row["TYPE"]);
                         item.SubType = Convert.ToString(row["SUBTYPE"]);
                         item.Filler0 = Convert.ToString(row["FILLER0"]);
@@ -59,9 +59,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                         item.Filler4 = Convert.ToString(row["FILLER4"]);
                         item.RecordData = Convert.ToString(row["RECORD_DATA"]);
                         item.AddInt = Convert.ToString(row["ADDINT"]);
-                        item.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                        item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                         item.UpdateInt = Convert.ToString(row["UPDINT"]);
-                        item.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                        item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                         item.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

@@ -21,15 +21,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                        item.InvoiceID = Convert.ToInt32(row["InvoiceID"]);
-                        item.ClientID = Convert.ToInt32(row["ClientID"]);
-                        item.ReturnID = Convert.ToInt32(row["ReturnID"]);
-                        item.BillingSchedID = Convert.ToInt32(row["BillingSchedID"]);
-                        item.InvoiceStatus = Convert.ToInt32(row["InvoiceStatus"]);
+                        item.InvoiceID = Convert.ToInt32(DbValue(row["InvoiceID"]));
+                        item.ClientID = Convert.ToInt32(DbValue(row["ClientID"]));
+                        item.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
+                        item.BillingSchedID = Convert.ToInt32(DbValue(row["BillingSchedID"]));
+                        item.InvoiceStatus = Convert.ToInt32(DbValue(row["InvoiceStatus"]));
                         item.Notes = Convert.ToString(row["Notes"]);
-                        item.TotalAmount = Convert.ToSingle(row["TotalAmount"]);
-                        item.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-                        item.GeneratedSessionID = Convert.ToInt32(row["GeneratedSessionId"]);
+                        item.TotalAmount = Convert.ToSingle(DbValue(row["TotalAmount"]));
+                        item.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
+                        item.GeneratedSessionID = Convert.ToInt32(DbValue(row["GeneratedSessionId"]));
             }
             catch (Exception ex)
             {

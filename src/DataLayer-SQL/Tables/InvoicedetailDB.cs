@@ -21,13 +21,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                        item.InvoiceID = Convert.ToInt32(row["InvoiceID"]);
+                        item.InvoiceID = Convert.ToInt32(DbValue(row["InvoiceID"]));
                         item.ItemCode = Convert.ToString(row["ItemCode"]);
-                        item.RowID = Convert.ToInt32(row["RowID"]);
+                        item.RowID = Convert.ToInt32(DbValue(row["RowID"]));
                         item.Name = Convert.ToString(row["Name"]);
                         item.Description = Convert.ToString(row["Description"]);
-                        item.Amount = Convert.ToSingle(row["Amount"]);
-                        item.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionID"]);
+                        item.Amount = Convert.ToSingle(DbValue(row["Amount"]));
+                        item.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionID"]));
             }
             catch (Exception ex)
             {

@@ -19,10 +19,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.AckMefAlertsID = Convert.ToInt32(row[@"ACKMEFALERTSID"]);
-                model.AckMefID = Convert.ToInt32(row[@"ACKMEFID"]);
-                model.ReturnID = Convert.ToInt32(row[@"RETURNID"]);
-                model.AlertID = Convert.ToInt32(row[@"ALERTID"]);
+                model.AckMefAlertsID = Convert.ToInt32(DbValue(row[@"ACKMEFALERTSID"]));
+                model.AckMefID = Convert.ToInt32(DbValue(row[@"ACKMEFID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row[@"RETURNID"]));
+                model.AlertID = Convert.ToInt32(DbValue(row[@"ALERTID"]));
                 model.DocumentID = Convert.ToString(row[@"DOCUMENTID"]);
                 model.XPath = Convert.ToString(row[@"XPATH"]);
                 model.AlertCategory = Convert.ToString(row[@"ALERTCATEGORY"]);
@@ -32,9 +32,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.DataValue = Convert.ToString(row[@"DATAVALUE"]);
                 model.AckType = Convert.ToString(row[@"ACKTYPE"]);
                 model.AddInt = Convert.ToString(row[@"ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row[@"ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row[@"ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row[@"UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row[@"UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row[@"UPDDTE"]));
                 model.Comments = Convert.ToString(row[@"COMMENTS"]);
                 model.Notes = Convert.ToString(row[@"NOTES"]);
 

@@ -19,8 +19,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.AckMefID = Convert.ToInt32(row[@"ACKMEFID"]);
-                model.ReturnID = Convert.ToInt32(row[@"RETURNID"]);
+                model.AckMefID = Convert.ToInt32(DbValue(row[@"ACKMEFID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row[@"RETURNID"]));
                 model.AckType = Convert.ToString(row[@"ACKTYPE"]);
                 model.SubmissionID = Convert.ToString(row[@"SUBMISSIONID"]);
                 model.EFIN = Convert.ToString(row[@"EFIN"]);
@@ -31,23 +31,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.ElectronicPostMark = Convert.ToString(row[@"ELECTRONICPOSTMARK"]);
                 model.AcceptanceStatus = Convert.ToString(row[@"ACCEPTANCESTATUS"]);
                 model.ContainedAlerts = Convert.ToString(row[@"CONTAINEDALERTS"]);
-                model.StatusDate = Convert.ToDateTime(row[@"STATUSDATE"]);
+                model.StatusDate = Convert.ToDateTime(DbValue(row[@"STATUSDATE"]));
                 model.IRSSubmissionID = Convert.ToString(row[@"IRSSUBMISSIONID"]);
-                model.StateSubmissionCopyCount = Convert.ToInt32(row[@"STATESUBMISSIONCOPYCOUNT"]);
+                model.StateSubmissionCopyCount = Convert.ToInt32(DbValue(row[@"STATESUBMISSIONCOPYCOUNT"]));
                 model.TIN = Convert.ToString(row[@"TIN"]);
-                model.IRSReceiveDate = Convert.ToDateTime(row[@"IRSRECEIVEDATE"]);
+                model.IRSReceiveDate = Convert.ToDateTime(DbValue(row[@"IRSRECEIVEDATE"]));
                 model.FilingTypeDescription = Convert.ToString(row[@"FILINGTYPEDESCRIPTION"]);
-                model.TaxPeriodDate = Convert.ToDateTime(row[@"TAXPERIODDATE"]);
+                model.TaxPeriodDate = Convert.ToDateTime(DbValue(row[@"TAXPERIODDATE"]));
                 model.PaymentIndicator = Convert.ToString(row[@"PAYMENTINDICATOR"]);
                 model.CompletedValidation = Convert.ToString(row[@"COMPLETEDVALIDATION"]);
                 model.EmbeddedCRC = Convert.ToString(row[@"EMBEDDEDCRC"]);
                 model.ComputedCRC = Convert.ToString(row[@"COMPUTEDCRC"]);
-                model.TaxableIncome = Convert.ToSingle(row[@"TAXABLEINCOME"]);
-                model.TotalTax = Convert.ToSingle(row[@"TOTALTAX"]);
-                model.NetIncomeLoss = Convert.ToSingle(row[@"NETINCOMELOSS"]);
+                model.TaxableIncome = Convert.ToSingle(DbValue(row[@"TAXABLEINCOME"]));
+                model.TotalTax = Convert.ToSingle(DbValue(row[@"TOTALTAX"]));
+                model.NetIncomeLoss = Convert.ToSingle(DbValue(row[@"NETINCOMELOSS"]));
                 model.ReservedIPAddressCode = Convert.ToString(row[@"RESERVEDIPADDRESSCD"]);
-                model.ExpectedRefund = Convert.ToSingle(row[@"EXPECTEDREFUND"]);
-                model.BalanceDue = Convert.ToSingle(row[@"BALANCEDUE"]);
+                model.ExpectedRefund = Convert.ToSingle(DbValue(row[@"EXPECTEDREFUND"]));
+                model.BalanceDue = Convert.ToSingle(DbValue(row[@"BALANCEDUE"]));
                 model.DateOfBirthValidityCode = Convert.ToString(row[@"DATEOFBIRTHVALIDITYCODE"]);
                 model.PINPresentCode = Convert.ToString(row[@"PINPRESENTCD"]);
                 model.ITINMismatchCode = Convert.ToString(row[@"ITINMISMATCHCD"]);
@@ -56,9 +56,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.ExternalReferenceID = Convert.ToString(row[@"EXTERNAL_REFERENCEID"]);
                 model.AckXML = Convert.ToString(row[@"ACK_XML"]);
                 model.AddInt = Convert.ToString(row[@"ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row[@"ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row[@"ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row[@"UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row[@"UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row[@"UPDDTE"]));
                 model.Comments = Convert.ToString(row[@"COMMENTS"]);
                 model.Notes = Convert.ToString(row[@"NOTES"]);
 

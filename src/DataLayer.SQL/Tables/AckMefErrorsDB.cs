@@ -19,10 +19,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.AckMefErrorsID = Convert.ToInt32(row[@"ACKMEFERRORSID"]);
-                model.AckMefID = Convert.ToInt32(row[@"ACKMEFID"]);
-                model.ReturnID = Convert.ToInt32(row[@"RETURNID"]);
-                model.ErrorID = Convert.ToInt32(row[@"ERRORID"]);
+                model.AckMefErrorsID = Convert.ToInt32(DbValue(row[@"ACKMEFERRORSID"]));
+                model.AckMefID = Convert.ToInt32(DbValue(row[@"ACKMEFID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row[@"RETURNID"]));
+                model.ErrorID = Convert.ToInt32(DbValue(row[@"ERRORID"]));
                 model.DocumentID = Convert.ToString(row[@"DOCUMENTID"]);
                 model.XPath = Convert.ToString(row[@"XPATH"]);
                 model.ErrorCategory = Convert.ToString(row[@"ERRORCATEGORY"]);
@@ -31,9 +31,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.Severity = Convert.ToString(row[@"SEVERITY"]);
                 model.DataValue = Convert.ToString(row[@"DATAVALUE"]);
                 model.AddInt = Convert.ToString(row[@"ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row[@"ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row[@"ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row[@"UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row[@"UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row[@"UPDDTE"]));
                 model.Comments = Convert.ToString(row[@"COMMENTS"]);
                 model.Notes = Convert.ToString(row[@"NOTES"]);
 

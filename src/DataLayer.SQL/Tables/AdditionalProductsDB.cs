@@ -19,16 +19,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.AdditionalProductsID = Convert.ToInt32(row[@"ADDITIONAL_PRODUCTSID"]);
+                model.AdditionalProductsID = Convert.ToInt32(DbValue(row[@"ADDITIONAL_PRODUCTSID"]));
                 model.ProductCode = Convert.ToString(row[@"PRODUCT_CODE"]);
                 model.ProductDesc = Convert.ToString(row[@"PRODUCT_DESC"]);
                 model.MoreDetail = Convert.ToString(row[@"MORE_DETAIL"]);
                 model.Active = Convert.ToString(row[@"ACTIVE"]);
-                model.ProductPrice = Convert.ToSingle(row[@"PRODUCT_PRICE"]);
+                model.ProductPrice = Convert.ToSingle(DbValue(row[@"PRODUCT_PRICE"]));
                 model.AddInt = Convert.ToString(row[@"ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row[@"ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row[@"ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row[@"UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row[@"UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row[@"UPDDTE"]));
                 model.Comments = Convert.ToString(row[@"COMMENTS"]);
                 model.Notes = Convert.ToString(row[@"NOTES"]);
 

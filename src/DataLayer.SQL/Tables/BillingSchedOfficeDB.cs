@@ -18,11 +18,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var billingschedoffice = new BillingSchedOffice();
             try
             {
-                billingschedoffice.OfficeID = Convert.ToInt32(row["OfficeId"]);
-                billingschedoffice.BillingSchedID = Convert.ToInt32(row["BillingSchedId"]);
-                billingschedoffice.IsDefault = Convert.ToBoolean(row["IsDefault"]);
-                billingschedoffice.IsActive = Convert.ToBoolean(row["IsActive"]);
-                billingschedoffice.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+                billingschedoffice.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+                billingschedoffice.BillingSchedID = Convert.ToInt32(DbValue(row["BillingSchedId"]));
+                billingschedoffice.IsDefault = Convert.ToBoolean(DbValue(row["IsDefault"]));
+                billingschedoffice.IsActive = Convert.ToBoolean(DbValue(row["IsActive"]));
+                billingschedoffice.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
                 
             }catch (Exception exp)
             {

@@ -18,8 +18,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var chaseconfig = new ChaseConfig();
             try
             {
-                chaseconfig.OfficeID = Convert.ToInt32(row["OfficeId"]);
-                chaseconfig.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+                chaseconfig.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+                chaseconfig.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
                 
             }catch (Exception exp)
             {

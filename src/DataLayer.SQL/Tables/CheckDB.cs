@@ -18,13 +18,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var check = new Check();
             try
             {
-                check.ReturnID = Convert.ToInt32(row["ReturnId"]);
-                check.CheckNum = Convert.ToInt32(row["CheckNum"]);
-                check.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+                check.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
+                check.CheckNum = Convert.ToInt32(DbValue(row["CheckNum"]));
+                check.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
                 check.RALOrERC = Convert.ToString(row["RalOrERC"]);
-                check.CheckAmount = Convert.ToInt32(row["CheckAmount"]);
+                check.CheckAmount = Convert.ToInt32(DbValue(row["CheckAmount"]));
                 check.Bank = Convert.ToString(row["Bank"]);
-                check.Printed = Convert.ToBoolean(row["Printed"]);
+                check.Printed = Convert.ToBoolean(DbValue(row["Printed"]));
                 
             }catch (Exception exp)
             {

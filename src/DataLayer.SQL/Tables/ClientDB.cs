@@ -18,8 +18,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var client = new Client();
             try
             {
-                client.ClientID = Convert.ToInt32(row["ClientId"]);
-                client.SSN = Convert.ToInt32(row["SSN"]);
+                client.ClientID = Convert.ToInt32(DbValue(row["ClientId"]));
+                client.SSN = Convert.ToInt32(DbValue(row["SSN"]));
                 client.FirstName = Convert.ToString(row["FirstName"]);
                 client.LastName = Convert.ToString(row["LastName"]);
                 client.PhoneNumber = Convert.ToString(row["Phone"]);
@@ -27,8 +27,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 client.City = Convert.ToString(row["City"]);
                 client.ZipCode = Convert.ToString(row["ZipCode"]);
                 client.State = Convert.ToString(row["State"]);
-                client.CreatedSessionID = Convert.ToInt32(row["CreatedSessionId"]);
-                client.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+                client.CreatedSessionID = Convert.ToInt32(DbValue(row["CreatedSessionId"]));
+                client.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
                 
             }catch (Exception exp)
             {

@@ -17,11 +17,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			ClientLetter output = new ClientLetter();
 			try
 			{
-			output.ClientLetterID = Convert.ToInt32(row["ClientLetterId"]);
+			output.ClientLetterID = Convert.ToInt32(DbValue(row["ClientLetterId"]));
 			output.SystemFileName = Convert.ToString(row["SystemFileName"]);
 			output.Description = Convert.ToString(row["Description"]);
 			output.Language = Convert.ToString(row["Language"]);
-			output.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+			output.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
 			}
 			catch(Exception exc)
 			{

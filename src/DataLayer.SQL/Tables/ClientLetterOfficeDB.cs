@@ -17,9 +17,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			ClientLetterOffice output = new ClientLetterOffice();
 			try
 			{
-			output.OfficeID = Convert.ToInt32(row["OfficeId"]);
-			output.ClientLetterID = Convert.ToInt32(row["ClientLetterId"]);
-			output.IsDefault = Convert.ToBoolean(row["IsDefault"]);
+			output.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+			output.ClientLetterID = Convert.ToInt32(DbValue(row["ClientLetterId"]));
+			output.IsDefault = Convert.ToBoolean(DbValue(row["IsDefault"]));
 			}
 			catch(Exception exc)
 			{

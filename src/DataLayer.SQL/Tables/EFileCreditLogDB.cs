@@ -17,19 +17,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			EFileCreditLog output = new EFileCreditLog();
 			try
 			{
-			output.EfileCreditLogID = Convert.ToInt32(row["EFILE_CREDIT_LOGID"]);
-			output.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-			output.ReturnID = Convert.ToInt32(row["RETURNID"]);
-			output.ClientID = Convert.ToInt32(row["CLIENTID"]);
-			output.OfficePreviousEfileCreditCount = Convert.ToInt32(row["OFFICE_PREVIOUS_EFILE_CREDIT_COUNT"]);
-			output.EfileCreditsUsed = Convert.ToInt32(row["EFILE_CREDITS_USED"]);
-			output.EfileCreditsAdded = Convert.ToInt32(row["EFILE_CREDITS_ADDED"]);
-			output.EfileCreditRemoved = Convert.ToInt32(row["EFILE_CREDIT_REMOVED"]);
-			output.OfficeUpdatedEfileCreditCount = Convert.ToInt32(row["OFFICE_UPDATED_EFILE_CREDIT_COUNT"]);
+			output.EfileCreditLogID = Convert.ToInt32(DbValue(row["EFILE_CREDIT_LOGID"]));
+			output.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+			output.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
+			output.ClientID = Convert.ToInt32(DbValue(row["CLIENTID"]));
+			output.OfficePreviousEfileCreditCount = Convert.ToInt32(DbValue(row["OFFICE_PREVIOUS_EFILE_CREDIT_COUNT"]));
+			output.EfileCreditsUsed = Convert.ToInt32(DbValue(row["EFILE_CREDITS_USED"]));
+			output.EfileCreditsAdded = Convert.ToInt32(DbValue(row["EFILE_CREDITS_ADDED"]));
+			output.EfileCreditRemoved = Convert.ToInt32(DbValue(row["EFILE_CREDIT_REMOVED"]));
+			output.OfficeUpdatedEfileCreditCount = Convert.ToInt32(DbValue(row["OFFICE_UPDATED_EFILE_CREDIT_COUNT"]));
 			output.AddInt = Convert.ToString(row["ADDINT"]);
-			output.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+			output.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 			output.UpdateInt = Convert.ToString(row["UPDINT"]);
-			output.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+			output.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 			output.Notes = Convert.ToString(row["NOTES"]);
 			output.Comments = Convert.ToString(row["COMMENTS"]);
 			}

@@ -17,14 +17,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			EIN output = new EIN();
 			try
 			{
-				output.EINumber = Convert.ToInt32(row[TABLE_NAME]);
+				output.EINumber = Convert.ToInt32(DbValue(row[TABLE_NAME]));
 				output.EmployerName = Convert.ToString(row["EmployerName"]);
 				output.Address1 = Convert.ToString(row["Address1"]);
 				output.Address2 = Convert.ToString(row["Address2"]);
 				output.City = Convert.ToString(row["City"]);
 				output.State = Convert.ToString(row["State"]);
 				output.ZipCode = Convert.ToString(row["ZIP"]);
-				output.OfficeID = Convert.ToInt32(row["OfficeId"]);
+				output.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
 			}
 			catch(Exception exc)
 			{

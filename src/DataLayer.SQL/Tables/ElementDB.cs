@@ -17,7 +17,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			Element output = new Element();
 			try
 			{
-			output.ElementID = Convert.ToInt32(row["ElementId"]);
+			output.ElementID = Convert.ToInt32(DbValue(row["ElementId"]));
 			output.ElementName = Convert.ToString(row["ElementName"]);
 			output.ElementType = Convert.ToString(row["ElementType"]);
 			}

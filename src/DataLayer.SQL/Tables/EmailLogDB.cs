@@ -17,7 +17,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			EmailLog output = new EmailLog();
 			try
 			{
-			output.EmailLogID = Convert.ToInt32(row["EMAIL_LOGID"]);
+			output.EmailLogID = Convert.ToInt32(DbValue(row["EMAIL_LOGID"]));
 			output.FromEmailAddress = Convert.ToString(row["FROM_EMAIL_ADDRESS"]);
 			output.ToEmailAddress = Convert.ToString(row["TO_EMAIL_ADDRESS"]);
 			output.CCEmailAddress = Convert.ToString(row["CC_EMAIL_ADDRESS"]);
@@ -26,9 +26,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			output.EmailBody = Convert.ToString(row["EMAIL_BODY"]);
 			output.EmailAttachment = Convert.ToString(row["EMAIL_ATTACHMENT"]);
 			output.AddInt = Convert.ToString(row["ADDINT"]);
-			output.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+			output.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 			output.UpdateInt = Convert.ToString(row["UPDINT"]);
-			output.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+			output.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 			output.Notes = Convert.ToString(row["NOTES"]);
 			}
 			catch(Exception exc)

@@ -18,10 +18,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var intMetabankRRecord = new IntMetabankRRecord();
             try
             {
-                intMetabankRRecord.IntMetabankRRecordID = Convert.ToInt32(row["INT_METABANK_R_RECORDID"]);
+                intMetabankRRecord.IntMetabankRRecordID = Convert.ToInt32(DbValue(row["INT_METABANK_R_RECORDID"]));
                 intMetabankRRecord.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                intMetabankRRecord.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                intMetabankRRecord.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                intMetabankRRecord.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                intMetabankRRecord.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 intMetabankRRecord.Type = Convert.ToString(row["TYPE"]);
                 intMetabankRRecord.SubType = Convert.ToString(row["SUBTYPE"]);
                 intMetabankRRecord.EpsProgram = Convert.ToString(row["EPS_PROGRAM"]);
@@ -29,11 +29,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 intMetabankRRecord.OfficeEfin = Convert.ToString(row["OFFICE_EFIN"]);
                 intMetabankRRecord.OfficeNumber = Convert.ToString(row["OFFICE_NUMBER"]);
                 intMetabankRRecord.ParentOfficeNumber = Convert.ToString(row["PARENT_OFFICE_NUMBER"]);
-                intMetabankRRecord.EnrollmentResponseId = Convert.ToInt32(row["ENROLLMENT_RESPONSE_ID"]);
+                intMetabankRRecord.EnrollmentResponseId = Convert.ToInt32(DbValue(row["ENROLLMENT_RESPONSE_ID"]));
                 intMetabankRRecord.Status = Convert.ToString(row["STATUS"]);
-                intMetabankRRecord.ResponseCode1 = Convert.ToInt32(row["RESPONSE_CODE_1"]);
-                intMetabankRRecord.ResponseCode2 = Convert.ToInt32(row["RESPONSE_CODE_2"]);
-                intMetabankRRecord.ResponseCode3 = Convert.ToInt32(row["RESPONSE_CODE_3"]);
+                intMetabankRRecord.ResponseCode1 = Convert.ToInt32(DbValue(row["RESPONSE_CODE_1"]));
+                intMetabankRRecord.ResponseCode2 = Convert.ToInt32(DbValue(row["RESPONSE_CODE_2"]));
+                intMetabankRRecord.ResponseCode3 = Convert.ToInt32(DbValue(row["RESPONSE_CODE_3"]));
                 intMetabankRRecord.FundingBank = Convert.ToString(row["FUNDING_BANK"]);
                 intMetabankRRecord.SoftwarePurchaseApproved = Convert.ToString(row["SOFTWARE_PURCHASE_APPROVED"]);
                 intMetabankRRecord.ApprovedForLoans = Convert.ToString(row["APPROVED_FOR_LOANS"]);
@@ -44,13 +44,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 intMetabankRRecord.CardsApproved = Convert.ToString(row["CARDS_APPROVED"]);
                 intMetabankRRecord.KyckCashApproved = Convert.ToString(row["KYCK_CASH_APPROVED"]);
                 intMetabankRRecord.CustomerAccountNumber = Convert.ToString(row["CUSTOMER_ACCOUNT_NUMBER"]);
-                intMetabankRRecord.ServiceBureauFee = Convert.ToSingle(row["SERVICE_BUREAU_FEE"]);
-                intMetabankRRecord.TransmitterFee = Convert.ToSingle(row["TRANSMITTER_FEE"]);
+                intMetabankRRecord.ServiceBureauFee = Convert.ToSingle(DbValue(row["SERVICE_BUREAU_FEE"]));
+                intMetabankRRecord.TransmitterFee = Convert.ToSingle(DbValue(row["TRANSMITTER_FEE"]));
                 intMetabankRRecord.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
                 intMetabankRRecord.AddInt = Convert.ToString(row["ADDINT"]);
-                intMetabankRRecord.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                intMetabankRRecord.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 intMetabankRRecord.UpdateInt = Convert.ToString(row["UPDINT"]);
-                intMetabankRRecord.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                intMetabankRRecord.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 intMetabankRRecord.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception e)

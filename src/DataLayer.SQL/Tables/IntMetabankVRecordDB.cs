@@ -18,10 +18,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var intMetabankVRecord = new IntMetabankVRecord();
             try
             {
-                intMetabankVRecord.IntMetabankVRecordID = Convert.ToInt32(row["INT_METABANK_V_RECORDID"]);
+                intMetabankVRecord.IntMetabankVRecordID = Convert.ToInt32(DbValue(row["INT_METABANK_V_RECORDID"]));
                 intMetabankVRecord.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                intMetabankVRecord.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                intMetabankVRecord.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                intMetabankVRecord.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                intMetabankVRecord.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 intMetabankVRecord.Type = Convert.ToString(row["TYPE"]);
                 intMetabankVRecord.OriginalBatchDatetime = Convert.ToString(row["ORIGINAL_BATCH_DATETIME"]);
                 intMetabankVRecord.OriginalFilename = Convert.ToString(row["ORIGINAL_FILENAME"]);
@@ -37,9 +37,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 intMetabankVRecord.ErrorSummary = Convert.ToString(row["ERROR_SUMMARY"]);
                 intMetabankVRecord.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
                 intMetabankVRecord.AddInt = Convert.ToString(row["ADDINT"]);
-                intMetabankVRecord.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                intMetabankVRecord.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 intMetabankVRecord.UpdateInt = Convert.ToString(row["UPDINT"]);
-                intMetabankVRecord.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                intMetabankVRecord.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 intMetabankVRecord.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception e)

@@ -18,16 +18,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var intMetabankXRecord = new IntMetabankXRecord();
             try
             {
-                intMetabankXRecord.IntMetbankXRecordID = Convert.ToInt32(row["INT_METBANK_X_RECORDID"]);
+                intMetabankXRecord.IntMetbankXRecordID = Convert.ToInt32(DbValue(row["INT_METBANK_X_RECORDID"]));
                 intMetabankXRecord.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                intMetabankXRecord.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                intMetabankXRecord.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                intMetabankXRecord.ReturnID = Convert.ToInt32(row["RETURNID"]);
+                intMetabankXRecord.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                intMetabankXRecord.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                intMetabankXRecord.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
                 intMetabankXRecord.Type = Convert.ToString(row["TYPE"]);
-                intMetabankXRecord.ExceptionId = Convert.ToInt32(row["EXCEPTION_ID"]);
+                intMetabankXRecord.ExceptionId = Convert.ToInt32(DbValue(row["EXCEPTION_ID"]));
                 intMetabankXRecord.ExceptionType = Convert.ToString(row["EXCEPTION_TYPE"]);
-                intMetabankXRecord.ExceptionDatetime = Convert.ToDateTime(row["EXCEPTION_DATETIME"]);
-                intMetabankXRecord.CustomerId = Convert.ToInt32(row["CUSTOMER_ID"]);
+                intMetabankXRecord.ExceptionDatetime = Convert.ToDateTime(DbValue(row["EXCEPTION_DATETIME"]));
+                intMetabankXRecord.CustomerId = Convert.ToInt32(DbValue(row["CUSTOMER_ID"]));
                 intMetabankXRecord.SocialSecurityNumber = Convert.ToString(row["SOCIAL_SECURITY_NUMBER"]);
                 intMetabankXRecord.OfficeEfin = Convert.ToString(row["OFFICE_EFIN"]);
                 intMetabankXRecord.ParentOfficeEfin = Convert.ToString(row["PARENT_OFFICE_EFIN"]);
@@ -35,13 +35,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 intMetabankXRecord.DestinationAccountNumber = Convert.ToString(row["DESTINATION_ACCOUNT_NUMBER"]);
                 intMetabankXRecord.DestinationAccountType = Convert.ToString(row["DESTINATION_ACCOUNT_TYPE"]);
                 intMetabankXRecord.DestinationAccountOwner = Convert.ToString(row["DESTINATION_ACCOUNT_OWNER"]);
-                intMetabankXRecord.Amount = Convert.ToSingle(row["AMOUNT"]);
+                intMetabankXRecord.Amount = Convert.ToSingle(DbValue(row["AMOUNT"]));
                 intMetabankXRecord.AlternateTaxpayerId = Convert.ToString(row["ALTERNATE_TAXPAYER_ID"]);
                 intMetabankXRecord.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
                 intMetabankXRecord.AddInt = Convert.ToString(row["ADDINT"]);
-                intMetabankXRecord.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                intMetabankXRecord.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 intMetabankXRecord.UpdateInt = Convert.ToString(row["UPDINT"]);
-                intMetabankXRecord.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                intMetabankXRecord.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 intMetabankXRecord.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception e)

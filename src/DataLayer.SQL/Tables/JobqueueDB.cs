@@ -28,12 +28,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                jobqueue.JobID = Convert.ToInt32(row["JobId"]);
-                jobqueue.JobType = Convert.ToInt32(row["JobType"]);
-                jobqueue.JobStatus = Convert.ToInt32(row["JobStatus"]);
+                jobqueue.JobID = Convert.ToInt32(DbValue(row["JobId"]));
+                jobqueue.JobType = Convert.ToInt32(DbValue(row["JobType"]));
+                jobqueue.JobStatus = Convert.ToInt32(DbValue(row["JobStatus"]));
                 jobqueue.RecordedXML = Convert.ToString(row["RecdXml"]);
-                jobqueue.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-                jobqueue.Timestamp = Convert.ToDateTime(row["Timestamp"]);
+                jobqueue.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
+                jobqueue.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
             }
             catch (Exception ex)
             {

@@ -28,7 +28,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                jobstatus.Status = Convert.ToInt32(row["Status"]);
+                jobstatus.Status = Convert.ToInt32(DbValue(row["Status"]));
                 jobstatus.Description = Convert.ToString(row["Description"]);
             }
             catch (Exception ex)

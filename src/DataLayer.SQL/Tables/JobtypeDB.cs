@@ -28,7 +28,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                jobtype.Type = Convert.ToInt32(row["Type"]);
+                jobtype.Type = Convert.ToInt32(DbValue(row["Type"]));
                 jobtype.Description = Convert.ToString(row["Description"]);
             }
             catch (Exception ex)

@@ -28,15 +28,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                jsonauthtoken.JsonAuthTokenID = Convert.ToInt32(row["JSON_AUTHTOKENID"]);
+                jsonauthtoken.JsonAuthTokenID = Convert.ToInt32(DbValue(row["JSON_AUTHTOKENID"]));
                 jsonauthtoken.Client = Convert.ToString(row["CLIENT"]);
                 jsonauthtoken.AuthToken = Convert.ToString(row["AUTHTOKEN"]);
-                jsonauthtoken.TokenExpires = Convert.ToDateTime(row["TOKEN_EXPIRES"]);
+                jsonauthtoken.TokenExpires = Convert.ToDateTime(DbValue(row["TOKEN_EXPIRES"]));
                 jsonauthtoken.TokenActive = Convert.ToString(row["TOKEN_ACTIVE"]);
                 jsonauthtoken.AddInt = Convert.ToString(row["ADDINT"]);
-                jsonauthtoken.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                jsonauthtoken.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 jsonauthtoken.UpdateInt = Convert.ToString(row["UPDINT"]);
-                jsonauthtoken.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                jsonauthtoken.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 jsonauthtoken.Notes = Convert.ToString(row["NOTES"]);
                 jsonauthtoken.Comments = Convert.ToString(row["COMMENTS"]);
             }

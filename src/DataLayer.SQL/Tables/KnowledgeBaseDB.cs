@@ -28,13 +28,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                knowledgebase.KnowledgeBaseID = Convert.ToInt32(row["KNOWLEDGE_BASEID"]);
+                knowledgebase.KnowledgeBaseID = Convert.ToInt32(DbValue(row["KNOWLEDGE_BASEID"]));
                 knowledgebase.KnowledgeTitle = Convert.ToString(row["KNOWLEDGE_TITLE"]);
                 knowledgebase.KnowledgeDescription = Convert.ToString(row["KNOWLEDGE_DESCRIPTION"]);
                 knowledgebase.AddInt = Convert.ToString(row["ADDINT"]);
-                knowledgebase.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                knowledgebase.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 knowledgebase.UpdateInt = Convert.ToString(row["UPDINT"]);
-                knowledgebase.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                knowledgebase.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 knowledgebase.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

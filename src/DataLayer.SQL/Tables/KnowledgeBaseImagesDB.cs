@@ -28,15 +28,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                knowledgebaseimages.KnowledgeBaseImagesID = Convert.ToInt32(row["KNOWLEDGE_BASE_IMAGESID"]);
-                knowledgebaseimages.KnowledgeBaseID = Convert.ToInt32(row["KNOWLEDGE_BASEID"]);
+                knowledgebaseimages.KnowledgeBaseImagesID = Convert.ToInt32(DbValue(row["KNOWLEDGE_BASE_IMAGESID"]));
+                knowledgebaseimages.KnowledgeBaseID = Convert.ToInt32(DbValue(row["KNOWLEDGE_BASEID"]));
                 knowledgebaseimages.ImageTitle = Convert.ToString(row["IMAGE_TITLE"]);
                 knowledgebaseimages.ImageContentType = Convert.ToString(row["IMAGE_CONTENT_TYPE"]);
-                knowledgebaseimages.ImageData = (byte[])(row["IMAGE_DATA"]);
+                knowledgebaseimages.ImageData = (byte[])(DbValue(row["IMAGE_DATA"]));
                 knowledgebaseimages.AddInt = Convert.ToString(row["ADDINT"]);
-                knowledgebaseimages.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                knowledgebaseimages.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 knowledgebaseimages.UpdateInt = Convert.ToString(row["UPDINT"]);
-                knowledgebaseimages.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                knowledgebaseimages.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 knowledgebaseimages.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

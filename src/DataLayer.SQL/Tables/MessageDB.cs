@@ -28,12 +28,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 //Set Values from DataRow
-                message.MessageID = Convert.ToInt32(row["MessageId"]);
-                message.FromUserID = Convert.ToInt32(row["FromUserId"]);
-                message.FromOfficeID = Convert.ToInt32(row["FromOfficeId"]);
+                message.MessageID = Convert.ToInt32(DbValue(row["MessageId"]));
+                message.FromUserID = Convert.ToInt32(DbValue(row["FromUserId"]));
+                message.FromOfficeID = Convert.ToInt32(DbValue(row["FromOfficeId"]));
                 message.Subject = Convert.ToString(row["Subject"]);
                 message.Content = Convert.ToString(row["Message"]);
-                message.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+                message.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
             }
             catch (Exception ex)
             {

@@ -17,8 +17,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                 Model model = new Model();
-                model.MBBatchID = Convert.ToInt32(row["METABANK_BATCHID"]);
-                model.Status = Convert.ToInt32(row["STATUS"]);
+                model.MBBatchID = Convert.ToInt32(DbValue(row["METABANK_BATCHID"]));
+                model.Status = Convert.ToInt32(DbValue(row["STATUS"]));
                 model.ProcStatus = Convert.ToString(row["PROCSTAT"]);
                 model.ProcDttm = row.IsNull("PROCDTE") ? default(DateTime) : Convert.ToDateTime(row["PROCDTE"]);
                 model.SituationalDataOfficialCode = Convert.ToString(row["SITUATIONAL_DATA_OFFICIAL_CODE"]);

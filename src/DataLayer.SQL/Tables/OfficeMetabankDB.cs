@@ -17,11 +17,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             Model model = new Model();
             try
             {
-                model.OfficeMetabankID = Convert.ToInt32(row["OFFICE_METABANKID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                model.Status = Convert.ToInt32(row["STATUS"]);
+                model.OfficeMetabankID = Convert.ToInt32(DbValue(row["OFFICE_METABANKID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.Status = Convert.ToInt32(DbValue(row["STATUS"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
+                model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
                 model.RecordType = Convert.ToString(row["RECORD_TYPE"]);
                 model.RecordSubtype = Convert.ToString(row["RECORD_SUBTYPE"]);
                 model.EPSProgram = Convert.ToString(row["EPS_PROGRAM"]);
@@ -82,11 +82,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.BankAccountnumber = Convert.ToString(row["BANK_ACCOUNTNUMBER"]);
                 model.BankRelationshipType = Convert.ToString(row["BANK_RELATIONSHIP_TYPE"]);
                 model.BankAccountType = Convert.ToString(row["BANK_ACCOUNT_TYPE"]);
-                model.ServiceBureauFee = Convert.ToSingle(row["SERVICE_BUREAU_FEE"]);
-                model.TransmitterFee = Convert.ToSingle(row["TRANSMITTER_FEE"]);
+                model.ServiceBureauFee = Convert.ToSingle(DbValue(row["SERVICE_BUREAU_FEE"]));
+                model.TransmitterFee = Convert.ToSingle(DbValue(row["TRANSMITTER_FEE"]));
                 model.SoftwarePurchase = Convert.ToString(row["SOFTWARE_PURCHASE"]);
-                model.SoftwarePurchaseFee = Convert.ToSingle(row["SOFTWARE_PURCHASE_FEE"]);
-                model.TotalPriorYearPrepFeeAmountPaid = Convert.ToSingle(row["TOTAL_PRIOR_YEAR_PREP_FEE_AMOUNT_PAID"]);
+                model.SoftwarePurchaseFee = Convert.ToSingle(DbValue(row["SOFTWARE_PURCHASE_FEE"]));
+                model.TotalPriorYearPrepFeeAmountPaid = Convert.ToSingle(DbValue(row["TOTAL_PRIOR_YEAR_PREP_FEE_AMOUNT_PAID"]));
                 model.YearsInBusiness = Convert.ToString(row["YEARS_IN_BUSINESS"]);
                 model.YearsAtCurrentAddress = Convert.ToString(row["YEARS_AT_CURRENT_ADDRESS"]);
                 model.YearsDoingBankProducts = Convert.ToString(row["YEARS_DOING_BANK_PRODUCTS"]);
@@ -111,7 +111,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.PrimaryContactPtin = Convert.ToString(row["PRIMARY_CONTACT_PTIN"]);
                 model.EfinOwnerPtin = Convert.ToString(row["EFIN_OWNER_PTIN"]);
                 model.AuditProtectionProgram = Convert.ToString(row["AUDIT_PROTECTION_PROGRAM"]);
-                model.AuditProtectionProgramAddonFee = Convert.ToSingle(row["AUDIT_PROTECTION_PROGRAM_ADDON_FEE"]);
+                model.AuditProtectionProgramAddonFee = Convert.ToSingle(DbValue(row["AUDIT_PROTECTION_PROGRAM_ADDON_FEE"]));
                 model.Website = Convert.ToString(row["WEBSITE"]);
                 model.ShippingAddressLine1 = Convert.ToString(row["SHIPPING_ADDRESS_LINE1"]);
                 model.ShippingAddressLine2 = Convert.ToString(row["SHIPPING_ADDRESS_LINE2"]);
@@ -171,9 +171,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.RecordData = Convert.ToString(row["RECORDDATA"]);
                 model.MetabankResponse = Convert.ToString(row["METABANK_RESPONSE"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

@@ -19,10 +19,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			UserOffice model = new UserOffice();
 			try
 			{
-				model.OfficeID = Convert.ToInt32(row["OfficeId"]);
-				model.UserID = Convert.ToInt32(row["UserId"]);
-				model.RoleID = Convert.ToInt32(row["RoleId"]);
-				model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionID"]);
+				model.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+				model.UserID = Convert.ToInt32(DbValue(row["UserId"]));
+				model.RoleID = Convert.ToInt32(DbValue(row["RoleId"]));
+				model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionID"]));
 			} catch (System.Exception e)
             {
 				System.Console.WriteLine(e.Message);

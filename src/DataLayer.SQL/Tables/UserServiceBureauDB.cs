@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			try
 			{
 				model.LoginId = Convert.ToString(row["LoginId"]);
-				model.ServiceBureauID = Convert.ToInt32(row["ServiceBureauId"]);
+				model.ServiceBureauID = Convert.ToInt32(DbValue(row["ServiceBureauId"]));
 			} catch (System.Exception e)
             {
 				System.Console.WriteLine(e.Message);

@@ -19,13 +19,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VendorCodes model = new VendorCodes();
 			try
 			{
-				model.VendorCodesID = Convert.ToInt32(row["VENDOR_CODESID"]);
+				model.VendorCodesID = Convert.ToInt32(DbValue(row["VENDOR_CODESID"]));
 				model.VendorCode = Convert.ToString(row["VENDOR_CODE"]);
 				model.Assigned = Convert.ToString(row["ASSIGNED"]);
 				model.AddInt = Convert.ToString(row["ADDINT"]);
-				model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row["UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				model.Comments = Convert.ToString(row["COMMENTS"]);
 				model.Notes = Convert.ToString(row["NOTES"]);
 			} catch (System.Exception e)

@@ -19,20 +19,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VendorPayments model = new VendorPayments();
 			try
 			{
-				model.VendorPaymentsID = Convert.ToInt32(row["VENDOR_PAYMENTSID"]);
+				model.VendorPaymentsID = Convert.ToInt32(DbValue(row["VENDOR_PAYMENTSID"]));
 				model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-				model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
+				model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
 				model.PaymentType = Convert.ToString(row["PAYMENT_TYPE"]);
 				model.PayTo = Convert.ToString(row["PAY_TO"]);
-				model.PaymentAmount = Convert.ToSingle(row["PAYMENT_AMOUNT"]);
+				model.PaymentAmount = Convert.ToSingle(DbValue(row["PAYMENT_AMOUNT"]));
 				model.CheckNumber = Convert.ToString(row["CHECK_NUMBER"]);
 				model.AchNumber = Convert.ToString(row["ACH_NUMBER"]);
 				model.ConfirmationNumber = Convert.ToString(row["CONFIRMATION_NUMBER"]);
 				model.WireTransferNumber = Convert.ToString(row["WIRE_TRANSFER_NUMBER"]);
 				model.AddInt = Convert.ToString(row["ADDINT"]);
-				model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row["UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				model.Notes = Convert.ToString(row["NOTES"]);
 				model.Comments = Convert.ToString(row["COMMENTS"]);
 			} catch (System.Exception e)

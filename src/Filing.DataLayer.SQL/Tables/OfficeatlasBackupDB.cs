@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             OfficeatlasBackup ret = new OfficeatlasBackup();
             try
             {
-                ret.OfficeID = Convert.ToInt32(row["OfficeId"]);
+                ret.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
                 ret.Mailbox = Convert.ToString(row["MAILBOX"]);
                 ret.TransmitterID = Convert.ToString(row["TRANSMITTERID"]);
                 ret.MasterEFIN = Convert.ToString(row["MASTEREFIN"]);
@@ -31,7 +31,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 ret.PTIN = Convert.ToString(row["PTIN"]);
                 ret.LASBankCode = Convert.ToString(row["LASBNKCODE"]);
                 ret.XMTUse = Convert.ToString(row["XMTUSE"]);
-                ret.NTSUpdate = Convert.ToBoolean(row["NtsUpdate"]);
+                ret.NTSUpdate = Convert.ToBoolean(DbValue(row["NtsUpdate"]));
                 ret.QMSBankCode = Convert.ToString(row["QmsBnkCode"]);
             }
             catch(Exception ex)

@@ -23,7 +23,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 ret.MailBox = Convert.ToString(row["MailBox"]);
                 ret.OfficeUserName = Convert.ToString(row["OfficeUserName"]);
                 ret.OfficePassword = Convert.ToString(row["OfficePassword"]);
-                ret.IsAdministrator = Convert.ToBoolean(row["IsAdministrator"]);
+                ret.IsAdministrator = Convert.ToBoolean(DbValue(row["IsAdministrator"]));
             }
             catch(Exception ex)
             {

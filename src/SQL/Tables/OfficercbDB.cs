@@ -24,7 +24,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.OfficeID = Convert.ToInt32(row["OfficeId"]);
+                model.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
                 model.MasterEFIN = Convert.ToString(row["MasterEFin"]);
                 model.OwnerFirstName = Convert.ToString(row["OwnerFirstName"]);
                 model.OwnerLastName = Convert.ToString(row["OwnerLastName"]);
@@ -38,10 +38,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.EFINOwnerFirstName = Convert.ToString(row["EFINOwnerFirstName"]);
                 model.EFINOwnerLastName = Convert.ToString(row["EFINOwnerLastName"]);
                 model.ServiceBureauFEE = Convert.ToString(row["SBFee"]);
-                model.SubmittedTime = Convert.ToDateTime(row["SubmittedTime"]);
+                model.SubmittedTime = Convert.ToDateTime(DbValue(row["SubmittedTime"]));
                 model.SubmittedXML = Convert.ToString(row["SubmittedXml"]);
                 model.AckXml = Convert.ToString(row["AckXml"]);
-                model.Status = Convert.ToInt32(row["Status"]);
+                model.Status = Convert.ToInt32(DbValue(row["Status"]));
                 model.CheckPrintEmail = Convert.ToString(row["CheckPrintEmail"]);
                 model.IPAddress = Convert.ToString(row["IPAddress"]);
             }

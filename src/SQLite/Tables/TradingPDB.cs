@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TradingPID = Convert.ToInt32(row["TradingPId"]);
+				item.TradingPID = Convert.ToInt32(DbValue(row["TradingPId"]));
 				item.Description = Convert.ToString(row["Description"]);
 				item.URI = Convert.ToString(row["URI"]);
 			}

@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TradingPID = Convert.ToInt32(row["TradingPId"]);
+				item.TradingPID = Convert.ToInt32(DbValue(row["TradingPId"]));
 				item.RejectionCode = Convert.ToString(row["RejectionCode"]);
 				item.Description = Convert.ToString(row["Description"]);
 

@@ -27,8 +27,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TradingPID = Convert.ToInt32(row["TradingPId"]);
-				item.RecordCode = Convert.ToInt32(row["RecCode"]);
+				item.TradingPID = Convert.ToInt32(DbValue(row["TradingPId"]));
+				item.RecordCode = Convert.ToInt32(DbValue(row["RecCode"]));
 				item.Description = Convert.ToString(row["Description"]);
 
 			}

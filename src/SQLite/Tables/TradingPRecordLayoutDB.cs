@@ -27,11 +27,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TradingPID = Convert.ToInt32(row["TradingPId"]);
-				item.RecordCode = Convert.ToInt32(row["RecCode"]);
-				item.FieldNum = Convert.ToInt32(row["FieldNum"]);
+				item.TradingPID = Convert.ToInt32(DbValue(row["TradingPId"]));
+				item.RecordCode = Convert.ToInt32(DbValue(row["RecCode"]));
+				item.FieldNum = Convert.ToInt32(DbValue(row["FieldNum"]));
 				item.FieldName = Convert.ToString(row["FieldName"]);
-				item.FieldLength = Convert.ToInt32(row["FieldLength"]);
+				item.FieldLength = Convert.ToInt32(DbValue(row["FieldLength"]));
 				item.FieldType = Convert.ToString(row["FieldType"]);
 
 			}

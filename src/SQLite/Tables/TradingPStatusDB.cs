@@ -27,8 +27,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TradingPID = Convert.ToInt32(row["TradingPId"]);
-				item.TradingStatusP = Convert.ToInt32(row["TradingPStatus"]);
+				item.TradingPID = Convert.ToInt32(DbValue(row["TradingPId"]));
+				item.TradingStatusP = Convert.ToInt32(DbValue(row["TradingPStatus"]));
 				item.Description = Convert.ToString(row["Description"]);
 
 			}

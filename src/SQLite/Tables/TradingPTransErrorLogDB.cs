@@ -27,10 +27,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TradingPTransErrorLogID = Convert.ToInt64(row["TradingPTransErrorLogID"]);
-				item.TradingPID = Convert.ToInt32(row["TradingPID"]);
+				item.TradingPTransErrorLogID = Convert.ToInt64(DbValue(row["TradingPTransErrorLogID"]));
+				item.TradingPID = Convert.ToInt32(DbValue(row["TradingPID"]));
 				item.MachineName = Convert.ToString(row["MachineName"]);
-				item.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+				item.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
 				item.Type = Convert.ToString(row["Type"]);
 				item.Data = Convert.ToString(row["Data"]);
 				item.Error = Convert.ToString(row["Error"]);

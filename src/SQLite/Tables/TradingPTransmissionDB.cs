@@ -27,14 +27,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 			try
 			{
-				item.TransmissionID = Convert.ToInt64(row["TransmissionID"]);
-				item.TransmissionType = Convert.ToInt32(row["TransmissionType"]);
-				item.TransmissionStatus = Convert.ToInt32(row["TransmissionStatus"]);
+				item.TransmissionID = Convert.ToInt64(DbValue(row["TransmissionID"]));
+				item.TransmissionType = Convert.ToInt32(DbValue(row["TransmissionType"]));
+				item.TransmissionStatus = Convert.ToInt32(DbValue(row["TransmissionStatus"]));
 				item.MessageID = Convert.ToString(row["MessageID"]);
 				item.MachineName = Convert.ToString(row["MachineName"]);
-				item.JobManagerID = Convert.ToInt32(row["JobManagerID"]);
-				item.StartTime = Convert.ToDateTime(row["StartTime"]);
-				item.EndTime = Convert.ToDateTime(row["EndTime"]);
+				item.JobManagerID = Convert.ToInt32(DbValue(row["JobManagerID"]));
+				item.StartTime = Convert.ToDateTime(DbValue(row["StartTime"]));
+				item.EndTime = Convert.ToDateTime(DbValue(row["EndTime"]));
 				item.Details = Convert.ToString(row["Details"]);
 				item.ExtraData1 = Convert.ToString(row["ExtraData1"]);
 

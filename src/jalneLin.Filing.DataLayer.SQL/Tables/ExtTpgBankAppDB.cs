@@ -20,10 +20,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var model = new ExtTpgBankApp();
             try
             {
-                model.ExtTpgBankAppID = Convert.ToInt32(row["EXT_TPG_BANKAPPID"]);
+                model.ExtTpgBankAppID = Convert.ToInt32(DbValue(row["EXT_TPG_BANKAPPID"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
+                model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
                 model.HRecordType = Convert.ToString(row["H_RECORD_TYPE"]);
                 model.HRecordSubtype = Convert.ToString(row["H_RECORD_SUBTYPE"]);
                 model.HFiller0 = Convert.ToString(row["H_FILLER_0"]);
@@ -235,9 +235,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.XmlRequest = Convert.ToString(row["XML_REQUEST"]);
                 model.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception er)

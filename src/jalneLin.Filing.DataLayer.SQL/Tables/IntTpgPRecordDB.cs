@@ -23,10 +23,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var model = new IntTpgPRecord();
             try
             {
-                model.IntTpgPRecordID = Convert.ToInt32(row["INT_TPG_P_RECORDID"]);
+                model.IntTpgPRecordID = Convert.ToInt32(DbValue(row["INT_TPG_P_RECORDID"]));
 				model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-				model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-				model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+				model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+				model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
 				model.Type = Convert.ToString(row["TYPE"]);
 				model.SubType = Convert.ToString(row["SUBTYPE"]);
 				model.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -44,9 +44,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.Filler0 = Convert.ToString(row["FILLER0"]);
 				model.RecordData = Convert.ToString(row["RECORD_DATA"]);
 				model.AddInt = Convert.ToString(row["ADDINT"]);
-				model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row["UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

@@ -19,8 +19,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-               dataModel.OfficeID = Convert.ToInt32(row["OfficeId"]);
-               dataModel.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+               dataModel.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+               dataModel.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             }
             catch (Exception ex) { Console.WriteLine(ex.Message); }
             return dataModel;

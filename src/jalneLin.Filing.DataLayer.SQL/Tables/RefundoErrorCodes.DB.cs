@@ -19,14 +19,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-               dataModel.RefundoErrorCodesID = Convert.ToInt32(row["REFUNDO_ERROR_CODESID"]);
+               dataModel.RefundoErrorCodesID = Convert.ToInt32(DbValue(row["REFUNDO_ERROR_CODESID"]));
                dataModel.ErrorCode = Convert.ToString(row["ERROR_CODE"]);
                dataModel.ErrorDescription = Convert.ToString(row["ERROR_DESCRIPTION"]);
                dataModel.RecordType = Convert.ToString(row["RECORD_TYPE"]);
                dataModel.AddInt = Convert.ToString(row["ADDINT"]);
-               dataModel.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+               dataModel.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                dataModel.UpdateInt = Convert.ToString(row["UPDINT"]);
-               dataModel.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+               dataModel.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                dataModel.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex) { Console.WriteLine(ex.Message); }

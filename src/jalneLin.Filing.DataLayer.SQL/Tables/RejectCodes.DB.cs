@@ -19,15 +19,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-               dataModel.RejectCodesid = Convert.ToInt32(row["REJECT_CODESID"]);
+               dataModel.RejectCodesid = Convert.ToInt32(DbValue(row["REJECT_CODESID"]));
                dataModel.RejectType = Convert.ToString(row["REJECT_TYPE"]);
                dataModel.StateCode = Convert.ToString(row["STATE_CODE"]);
                dataModel.RejectCode = Convert.ToString(row["REJECT_CODE"]);
                dataModel.RejectDescription = Convert.ToString(row["REJECT_DESCRIPTION"]);
                dataModel.AddInt = Convert.ToString(row["ADDINT"]);
-               dataModel.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+               dataModel.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                dataModel.UpdateInt = Convert.ToString(row["UPDINT"]);
-               dataModel.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+               dataModel.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                dataModel.Comments = Convert.ToString(row["COMMENTS"]);
                dataModel.Notes = Convert.ToString(row["NOTES"]);
             }

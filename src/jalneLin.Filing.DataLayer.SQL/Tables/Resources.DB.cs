@@ -19,10 +19,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-               dataModel.UniqueID = Convert.ToInt64(row["UniqueID"]);
-               dataModel.ResourceID = Convert.ToInt32(row["ResourceID"]);
+               dataModel.UniqueID = Convert.ToInt64(DbValue(row["UniqueID"]));
+               dataModel.ResourceID = Convert.ToInt32(DbValue(row["ResourceID"]));
                dataModel.ResourceName = Convert.ToString(row["ResourceName"]);
-               dataModel.Color = Convert.ToInt32(row["Color"]);
+               dataModel.Color = Convert.ToInt32(DbValue(row["Color"]));
                dataModel.Image = row["Image"];
                dataModel.CustomField1 = Convert.ToString(row["CustomField1"]);
             }

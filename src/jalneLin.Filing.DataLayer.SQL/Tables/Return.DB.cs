@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-               dataModel.ReturnID = Convert.ToInt32(row["ReturnId"]);
+               dataModel.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
                if (!row.IsNull("SSN")) dataModel.SSN = Convert.ToInt32(row["SSN"]);
                if (!row.IsNull("ReturnTypeId")) dataModel.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
                if (!row.IsNull("OfficeId")) dataModel.OfficeID = Convert.ToInt32(row["OfficeId"]);

@@ -15,9 +15,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             RoleOffice model = new RoleOffice();
             try
             {
-                model.RoleID = Convert.ToInt32(row["RoleId"]);
-                model.OfficeID = Convert.ToInt32(row["OfficeId"]);
-                model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+                model.RoleID = Convert.ToInt32(DbValue(row["RoleId"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+                model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             }
             catch (Exception ex)
             {

@@ -15,9 +15,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             RolePrivilege model = new RolePrivilege();
             try
             {
-                model.RoleID = Convert.ToInt32(row["RoleId"]);
-                model.PrivilegeId = Convert.ToInt32(row["PrivilegeId"]);
-                model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+                model.RoleID = Convert.ToInt32(DbValue(row["RoleId"]));
+                model.PrivilegeId = Convert.ToInt32(DbValue(row["PrivilegeId"]));
+                model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             }
             catch (Exception ex)
             {

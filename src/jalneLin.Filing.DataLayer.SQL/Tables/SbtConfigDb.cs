@@ -15,8 +15,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             SbtConfig model = new SbtConfig();
             try
             {
-                model.OfficeID = Convert.ToInt32(row["OfficeId"]);
-                model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+                model.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+                model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             }
             catch (Exception ex)
             {

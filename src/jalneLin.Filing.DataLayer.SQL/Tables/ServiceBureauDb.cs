@@ -15,34 +15,34 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             ServiceBureau model = new ServiceBureau();
             try
             {
-                model.ServiceBureauID = Convert.ToInt32(row["ServiceBureauId"]);
+                model.ServiceBureauID = Convert.ToInt32(DbValue(row["ServiceBureauId"]));
                 model.Name = Convert.ToString(row["Name"]);
                 if (!row.IsNull("Parent_ServiceBureauId"))
                     model.ParentServiceBureauId = Convert.ToInt32(row["Parent_ServiceBureauId"]);
-                model.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
-                model.CreatedBy = Convert.ToInt32(row["CreatedBy"]);
-                model.UpdatedDate = Convert.ToDateTime(row["UpdatedDate"]);
-                model.UpdatedBy = Convert.ToInt32(row["UpdatedBy"]);
+                model.CreatedDate = Convert.ToDateTime(DbValue(row["CreatedDate"]));
+                model.CreatedBy = Convert.ToInt32(DbValue(row["CreatedBy"]));
+                model.UpdatedDate = Convert.ToDateTime(DbValue(row["UpdatedDate"]));
+                model.UpdatedBy = Convert.ToInt32(DbValue(row["UpdatedBy"]));
                 if (!row.IsNull("DeletedDate"))
                     model.DeletedDate = Convert.ToDateTime(row["DeletedDate"]);
-                model.DeletedBy = Convert.ToInt32(row["DeletedBy"]);
-                model.IsDeleted = Convert.ToBoolean(row["IsDeleted"]);
+                model.DeletedBy = Convert.ToInt32(DbValue(row["DeletedBy"]));
+                model.IsDeleted = Convert.ToBoolean(DbValue(row["IsDeleted"]));
                 model.EmailAddress = Convert.ToString(row["Email"]);
-                model.IsMaster = Convert.ToBoolean(row["IsMaster"]);
-                model.AccountBalance = Convert.ToSingle(row["AccountBalance"]);
+                model.IsMaster = Convert.ToBoolean(DbValue(row["IsMaster"]));
+                model.AccountBalance = Convert.ToSingle(DbValue(row["AccountBalance"]));
                 model.MasterEFIN = Convert.ToString(row["MasterEFin"]);
-                model.Active = Convert.ToInt32(row["ACTIVE"]);
-                model.Reseller = Convert.ToInt32(row["RESELLER"]);
-                model.Multiplier = Convert.ToSingle(row["MULTIPLIER"]);
-                model.SBSplitFee = Convert.ToInt32(row["SB_SPLIT_FEE"]);
-                model.EroSplitFee = Convert.ToInt32(row["ERO_SPLIT_FEE"]);
-                model.SBFee = Convert.ToSingle(row["SB_FEE"]);
-                model.SoftwareFee = Convert.ToSingle(row["SOFTWARE_FEE"]);
+                model.Active = Convert.ToInt32(DbValue(row["ACTIVE"]));
+                model.Reseller = Convert.ToInt32(DbValue(row["RESELLER"]));
+                model.Multiplier = Convert.ToSingle(DbValue(row["MULTIPLIER"]));
+                model.SBSplitFee = Convert.ToInt32(DbValue(row["SB_SPLIT_FEE"]));
+                model.EroSplitFee = Convert.ToInt32(DbValue(row["ERO_SPLIT_FEE"]));
+                model.SBFee = Convert.ToSingle(DbValue(row["SB_FEE"]));
+                model.SoftwareFee = Convert.ToSingle(DbValue(row["SOFTWARE_FEE"]));
                 model.CanChangeSbfee = Convert.ToString(row["CAN_CHANGE_SBFEE"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 model.Comments = Convert.ToString(row["COMMENTS"]);
             }

@@ -15,12 +15,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             Session model = new Session();
             try
             {
-                model.SessionID = Convert.ToInt32(row["SessionId"]);
-                model.UserID = Convert.ToInt32(row["UserId"]);
-                model.OfficeID = Convert.ToInt32(row["OfficeId"]);
-                model.StartTime = Convert.ToDateTime(row["StartTime"]);
-                model.EndTime = Convert.ToDateTime(row["EndTime"]);
-                model.LastAccessed = Convert.ToDateTime(row["LastAccessed"]);
+                model.SessionID = Convert.ToInt32(DbValue(row["SessionId"]));
+                model.UserID = Convert.ToInt32(DbValue(row["UserId"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+                model.StartTime = Convert.ToDateTime(DbValue(row["StartTime"]));
+                model.EndTime = Convert.ToDateTime(DbValue(row["EndTime"]));
+                model.LastAccessed = Convert.ToDateTime(DbValue(row["LastAccessed"]));
             }
             catch (Exception ex)
             {

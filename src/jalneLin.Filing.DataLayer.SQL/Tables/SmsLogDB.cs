@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SmsLog model = new SmsLog();
 			try
 			{
-                model.SmsLogID = System.Convert.ToInt32(row["SMS_LOGID"]);
+                model.SmsLogID = System.Convert.ToInt32(DbValue(row["SMS_LOGID"]));
                 model.FromPhoneNumber = System.Convert.ToString(row["FROM_PHONE_NUMBER"]);
                 model.ToPhoneNumber = System.Convert.ToString(row["TO_PHONE_NUMBER"]);
                 model.AccountsID = System.Convert.ToString(row["ACCOUNT_SID"]);
@@ -28,9 +28,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.MessageBody = System.Convert.ToString(row["MESSAGE_BODY"]);
                 model.ResponseMessageSid = System.Convert.ToString(row["RESPONSE_MESSAGE_SID"]);
                 model.AddInt = System.Convert.ToString(row["ADDINT"]);
-                model.AddDate = System.Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = System.Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = System.Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = System.Convert.ToString(row["NOTES"]);
 			}
 			catch (System.Exception ex)

@@ -20,16 +20,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SoftwareEfileValidationRejects model = new SoftwareEfileValidationRejects();
 			try
 			{
-                model.SoftwareEfileValidationRejectsID = System.Convert.ToInt32(row["SOFTWARE_EFILE_VALIDATION_REJECTSID"]);
-                model.OfficeID = System.Convert.ToInt32(row["OFFICEID"]);
-                model.ReturnID = System.Convert.ToInt32(row["RETURNID"]);
+                model.SoftwareEfileValidationRejectsID = System.Convert.ToInt32(DbValue(row["SOFTWARE_EFILE_VALIDATION_REJECTSID"]));
+                model.OfficeID = System.Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.ReturnID = System.Convert.ToInt32(DbValue(row["RETURNID"]));
                 model.RejectCode = System.Convert.ToString(row["REJECT_CODE"]);
                 model.RejectDescription = System.Convert.ToString(row["REJECT_DESCRIPTION"]);
                 model.DataRejected = System.Convert.ToString(row["DATA_REJECTED"]);
                 model.AddInt = System.Convert.ToString(row["ADDINT"]);
-                model.AddDate = System.Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = System.Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = System.Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = System.Convert.ToString(row["NOTES"]);
 			}
 			catch (System.Exception ex)

@@ -20,14 +20,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			SoftwarePackageCodes model = new SoftwarePackageCodes();
 			try
 			{
-                model.SoftwarePackageCodesID = System.Convert.ToInt32(row["SOFTWARE_PACKAGE_CODESID"]);
+                model.SoftwarePackageCodesID = System.Convert.ToInt32(DbValue(row["SOFTWARE_PACKAGE_CODESID"]));
                 model.PackageCode = System.Convert.ToString(row["PACKAGE_CODE"]);
                 model.Active = System.Convert.ToString(row["ACTIVE"]);
                 model.AlreadyUsed = System.Convert.ToString(row["ALREADY_USED"]);
                 model.AddInt = System.Convert.ToString(row["ADDINT"]);
-                model.AddDate = System.Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = System.Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = System.Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = System.Convert.ToString(row["NOTES"]);
 			}
 			catch (System.Exception ex)

@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			State model = new State();
 			try
 			{
-                model.StateID = System.Convert.ToInt32(row["STATEID"]);
+                model.StateID = System.Convert.ToInt32(DbValue(row["STATEID"]));
                 model.StateTax = System.Convert.ToString(row["STATE_TAX"]);
                 model.StateAbbreviation = System.Convert.ToString(row["STATE"]);
                 model.StateName = System.Convert.ToString(row["STATENAME"]);
@@ -28,21 +28,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.ContactPhone = System.Convert.ToString(row["CONTACT_PHONE"]);
                 model.ContactName = System.Convert.ToString(row["CONTACT_NAME"]);
                 model.ContactEmailAddress = System.Convert.ToString(row["CONTACT_EMAIL_ADDRESS"]);
-                model.AtsApprovalDate = System.Convert.ToDateTime(row["ATS_APPROVAL_DATE"]);
-                model.RegistrationBeginDate = System.Convert.ToDateTime(row["REGISTRATION_BEGIN_DATE"]);
-                model.RegistrationEndDate = System.Convert.ToDateTime(row["REGISTRATION_END_DATE"]);
-                model.TestingDeadlineDate = System.Convert.ToDateTime(row["TESTING_DEADLINE_DATE"]);
-                model.TestingInitialSubmissionDate = System.Convert.ToDateTime(row["TESTING_INITIAL_SUBMISSION_DATE"]);
+                model.AtsApprovalDate = System.Convert.ToDateTime(DbValue(row["ATS_APPROVAL_DATE"]));
+                model.RegistrationBeginDate = System.Convert.ToDateTime(DbValue(row["REGISTRATION_BEGIN_DATE"]));
+                model.RegistrationEndDate = System.Convert.ToDateTime(DbValue(row["REGISTRATION_END_DATE"]));
+                model.TestingDeadlineDate = System.Convert.ToDateTime(DbValue(row["TESTING_DEADLINE_DATE"]));
+                model.TestingInitialSubmissionDate = System.Convert.ToDateTime(DbValue(row["TESTING_INITIAL_SUBMISSION_DATE"]));
                 model.Country = System.Convert.ToString(row["COUNTRY"]);
                 model.AddInt = System.Convert.ToString(row["ADDINT"]);
-                model.AddDate = System.Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = System.Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = System.Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Comments = System.Convert.ToString(row["COMMENTS"]);
                 model.Notes = System.Convert.ToString(row["NOTES"]);
 				model.ALLOW_RESUBMIT = System.Convert.ToString(row["ALLOW_RESUBMIT"]);
-                model.ReturnTypeID = System.Convert.ToInt32(row["RETURN_TYPE_ID"]);
-                model.SchemaId = System.Convert.ToSingle(row["SCHEMA_ID"]);
+                model.ReturnTypeID = System.Convert.ToInt32(DbValue(row["RETURN_TYPE_ID"]));
+                model.SchemaId = System.Convert.ToSingle(DbValue(row["SCHEMA_ID"]));
 			}
 			catch (System.Exception ex)
 			{

@@ -23,7 +23,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
 
-                Vendors.VendorsID =  Convert.ToInt32(row["VENDORSID"]);
+                Vendors.VendorsID =  Convert.ToInt32(DbValue(row["VENDORSID"]));
 
                 Vendors.VendorCode = Convert.ToString(row["VENDOR_CODE"]);
 
@@ -51,11 +51,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
                 Vendors.AddInt = Convert.ToString(row["ADDINT"]);
 
-                Vendors.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                Vendors.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 Vendors.UpdateInt = Convert.ToString(row["UPDINT"]);
 
-                Vendors.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                Vendors.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 
                 Vendors.Comments = Convert.ToString(row["COMMENTS"]);
 

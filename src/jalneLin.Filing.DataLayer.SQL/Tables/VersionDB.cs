@@ -24,9 +24,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
 
-                Version.VersionID =  Convert.ToInt32(row["VersionId"]);
+                Version.VersionID =  Convert.ToInt32(DbValue(row["VersionId"]));
 
-                Version.VersionTimeStamp = Convert.ToDateTime(row["VersionTimeStamp"]);
+                Version.VersionTimeStamp = Convert.ToDateTime(DbValue(row["VersionTimeStamp"]));
 
                 Version.DBVersion = Convert.ToString(row["DBVersion"]);
 

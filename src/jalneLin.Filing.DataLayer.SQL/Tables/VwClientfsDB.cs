@@ -23,21 +23,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
 
-                Vwclientfs.ReturnID =  Convert.ToInt32(row["ReturnID"]);
+                Vwclientfs.ReturnID =  Convert.ToInt32(DbValue(row["ReturnID"]));
 
-                Vwclientfs.OfficeID =  Convert.ToInt32(row["OfficeID"]);
+                Vwclientfs.OfficeID =  Convert.ToInt32(DbValue(row["OfficeID"]));
 
-                Vwclientfs.ReturnTypeID =  Convert.ToInt32(row["ReturnTypeID"]);
+                Vwclientfs.ReturnTypeID =  Convert.ToInt32(DbValue(row["ReturnTypeID"]));
 
                 Vwclientfs.InvoiceID = Convert.ToString(row["InvoiceID"]);
 
                 Vwclientfs.ReturnStatus = Convert.ToString(row["ReturnStatus"]);
 
-                Vwclientfs.Status =  Convert.ToInt32(row["Status"]);
+                Vwclientfs.Status =  Convert.ToInt32(DbValue(row["Status"]));
 
                 Vwclientfs.EFileStatus = Convert.ToString(row["EFileStatus"]);
 
-                Vwclientfs.ClientID =  Convert.ToInt32(row["ClientId"]);
+                Vwclientfs.ClientID =  Convert.ToInt32(DbValue(row["ClientId"]));
 
                 Vwclientfs.AddressLine1 = Convert.ToString(row["AddressLine1"]);
 

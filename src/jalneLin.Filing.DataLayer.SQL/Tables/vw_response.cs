@@ -12,11 +12,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             CommonLayer.Data.Model.SQL.Tables.VwResponse result = new CommonLayer.Data.Model.SQL.Tables.VwResponse();
             try
             {
-                result.ReturnID = System.Convert.ToInt32(row["ReturnId"]);
-                result.PageID = System.Convert.ToInt32(row["PageId"]);
+                result.ReturnID = System.Convert.ToInt32(DbValue(row["ReturnId"]));
+                result.PageID = System.Convert.ToInt32(DbValue(row["PageId"]));
                 result.PageName = System.Convert.ToString(row["PageName"]);
-                result.Instance = System.Convert.ToInt32(row["Instance"]);
-                result.ElementID = System.Convert.ToInt32(row["ElementId"]);
+                result.Instance = System.Convert.ToInt32(DbValue(row["Instance"]));
+                result.ElementID = System.Convert.ToInt32(DbValue(row["ElementId"]));
                 result.ElementName = System.Convert.ToString(row["ElementName"]);
                 result.Response = System.Convert.ToString(row["Response"]);
             }

@@ -12,8 +12,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             CommonLayer.Data.Model.SQL.Tables.VwTaxprepNotes result = new CommonLayer.Data.Model.SQL.Tables.VwTaxprepNotes();
             try
             {
-                result.Instance = System.Convert.ToInt32(row["Instance"]);
-                result.ReturnID = System.Convert.ToInt32(row["ReturnID"]);
+                result.Instance = System.Convert.ToInt32(DbValue(row["Instance"]));
+                result.ReturnID = System.Convert.ToInt32(DbValue(row["ReturnID"]));
                 result.Response = System.Convert.ToString(row["Response"]);
             }
             catch (System.Exception e)

@@ -12,8 +12,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             CommonLayer.Data.Model.SQL.Tables.WebServiceMethodType result = new CommonLayer.Data.Model.SQL.Tables.WebServiceMethodType();
             try
             {
-                result.WebServiceMethodTypeID = System.Convert.ToInt32(row["WEB_SERVICE_METHODTYPEID"]);
-                result.WebServiceTypeID = System.Convert.ToInt32(row["WEB_SERVICETYPEID"]);
+                result.WebServiceMethodTypeID = System.Convert.ToInt32(DbValue(row["WEB_SERVICE_METHODTYPEID"]));
+                result.WebServiceTypeID = System.Convert.ToInt32(DbValue(row["WEB_SERVICETYPEID"]));
                 result.ServiceType = System.Convert.ToString(row["SERVICETYPE"]);
                 result.MethodName = System.Convert.ToString(row["METHODNAME"]);
                 result.MethodDescription = System.Convert.ToString(row["METHODDESCRIPTION"]);

@@ -12,7 +12,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             CommonLayer.Data.Model.SQL.Tables.WebServiceRequestLog result = new CommonLayer.Data.Model.SQL.Tables.WebServiceRequestLog();
             try
             {
-                result.WebServiceRequestLogID = System.Convert.ToInt32(row["WEB_SERVICE_REQUEST_LOGID"]);
+                result.WebServiceRequestLogID = System.Convert.ToInt32(DbValue(row["WEB_SERVICE_REQUEST_LOGID"]));
                 result.Username = System.Convert.ToString(row["USERNAME"]);
                 result.ServiceType = System.Convert.ToString(row["SERVICETYPE"]);
                 result.MethodType = System.Convert.ToString(row["METHODTYPE"]);
@@ -24,9 +24,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 result.JsonRequest = System.Convert.ToString(row["JSONREQUEST"]);
                 result.JsonResponse = System.Convert.ToString(row["JSONRESPONSE"]);
                 result.AddInt = System.Convert.ToString(row["ADDINT"]);
-                result.AddDate = System.Convert.ToDateTime(row["ADDDTE"]);
+                result.AddDate = System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 result.UpdateInt = System.Convert.ToString(row["UPDINT"]);
-                result.UpdateDate = System.Convert.ToDateTime(row["UPDDTE"]);
+                result.UpdateDate = System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 result.Notes = System.Convert.ToString(row["NOTES"]);
             }
             catch (System.Exception e)

@@ -14,17 +14,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var result = new TempFundingStatus();
             try
             {                
-                result.TempFundingStatusID = Convert.ToInt32(row["TEMP_FUNDING_STATUSID"]);                
-                result.OfficeID = Convert.ToInt32(row["OFFICEID"]);                
-                result.ReturnID = Convert.ToInt32(row["RETURN_ID"]);                
-                result.BankIndicator = Convert.ToInt32(row["BANK_INDICATOR"]);                
+                result.TempFundingStatusID = Convert.ToInt32(DbValue(row["TEMP_FUNDING_STATUSID"]));                
+                result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));                
+                result.ReturnID = Convert.ToInt32(DbValue(row["RETURN_ID"]));                
+                result.BankIndicator = Convert.ToInt32(DbValue(row["BANK_INDICATOR"]));                
                 result.TaxpayerName = Convert.ToString(row["TAXPAYER_NAME"]);                
                 result.TaxpayerPrimarySsn = Convert.ToString(row["TAXPAYER_PRIMARY_SSN"]);                
                 result.FundingStatus = Convert.ToString(row["FUNDING_STATUS"]);                
                 result.FundingAmountStatus = Convert.ToString(row["FUNDING_AMOUNT_STATUS"]);                
-                result.SBFee = Convert.ToSingle(row["SB_FEE"]);                
-                result.RequestedRefund = Convert.ToSingle(row["REQUESTED_REFUND"]);                
-                result.FundingRecordRefundAmount = Convert.ToSingle(row["FUNDING_RECORD_REFUND_AMOUNT"]);                
+                result.SBFee = Convert.ToSingle(DbValue(row["SB_FEE"]));                
+                result.RequestedRefund = Convert.ToSingle(DbValue(row["REQUESTED_REFUND"]));                
+                result.FundingRecordRefundAmount = Convert.ToSingle(DbValue(row["FUNDING_RECORD_REFUND_AMOUNT"]));                
                 result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);            
             }
             catch (Exception ex)

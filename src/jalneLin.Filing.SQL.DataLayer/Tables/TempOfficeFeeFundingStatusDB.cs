@@ -14,16 +14,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var result = new TempOfficeFeeFundingStatus();
             try
             {                
-                result.TempOfficeFeeFundingStatusID = Convert.ToInt32(row["TEMP_OFFICE_FEE_FUNDING_STATUSID"]);                
-                result.OfficeID = Convert.ToInt32(row["OFFICEID"]);                
-                result.ReturnId = Convert.ToInt32(row["RETURN_ID"]);                
-                result.BankIndicator = Convert.ToInt32(row["BANK_INDICATOR"]);                
+                result.TempOfficeFeeFundingStatusID = Convert.ToInt32(DbValue(row["TEMP_OFFICE_FEE_FUNDING_STATUSID"]));                
+                result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));                
+                result.ReturnId = Convert.ToInt32(DbValue(row["RETURN_ID"]));                
+                result.BankIndicator = Convert.ToInt32(DbValue(row["BANK_INDICATOR"]));                
                 result.TaxpayerName = Convert.ToString(row["TAXPAYER_NAME"]);                
                 result.TaxpayerPrimarySsn = Convert.ToString(row["TAXPAYER_PRIMARY_SSN"]);                
                 result.FundingStatus = Convert.ToString(row["FUNDING_STATUS"]);                
-                result.AuditProtectionFee = Convert.ToSingle(row["AUDIT_PROTECTION_FEE"]);                
-                result.IDTheftProtectionFee = Convert.ToSingle(row["ID_THEFT_PROTECTION_FEE"]);                
-                result.SBFee = Convert.ToSingle(row["SB_FEE"]);                
+                result.AuditProtectionFee = Convert.ToSingle(DbValue(row["AUDIT_PROTECTION_FEE"]));                
+                result.IDTheftProtectionFee = Convert.ToSingle(DbValue(row["ID_THEFT_PROTECTION_FEE"]));                
+                result.SBFee = Convert.ToSingle(DbValue(row["SB_FEE"]));                
                 result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);            
             }
             catch (Exception ex)

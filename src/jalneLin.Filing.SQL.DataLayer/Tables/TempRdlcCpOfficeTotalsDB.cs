@@ -14,15 +14,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var result = new TempRdlcCpOfficeTotals();
             try
             {                
-                result.TempRdlcCpOfficeTotalsID = Convert.ToInt32(row["TEMP_RDLC_CP_OFFICE_TOTALSID"]);                
-                result.OfficeID = Convert.ToInt32(row["OFFICEID"]);                
-                result.ServiceBureauiD = Convert.ToInt32(row["SERVICE_BUREAUID"]);                
+                result.TempRdlcCpOfficeTotalsID = Convert.ToInt32(DbValue(row["TEMP_RDLC_CP_OFFICE_TOTALSID"]));                
+                result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));                
+                result.ServiceBureauiD = Convert.ToInt32(DbValue(row["SERVICE_BUREAUID"]));                
                 result.EFIN = Convert.ToString(row["EFIN"]);                
-                result.TotalTaxPrepFee = Convert.ToSingle(row["TOTAL_TAX_PREP_FEE"]);                
-                result.TotalTechTranFee = Convert.ToSingle(row["TOTAL_TECH_TRAN_FEE"]);                
-                result.TotalServiceBureauFee = Convert.ToSingle(row["TOTAL_SERVICE_BUREAU_FEE"]);                
-                result.TotalFeesPaid = Convert.ToSingle(row["TOTAL_FEES_PAID"]);                
-                result.TotalBankApps = Convert.ToInt32(row["TOTAL_BANK_APPS"]);                
+                result.TotalTaxPrepFee = Convert.ToSingle(DbValue(row["TOTAL_TAX_PREP_FEE"]));                
+                result.TotalTechTranFee = Convert.ToSingle(DbValue(row["TOTAL_TECH_TRAN_FEE"]));                
+                result.TotalServiceBureauFee = Convert.ToSingle(DbValue(row["TOTAL_SERVICE_BUREAU_FEE"]));                
+                result.TotalFeesPaid = Convert.ToSingle(DbValue(row["TOTAL_FEES_PAID"]));                
+                result.TotalBankApps = Convert.ToInt32(DbValue(row["TOTAL_BANK_APPS"]));                
                 result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);            
             }
             catch (Exception ex)

@@ -14,12 +14,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var result = new TempRdlcCpTaxSeasonStatistics();
             try
             {                
-                result.TempRdlcCpTaxSeasonStatisticsID = Convert.ToInt32(row["TEMP_RDLC_CP_TAX_SEASON_STATISTICSID"]);                
-                result.OfficeID = Convert.ToInt32(row["OFFICEID"]);                
+                result.TempRdlcCpTaxSeasonStatisticsID = Convert.ToInt32(DbValue(row["TEMP_RDLC_CP_TAX_SEASON_STATISTICSID"]));                
+                result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));                
                 result.OfficeName = Convert.ToString(row["OFFICE_NAME"]);                
-                result.TradingPartnerID = Convert.ToInt32(row["TRADING_PARTNER_ID"]);                
-                result.ReturnID = Convert.ToInt32(row["RETURNID"]);                
-                result.TradingPartnerStatus = Convert.ToInt32(row["TRADING_PARTNER_STATUS"]);                
+                result.TradingPartnerID = Convert.ToInt32(DbValue(row["TRADING_PARTNER_ID"]));                
+                result.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));                
+                result.TradingPartnerStatus = Convert.ToInt32(DbValue(row["TRADING_PARTNER_STATUS"]));                
                 result.AckData = Convert.ToString(row["ACK_DATA"]);                
                 result.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);                
                 result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);            

@@ -12,11 +12,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
     {
         public const string TABLE_NAME = @"CLIENT_INTAKE_FORM";
 
-        private static object DbValue(object value)
-        {
-            return value == DBNull.Value ? null : value;
-        }
-
         /// <summary>
         /// Converts the SQL request/record into a Client Intake Form model object.
         /// </summary>
@@ -28,8 +23,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
 			
-				model.ClientIntakeFormID = Convert.ToInt32(row[@"CLIENT_INTAKE_FORMID"]);
-				model.OfficeID = Convert.ToInt32(row[@"OFFICEID"]);
+				model.ClientIntakeFormID = Convert.ToInt32(DbValue(row[@"CLIENT_INTAKE_FORMID"]));
+				model.OfficeID = Convert.ToInt32(DbValue(row[@"OFFICEID"]));
 				model.TaxpayerFirstname = Convert.ToString(row[@"TAXPAYER_FIRSTNAME"]);
 				model.TaxpayerMiddlename = Convert.ToString(row[@"TAXPAYER_MIDDLENAME"]);
 				model.TaxpayerLastname = Convert.ToString(row[@"TAXPAYER_LASTNAME"]);

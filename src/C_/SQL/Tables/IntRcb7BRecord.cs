@@ -21,14 +21,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 	        try
 	        {
 	            // :: This is required
-		        model.IntRcb7BRecordID = Convert.ToInt32(row["INT_RCB_7B_RECORDID"]);
+		        model.IntRcb7BRecordID = Convert.ToInt32(DbValue(row["INT_RCB_7B_RECORDID"]));
 
 		        // INT_RCB_7B_RECORDID int
 		                                model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
 		        // PROCSTAT char(1)
-		                                model.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
+		                                model.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
 		        // PROCDTE date
-		                                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+		                                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
 		        // OFFICEID int
 		                                model.RecordType = Convert.ToString(row["RECTYPE"]);
 		        // RECTYPE nvarchar(10)
@@ -64,11 +64,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 		        // RECORD_DATA nvarchar(4000)
 		                                model.AddInt = Convert.ToString(row["ADDINT"]);
 		        // ADDINT nchar(10)
-		                                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+		                                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 		        // ADDDTE date
 		                                model.UpdateInt = Convert.ToString(row["UPDINT"]);
 		        // UPDINT nchar(10)
-		                                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+		                                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 		        // UPDDTE date
 		                                model.Notes = Convert.ToString(row["NOTES"]);
 		        // NOTES nchar(10)

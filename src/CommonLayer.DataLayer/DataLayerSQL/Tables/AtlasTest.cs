@@ -18,7 +18,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             AtlasTest model = new AtlasTest();
             try {
-                model.OfficeID = Convert.ToInt32(row["OfficeId"]);
+                model.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
                 model.Mailbox = Convert.ToString(row["Mailbox"]);
                 model.QMSBankCode = Convert.ToString(row["QMSBNKCODE"]);
                 model.ServiceBureauFee = Convert.ToString(row["SERBURFEE"]);

@@ -18,11 +18,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             AuditLogging model = new AuditLogging();
             try {
-                model.AuditLogID = Convert.ToInt32(row["AuditLogId"]);
-                model.EventID = Convert.ToInt32(row["EventId"]);
-                model.EntityID = Convert.ToInt32(row["EntityId"]);
+                model.AuditLogID = Convert.ToInt32(DbValue(row["AuditLogId"]));
+                model.EventID = Convert.ToInt32(DbValue(row["EventId"]));
+                model.EntityID = Convert.ToInt32(DbValue(row["EntityId"]));
                 model.EventData = Convert.ToString(row["EventData"]);
-                model.SessionID = Convert.ToInt32(row["SessionId"]);
+                model.SessionID = Convert.ToInt32(DbValue(row["SessionId"]));
             }
             catch (Exception ex) {
                 Console.WriteLine(ex.Message);

@@ -18,8 +18,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             AuthorizeNetLog model = new AuthorizeNetLog();
             try {
-                model.AuthorizeNetLogID = Convert.ToInt32(row["AUTHORIZE_NET_LOGID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                model.AuthorizeNetLogID = Convert.ToInt32(DbValue(row["AUTHORIZE_NET_LOGID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 model.ApiLoginID = Convert.ToString(row["API_LOGIN_ID"]);
                 model.ApiTransactionKey = Convert.ToString(row["API_TRANSACTION_KEY"]);
                 model.BillingInformationFirstName = Convert.ToString(row["BILLING_INFORMATION_FIRST_NAME"]);
@@ -33,10 +33,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.BillingInformationCardExpirationMonth = Convert.ToString(row["BILLING_INFORMATION_CARD_EXPIRATION_MONTH"]);
                 model.BillingInformationCardExpirationYear = Convert.ToString(row["BILLING_INFORMATION_CARD_EXPIRATION_YEAR"]);
                 model.ProductName = Convert.ToString(row["PRODUCT_NAME"]);
-                model.ProductQuantity = Convert.ToInt32(row["PRODUCT_QUANTITY"]);
-                model.ProductPrice = Convert.ToSingle(row["PRODUCT_PRICE"]);
-                model.ProductAddon = Convert.ToSingle(row["PRODUCT_ADDON"]);
-                model.ProductTotal = Convert.ToSingle(row["PRODUCT_TOTAL"]);
+                model.ProductQuantity = Convert.ToInt32(DbValue(row["PRODUCT_QUANTITY"]));
+                model.ProductPrice = Convert.ToSingle(DbValue(row["PRODUCT_PRICE"]));
+                model.ProductAddon = Convert.ToSingle(DbValue(row["PRODUCT_ADDON"]));
+                model.ProductTotal = Convert.ToSingle(DbValue(row["PRODUCT_TOTAL"]));
                 model.AuthorizeNetRequest = Convert.ToString(row["AUTHORIZE_NET_REQUEST"]);
                 model.AuthorizeNetResponse = Convert.ToString(row["AUTHORIZE_NET_RESPONSE"]);
                 model.AuthorizeNetTransactionId = Convert.ToString(row["AUTHORIZE_NET_TRANSACTION_ID"]);
@@ -47,9 +47,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.AuthorizeNetErrorCode = Convert.ToString(row["AUTHORIZE_NET_ERROR_CODE"]);
                 model.AuthorizeNetErrorMessage = Convert.ToString(row["AUTHORIZE_NET_ERROR_MESSAGE"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex) {

@@ -18,13 +18,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             BankAppResubmitLog model = new BankAppResubmitLog();
             try {
-                model.BankAppResubmitLogID = Convert.ToInt32(row["BANK_APP_RESUBMIT_LOGID"]);
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
-                model.BankIndicator = Convert.ToInt32(row["BANK_INDICATOR"]);
+                model.BankAppResubmitLogID = Convert.ToInt32(DbValue(row["BANK_APP_RESUBMIT_LOGID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
+                model.BankIndicator = Convert.ToInt32(DbValue(row["BANK_INDICATOR"]));
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Comments = Convert.ToString(row["COMMENTS"]);
                 model.Notes = Convert.ToString(row["NOTES"]);
             }

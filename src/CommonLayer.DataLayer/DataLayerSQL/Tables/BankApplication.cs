@@ -18,14 +18,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         {
             BankApplication model = new BankApplication();
             try {
-                model.BankApplicationID = Convert.ToInt32(row["BANK_APPLICATIONID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
-                model.TradingPartnerID = Convert.ToInt32(row["TRADING_PARTNER_ID"]);
+                model.BankApplicationID = Convert.ToInt32(DbValue(row["BANK_APPLICATIONID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
+                model.TradingPartnerID = Convert.ToInt32(DbValue(row["TRADING_PARTNER_ID"]));
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 model.Comments = Convert.ToString(row["COMMENTS"]);
             }

@@ -27,14 +27,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
 			try
 			{	            
-				m.PortalSecurityLevelID = Convert.ToInt32(row["PORTAL_SECURITY_LEVELID"]);
-				m.SecurityLevel = Convert.ToInt32(row["SECURITY_LEVEL"]);
+				m.PortalSecurityLevelID = Convert.ToInt32(DbValue(row["PORTAL_SECURITY_LEVELID"]));
+				m.SecurityLevel = Convert.ToInt32(DbValue(row["SECURITY_LEVEL"]));
 				m.Description = Convert.ToString(row["DESCRIPTION"]);
 				m.MoreDetailDescription = Convert.ToString(row["MORE_DETAIL_DESCRIPTION"]);
 				m.AddInt = Convert.ToString(row["ADDINT"]);
-				m.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				m.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				m.UpdateInt = Convert.ToString(row["UPDINT"]);
-				m.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				m.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				m.Notes = Convert.ToString(row["NOTES"]);
 			}
 			catch(Exception ex)

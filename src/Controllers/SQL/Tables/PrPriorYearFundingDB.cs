@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
 			try
 			{	            
-				m.PRPriorYearFundingID = Convert.ToInt32(row["PR_PRIOR_YEAR_FUNDINGID"]);
+				m.PRPriorYearFundingID = Convert.ToInt32(DbValue(row["PR_PRIOR_YEAR_FUNDINGID"]));
 				m.TransmitterEFIN = Convert.ToString(row["Transmitter EFIN"]);
 				m.PartnerProductCode = Convert.ToString(row["Partner Product Code "]);
 				m.SSBEFIN = Convert.ToString(row["SSB EFIN"]);

@@ -27,13 +27,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
 			try
 			{	            
-				m.PreparerTypeID = Convert.ToInt32(row["PREPARER_TYPEID"]);
+				m.PreparerTypeID = Convert.ToInt32(DbValue(row["PREPARER_TYPEID"]));
 				m.ValueType = Convert.ToString(row["VALUE_TYPE"]);
 				m.Description = Convert.ToString(row["DESCRIPTION"]);
 				m.AddInt = Convert.ToString(row["ADDINT"]);
-				m.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				m.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				m.UpdateInt = Convert.ToString(row["UPDINT"]);
-				m.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				m.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				m.Notes = Convert.ToString(row["NOTES"]);
 			}
 			catch(Exception ex)

@@ -27,10 +27,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
 			try
 			{	            
-				m.PrintSetID = Convert.ToInt32(row["PrintSetId"]);
+				m.PrintSetID = Convert.ToInt32(DbValue(row["PrintSetId"]));
 				m.Description = Convert.ToString(row["Description"]);
-				m.IsPredefined = Convert.ToBoolean(row["IsPredefined"]);
-				m.CreatedUserID = Convert.ToInt32(row["CreatedUserId"]);
+				m.IsPredefined = Convert.ToBoolean(DbValue(row["IsPredefined"]));
+				m.CreatedUserID = Convert.ToInt32(DbValue(row["CreatedUserId"]));
 			}
 			catch(Exception ex)
 			{

@@ -27,9 +27,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
 			try
 			{	            
-				m.OfficeID = Convert.ToInt32(row["OfficeId"]);
-				m.PrintSetId = Convert.ToInt32(row["PrintSetId"]);
-				m.IsDefault = Convert.ToBoolean(row["IsDefault"]);
+				m.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+				m.PrintSetId = Convert.ToInt32(DbValue(row["PrintSetId"]));
+				m.IsDefault = Convert.ToBoolean(DbValue(row["IsDefault"]));
 			}
 			catch(Exception ex)
 			{

@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
 			try
 			{	            
-				m.PrivilegeID = Convert.ToInt32(row["PrivilegeId"]);
+				m.PrivilegeID = Convert.ToInt32(DbValue(row["PrivilegeId"]));
 				m.Name = Convert.ToString(row["Name"]);
 				m.Description = Convert.ToString(row["Description"]);
 			}

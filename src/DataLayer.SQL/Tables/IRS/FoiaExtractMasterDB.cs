@@ -17,7 +17,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			FoiaExtractMaster model = new FoiaExtractMaster();
 			try
 			{
-				model.FOIAExtractMasterID = Convert.ToInt32(row["FOIA_EXTRACT_MASTERID"]);
+				model.FOIAExtractMasterID = Convert.ToInt32(DbValue(row["FOIA_EXTRACT_MASTERID"]));
 				model.CustID = Convert.ToString(row["CUST_ID"]);
 				model.LegalName = Convert.ToString(row["LEGAL_NAME"]);
 				model.DbaName = Convert.ToString(row["DBA_NAME"]);
@@ -185,9 +185,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.Prv2BalDue = Convert.ToString(row["PRV2_BAL_DUE"]);
 				model.Prv2Eft = Convert.ToString(row["PRV2_EFT"]);
 				model.AddInt = Convert.ToString(row["ADDINT"]);
-				model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row["UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				model.Notes = Convert.ToString(row["NOTES"]);
 				model.Comments = Convert.ToString(row["COMMENTS"]);
 			}

@@ -32,8 +32,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
       try
       {
-        enrollmentInformation.EnrollmentInformationID = Convert.ToInt32(row["ENROLLMENT_INFORMATIONID"]);
-        enrollmentInformation.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+        enrollmentInformation.EnrollmentInformationID = Convert.ToInt32(DbValue(row["ENROLLMENT_INFORMATIONID"]));
+        enrollmentInformation.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
         enrollmentInformation.BusinessName = Convert.ToString(row["BUSINESS_NAME"]);
         enrollmentInformation.TaxOfficeEmployerIdentificationNumber = Convert.ToString(row["TAX_OFFICE_EMPLOYER_IDENTIFICATION_NUMBER"]);
         enrollmentInformation.DoingBusinessAs = Convert.ToString(row["DOING_BUSINESS_AS"]);
@@ -46,7 +46,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         enrollmentInformation.WebsiteAddress = Convert.ToString(row["WEBSITE_ADDRESS"]);
         enrollmentInformation.BusinessEfin = Convert.ToString(row["BUSINESS_EFIN"]);
         enrollmentInformation.MasterEfin = Convert.ToString(row["MASTER_EFIN"]);
-        enrollmentInformation.ServiceBureauID = Convert.ToInt32(row["SERVICE_BUREAU_ID"]);
+        enrollmentInformation.ServiceBureauID = Convert.ToInt32(DbValue(row["SERVICE_BUREAU_ID"]));
         enrollmentInformation.ServiceBureauEfin = Convert.ToString(row["SERVICE_BUREAU_EFIN"]);
         enrollmentInformation.SuperServiceBureauEfin = Convert.ToString(row["SUPER_SERVICE_BUREAU_EFIN"]);
         enrollmentInformation.EFINOwner = Convert.ToString(row["EFIN_OWNER"]);
@@ -125,23 +125,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         enrollmentInformation.TPG = Convert.ToString(row["TPG"]);
         enrollmentInformation.PriorYearBankProductProvider = Convert.ToString(row["PRIOR_YEAR_BANK_PRODUCT_PROVIDER"]);
         enrollmentInformation.PriorYearBankProductProviderRefusedForRenewal = Convert.ToString(row["PRIOR_YEAR_BANK_PRODUCT_PROVIDER_REFUSED_FOR_RENEWAL"]);
-        enrollmentInformation.PriorYearActualNumberOfReturns = Convert.ToInt32(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_RETURNS"]);
-        enrollmentInformation.PriorYearActualNumberOfBankProducts = Convert.ToInt32(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_BANK_PRODUCTS"]);
-        enrollmentInformation.PriorYearActualNumberOfBankProductsFunded = Convert.ToInt32(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_BANK_PRODUCTS_FUNDED"]);
-        enrollmentInformation.PriorYearActualNumberOfAdvances = Convert.ToInt32(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_ADVANCES"]);
-        enrollmentInformation.PriorYearFundingRatePercentage = Convert.ToSingle(row["PRIOR_YEAR_FUNDING_RATE_PERCENTAGE"]);
+        enrollmentInformation.PriorYearActualNumberOfReturns = Convert.ToInt32(DbValue(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_RETURNS"]));
+        enrollmentInformation.PriorYearActualNumberOfBankProducts = Convert.ToInt32(DbValue(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_BANK_PRODUCTS"]));
+        enrollmentInformation.PriorYearActualNumberOfBankProductsFunded = Convert.ToInt32(DbValue(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_BANK_PRODUCTS_FUNDED"]));
+        enrollmentInformation.PriorYearActualNumberOfAdvances = Convert.ToInt32(DbValue(row["PRIOR_YEAR_ACTUAL_NUMBER_OF_ADVANCES"]));
+        enrollmentInformation.PriorYearFundingRatePercentage = Convert.ToSingle(DbValue(row["PRIOR_YEAR_FUNDING_RATE_PERCENTAGE"]));
         enrollmentInformation.PriorBankVolumeSource = Convert.ToString(row["PRIOR_BANK_VOLUME_SOURCE"]);
         enrollmentInformation.PriorReturnVolumeSource = Convert.ToString(row["PRIOR_RETURN_VOLUME_SOURCE"]);
-        enrollmentInformation.PriorYearTotalPrepFeeAmountPaid = Convert.ToSingle(row["PRIOR_YEAR_TOTAL_PREP_FEE_AMOUNT_PAID"]);
+        enrollmentInformation.PriorYearTotalPrepFeeAmountPaid = Convert.ToSingle(DbValue(row["PRIOR_YEAR_TOTAL_PREP_FEE_AMOUNT_PAID"]));
         enrollmentInformation.PriorYearEfin = Convert.ToString(row["PRIOR_YEAR_EFIN"]);
-        enrollmentInformation.ProjectedNumberOfBankProductsForThisYear = Convert.ToInt32(row["PROJECTED_NUMBER_OF_BANK_PRODUCTS_FOR_THIS_YEAR"]);
+        enrollmentInformation.ProjectedNumberOfBankProductsForThisYear = Convert.ToInt32(DbValue(row["PROJECTED_NUMBER_OF_BANK_PRODUCTS_FOR_THIS_YEAR"]));
         enrollmentInformation.NewThisYearToSoftwareCompanyProvider = Convert.ToString(row["NEW_THIS_YEAR_TO_SOFTWARE_COMPANY_PROVIDER"]);
         enrollmentInformation.PriorYearSoftwareCompany = Convert.ToString(row["PRIOR_YEAR_SOFTWARE_COMPANY"]);
         enrollmentInformation.YearsAtCurrentAddress = Convert.ToString(row["YEARS_AT_CURRENT_ADDRESS"]);
         enrollmentInformation.YearsDoingBankProducts = Convert.ToString(row["YEARS_DOING_BANK_PRODUCTS"]);
         enrollmentInformation.YearsDoingEfile = Convert.ToString(row["YEARS_DOING_EFILE"]);
         enrollmentInformation.SoftwarePurchaseAssistance = Convert.ToString(row["SOFTWARE_PURCHASE_ASSISTANCE"]);
-        enrollmentInformation.SoftwarePurchaseAssistanceAmountRequested = Convert.ToSingle(row["SOFTWARE_PURCHASE_ASSISTANCE_AMOUNT_REQUESTED"]);
+        enrollmentInformation.SoftwarePurchaseAssistanceAmountRequested = Convert.ToSingle(DbValue(row["SOFTWARE_PURCHASE_ASSISTANCE_AMOUNT_REQUESTED"]));
         enrollmentInformation.SoftwarePurchaseAssistanceAgreementDateTimeStamp = Convert.ToString(row["SOFTWARE_PURCHASE_ASSISTANCE_AGREEMENT_DATE_TIME_STAMP"]);
         enrollmentInformation.ComputerDeviceId = Convert.ToString(row["COMPUTER_DEVICE_ID"]);
         enrollmentInformation.PreparationFeeBankName = Convert.ToString(row["PREPARATION_FEE_BANK_NAME"]);
@@ -151,15 +151,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         enrollmentInformation.PreparationFeeBankAccountType = Convert.ToString(row["PREPARATION_FEE_BANK_ACCOUNT_TYPE"]);
         enrollmentInformation.CreateSecurityQuestion = Convert.ToString(row["CREATE_SECURITY_QUESTION"]);
         enrollmentInformation.CreateSecurityAnswer = Convert.ToString(row["CREATE_SECURITY_ANSWER"]);
-        enrollmentInformation.ServiceBureauFee = Convert.ToSingle(row["SERVICE_BUREAU_FEE"]);
-        enrollmentInformation.EroShareOfServiceBureauFee = Convert.ToSingle(row["ERO_SHARE_OF_SERVICE_BUREAU_FEE"]);
-        enrollmentInformation.TechnologyFee = Convert.ToSingle(row["TECHNOLOGY_FEE"]);
-        enrollmentInformation.TransmissionFee = Convert.ToSingle(row["TRANSMISSION_FEE"]);
-        enrollmentInformation.SoftwareFee = Convert.ToSingle(row["SOFTWARE_FEE"]);
+        enrollmentInformation.ServiceBureauFee = Convert.ToSingle(DbValue(row["SERVICE_BUREAU_FEE"]));
+        enrollmentInformation.EroShareOfServiceBureauFee = Convert.ToSingle(DbValue(row["ERO_SHARE_OF_SERVICE_BUREAU_FEE"]));
+        enrollmentInformation.TechnologyFee = Convert.ToSingle(DbValue(row["TECHNOLOGY_FEE"]));
+        enrollmentInformation.TransmissionFee = Convert.ToSingle(DbValue(row["TRANSMISSION_FEE"]));
+        enrollmentInformation.SoftwareFee = Convert.ToSingle(DbValue(row["SOFTWARE_FEE"]));
         enrollmentInformation.CheckPrintingPreferenceTpgOnly = Convert.ToString(row["CHECK_PRINTING_PREFERENCE_TPG_ONLY"]);
         enrollmentInformation.CheckMailingAddressType = Convert.ToString(row["CHECK_MAILING_ADDRESS_TYPE"]);
         enrollmentInformation.BankCheckStockRefundoOnly = Convert.ToString(row["BANK_CHECK_STOCK_REFUNDO_ONLY"]);
-        enrollmentInformation.RequestedNumberOfChecksNeeded = Convert.ToInt32(row["REQUESTED_NUMBER_OF_CHECKS_NEEDED"]);
+        enrollmentInformation.RequestedNumberOfChecksNeeded = Convert.ToInt32(DbValue(row["REQUESTED_NUMBER_OF_CHECKS_NEEDED"]));
         enrollmentInformation.HoldShipmentDate = Convert.ToString(row["HOLD_SHIPMENT_DATE"]);
         enrollmentInformation.TermsAgreementCreditReportPermission = Convert.ToString(row["TERMS_AGREEMENT_CREDIT_REPORT_PERMISSION"]);
         enrollmentInformation.PreviousViolationsAndFines = Convert.ToString(row["PREVIOUS_VIOLATIONS_AND_FINES"]);
@@ -175,12 +175,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         enrollmentInformation.OfferDebitCardDisbursementProgram = Convert.ToString(row["OFFER_DEBIT_CARD_DISBURSEMENT_PROGRAM"]);
         enrollmentInformation.LoanIndicator = Convert.ToString(row["LOAN_INDICATOR"]);
         enrollmentInformation.AuditProPreparationFee = Convert.ToString(row["AUDIT_PRO_PREPARATION_FEE"]);
-        enrollmentInformation.TermsServiceAgreementTimeDateStamp = Convert.ToDateTime(row["TERMS_SERVICE_AGREEMENT_TIME_DATE_STAMP"]);
-        enrollmentInformation.EroFeeAgreementTimeDateStamp = Convert.ToDateTime(row["ERO_FEE_AGREEMENT_TIME_DATE_STAMP"]);
+        enrollmentInformation.TermsServiceAgreementTimeDateStamp = Convert.ToDateTime(DbValue(row["TERMS_SERVICE_AGREEMENT_TIME_DATE_STAMP"]));
+        enrollmentInformation.EroFeeAgreementTimeDateStamp = Convert.ToDateTime(DbValue(row["ERO_FEE_AGREEMENT_TIME_DATE_STAMP"]));
         enrollmentInformation.AddInt = Convert.ToString(row["ADDINT"]);
-        enrollmentInformation.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+        enrollmentInformation.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
         enrollmentInformation.UpdateInt = Convert.ToString(row["UPDINT"]);
-        enrollmentInformation.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+        enrollmentInformation.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
         enrollmentInformation.Notes = Convert.ToString(row["NOTES"]);
         enrollmentInformation.Comments = Convert.ToString(row["COMMENTS"]);
       }

@@ -18,11 +18,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
         
-                intmetabanklrecord.IntMetabankLRecordID = Convert.ToInt32(row["INT_METABANK_L_RECORDID"]);
+                intmetabanklrecord.IntMetabankLRecordID = Convert.ToInt32(DbValue(row["INT_METABANK_L_RECORDID"]));
                 intmetabanklrecord.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                intmetabanklrecord.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                intmetabanklrecord.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                intmetabanklrecord.ReturnID = Convert.ToInt32(row["RETURNID"]);
+                intmetabanklrecord.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                intmetabanklrecord.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                intmetabanklrecord.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
                 intmetabanklrecord.Type = Convert.ToString(row["TYPE"]);
                 intmetabanklrecord.SubType = Convert.ToString(row["SUBTYPE"]);
                 intmetabanklrecord.Program = Convert.ToString(row["PROGRAM"]);
@@ -36,31 +36,31 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 intmetabanklrecord.SpouseSsn = Convert.ToString(row["SPOUSE_SSN"]);
                 intmetabanklrecord.OfficeEfin = Convert.ToString(row["OFFICE_EFIN"]);
                 intmetabanklrecord.ParentOfficeEfin = Convert.ToString(row["PARENT_OFFICE_EFIN"]);
-                intmetabanklrecord.CustomerAmount = Convert.ToSingle(row["CUSTOMER_AMOUNT"]);
+                intmetabanklrecord.CustomerAmount = Convert.ToSingle(DbValue(row["CUSTOMER_AMOUNT"]));
                 intmetabanklrecord.DisbursementType = Convert.ToString(row["DISBURSEMENT_TYPE"]);
-                intmetabanklrecord.TaxPreparationFeeAmount = Convert.ToSingle(row["TAX_PREPARATION_FEE_AMOUNT"]);
-                intmetabanklrecord.ServiceBureauFee = Convert.ToSingle(row["SERVICE_BUREAU_FEE"]);
-                intmetabanklrecord.TransmitterFeeAmount = Convert.ToSingle(row["TRANSMITTER_FEE_AMOUNT"]);
-                intmetabanklrecord.EpsFeeAmount = Convert.ToSingle(row["EPS_FEE_AMOUNT"]);
-                intmetabanklrecord.EfileFee = Convert.ToSingle(row["EFILE_FEE"]);
-                intmetabanklrecord.Ero3Fee = Convert.ToSingle(row["ERO3_FEE"]);
-                intmetabanklrecord.Ero4Fee = Convert.ToSingle(row["ERO4_FEE"]);
+                intmetabanklrecord.TaxPreparationFeeAmount = Convert.ToSingle(DbValue(row["TAX_PREPARATION_FEE_AMOUNT"]));
+                intmetabanklrecord.ServiceBureauFee = Convert.ToSingle(DbValue(row["SERVICE_BUREAU_FEE"]));
+                intmetabanklrecord.TransmitterFeeAmount = Convert.ToSingle(DbValue(row["TRANSMITTER_FEE_AMOUNT"]));
+                intmetabanklrecord.EpsFeeAmount = Convert.ToSingle(DbValue(row["EPS_FEE_AMOUNT"]));
+                intmetabanklrecord.EfileFee = Convert.ToSingle(DbValue(row["EFILE_FEE"]));
+                intmetabanklrecord.Ero3Fee = Convert.ToSingle(DbValue(row["ERO3_FEE"]));
+                intmetabanklrecord.Ero4Fee = Convert.ToSingle(DbValue(row["ERO4_FEE"]));
                 intmetabanklrecord.Status = Convert.ToString(row["STATUS"]);
-                intmetabanklrecord.ResponseCode1 = Convert.ToInt32(row["RESPONSE_CODE_1"]);
-                intmetabanklrecord.ResponseCode2 = Convert.ToInt32(row["RESPONSE_CODE_2"]);
-                intmetabanklrecord.ResponseCode3 = Convert.ToInt32(row["RESPONSE_CODE_3"]);
-                intmetabanklrecord.AuditProtectionProgramFee = Convert.ToSingle(row["AUDIT_PROTECTION_PROGRAM_FEE"]);
-                intmetabanklrecord.AuditProtectionProgramEroAddOnFee = Convert.ToSingle(row["AUDIT_PROTECTION_PROGRAM_ERO_ADD_ON_FEE"]);
+                intmetabanklrecord.ResponseCode1 = Convert.ToInt32(DbValue(row["RESPONSE_CODE_1"]));
+                intmetabanklrecord.ResponseCode2 = Convert.ToInt32(DbValue(row["RESPONSE_CODE_2"]));
+                intmetabanklrecord.ResponseCode3 = Convert.ToInt32(DbValue(row["RESPONSE_CODE_3"]));
+                intmetabanklrecord.AuditProtectionProgramFee = Convert.ToSingle(DbValue(row["AUDIT_PROTECTION_PROGRAM_FEE"]));
+                intmetabanklrecord.AuditProtectionProgramEroAddOnFee = Convert.ToSingle(DbValue(row["AUDIT_PROTECTION_PROGRAM_ERO_ADD_ON_FEE"]));
                 intmetabanklrecord.CardOrderConfirmationNumber = Convert.ToString(row["CARD_ORDER_CONFIRMATION_NUMBER"]);
-                intmetabanklrecord.AdvanceApprovedAmount = Convert.ToSingle(row["ADVANCE_APPROVED_AMOUNT"]);
-                intmetabanklrecord.AncillaryProduct2Fee = Convert.ToSingle(row["ANCILLARY_PRODUCT2_FEE"]);
-                intmetabanklrecord.AncillaryProduct3Fee = Convert.ToSingle(row["ANCILLARY_PRODUCT3_FEE"]);
+                intmetabanklrecord.AdvanceApprovedAmount = Convert.ToSingle(DbValue(row["ADVANCE_APPROVED_AMOUNT"]));
+                intmetabanklrecord.AncillaryProduct2Fee = Convert.ToSingle(DbValue(row["ANCILLARY_PRODUCT2_FEE"]));
+                intmetabanklrecord.AncillaryProduct3Fee = Convert.ToSingle(DbValue(row["ANCILLARY_PRODUCT3_FEE"]));
                 intmetabanklrecord.AlternateTaxpayerId = Convert.ToString(row["ALTERNATE_TAXPAYER_ID"]);
                 intmetabanklrecord.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
                 intmetabanklrecord.AddInt = Convert.ToString(row["ADDINT"]);
-                intmetabanklrecord.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                intmetabanklrecord.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 intmetabanklrecord.UpdateInt = Convert.ToString(row["UPDINT"]);
-                intmetabanklrecord.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                intmetabanklrecord.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 intmetabanklrecord.Notes = Convert.ToString(row["NOTES"]);
         	} catch(Exception ex) {
                 Console.WriteLine(ex.Message);

@@ -19,13 +19,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ErrorLogID = Convert.ToInt32(row["ErrorLogID"]);
+                model.ErrorLogID = Convert.ToInt32(DbValue(row["ErrorLogID"]));
                 model.ReturnID = Convert.ToString(row["ReturnID"]);
-                model.LocationID = Convert.ToInt32(row["LocationID"]);
-                model.ErrorTypeID = Convert.ToInt32(row["ErrorTypeID"]);
-                model.ErrorMessageID = Convert.ToInt32(row["ErrorMessageID"]);
-                model.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
-                model.IsActive = Convert.ToBoolean(row["IsActive"]);
+                model.LocationID = Convert.ToInt32(DbValue(row["LocationID"]));
+                model.ErrorTypeID = Convert.ToInt32(DbValue(row["ErrorTypeID"]));
+                model.ErrorMessageID = Convert.ToInt32(DbValue(row["ErrorMessageID"]));
+                model.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
+                model.IsActive = Convert.ToBoolean(DbValue(row["IsActive"]));
             }
             catch (Exception ex)
             {

@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ErrorMessageID = Convert.ToInt32(row["ErrorMessageID"]);
+                model.ErrorMessageID = Convert.ToInt32(DbValue(row["ErrorMessageID"]));
                 model.ErrorMessage = Convert.ToString(row["ErrorMessage"]);
             }
             catch (Exception ex)

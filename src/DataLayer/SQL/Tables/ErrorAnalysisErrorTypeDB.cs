@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ErrorTypeID = Convert.ToInt32(row["ErrorTypeID"]);
+                model.ErrorTypeID = Convert.ToInt32(DbValue(row["ErrorTypeID"]));
                 model.ErrorType = Convert.ToString(row["ErrorType"]);
             }
             catch (Exception ex)

@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.LocationID = Convert.ToInt32(row["LocationID"]);
+                model.LocationID = Convert.ToInt32(DbValue(row["LocationID"]));
                 model.Location = Convert.ToString(row["Location"]);
             }
             catch (Exception ex)

@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.EventID = Convert.ToInt32(row["EventId"]);
+                model.EventID = Convert.ToInt32(DbValue(row["EventId"]));
                 model.EventType = Convert.ToString(row["EventType"]);
                 model.Description = Convert.ToString(row["Description"]);
             }

@@ -15,7 +15,7 @@ public class FoiaExtractDB : BaseSQLTable
 
         try 
         { 
-			item.FOIAExtractID = Convert.ToInt32(row["FOIA_EXTRACT_ID"]);
+			item.FOIAExtractID = Convert.ToInt32(DbValue(row["FOIA_EXTRACT_ID"]));
 			item.LastName = Convert.ToString(row["LAST_NAME"]);
 			item.FirstName = Convert.ToString(row["FIRST_NAME"]);
 			item.MiddleName = Convert.ToString(row["MIDDLE_NAME"]);

@@ -15,7 +15,7 @@ public class FoiaExtractContactDB : BaseSQLTable
 
         try 
         { 
-			item.FOIAExtractContactID = Convert.ToInt32(row["FOIA_EXTRACT_CONTACTID"]);
+			item.FOIAExtractContactID = Convert.ToInt32(DbValue(row["FOIA_EXTRACT_CONTACTID"]));
 			item.CustID = Convert.ToString(row["CUST_ID"]);
 			item.PrimaryFlag = Convert.ToString(row["PRIMARY_FLAG"]);
 			item.LastName = Convert.ToString(row["LAST_NAME"]);
@@ -24,9 +24,9 @@ public class FoiaExtractContactDB : BaseSQLTable
 			item.Country = Convert.ToString(row["COUNTRY_CODE"]);
 			item.PhoneNumber = Convert.ToString(row["PHONE"]);
 			item.AddInt = Convert.ToString(row["ADDINT"]);
-			item.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+			item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 			item.UpdateInt = Convert.ToString(row["UPDINT"]);
-			item.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+			item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 			item.Notes = Convert.ToString(row["NOTES"]);
 			item.Comments = Convert.ToString(row["COMMENTS"]);
         }

@@ -17,14 +17,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		try
 		{
-            o.OfficeEfinChangeLogID = Convert.ToInt32(row["OFFICE_EFIN_CHANGE_LOGID"]);
-            o.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+            o.OfficeEfinChangeLogID = Convert.ToInt32(DbValue(row["OFFICE_EFIN_CHANGE_LOGID"]));
+            o.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
             o.CurrentEfin = Convert.ToString(row["CURRENT_EFIN"]);
             o.NewEfin = Convert.ToString(row["NEW_EFIN"]);
             o.AddInt = Convert.ToString(row["ADDINT"]);
-            o.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+            o.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
             o.UpdateInt = Convert.ToString(row["UPDINT"]);
-            o.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+            o.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
             o.Notes = Convert.ToString(row["NOTES"]);
         }
 		catch (Exception ex)

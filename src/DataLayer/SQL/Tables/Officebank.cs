@@ -17,28 +17,28 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		try
 		{
-            o.OfficeBankID = Convert.ToInt32(row["OfficeBankId"]);
-            o.TradingPID = Convert.ToInt32(row["TradingPId"]);
-            o.LastTradingPStatus = Convert.ToInt32(row["LastTradingPStatus"]);
+            o.OfficeBankID = Convert.ToInt32(DbValue(row["OfficeBankId"]));
+            o.TradingPID = Convert.ToInt32(DbValue(row["TradingPId"]));
+            o.LastTradingPStatus = Convert.ToInt32(DbValue(row["LastTradingPStatus"]));
             o.LastSentDetails = Convert.ToString(row["LastSentDetails"]);
             o.LastRecdDetails = Convert.ToString(row["LastRecdDetails"]);
-            o.BankEnrollmentStatus = Convert.ToInt32(row["BankEnrollmentStatus"]);
-            o.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-            o.ModifiedTimestamp = Convert.ToDateTime(row["ModifiedTimestamp"]);
-            o.CreatedTimestamp = Convert.ToDateTime(row["CreatedTimestamp"]);
+            o.BankEnrollmentStatus = Convert.ToInt32(DbValue(row["BankEnrollmentStatus"]));
+            o.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
+            o.ModifiedTimestamp = Convert.ToDateTime(DbValue(row["ModifiedTimestamp"]));
+            o.CreatedTimestamp = Convert.ToDateTime(DbValue(row["CreatedTimestamp"]));
             o.CurrentUIDetails = Convert.ToString(row["CurrentUIDetails"]);
-            o.LastSentTransmissionId = Convert.ToInt64(row["LastSentTransmissionId"]);
-            o.LastRecdTransmissionId = Convert.ToInt64(row["LastRecdTransmissionId"]);
+            o.LastSentTransmissionId = Convert.ToInt64(DbValue(row["LastSentTransmissionId"]));
+            o.LastRecdTransmissionId = Convert.ToInt64(DbValue(row["LastRecdTransmissionId"]));
             o.EFIN = Convert.ToString(row["EFIN"]);
-            o.Incomplete = Convert.ToBoolean(row["Incomplete"]);
+            o.Incomplete = Convert.ToBoolean(DbValue(row["Incomplete"]));
             o.InvoiceNumber = Convert.ToString(row["InvoiceNumber"]);
-            o.CustomerNumber = Convert.ToInt32(row["CustomerNumber"]);
+            o.CustomerNumber = Convert.ToInt32(DbValue(row["CustomerNumber"]));
             o.InvoiceStatusCode = Convert.ToString(row["InvoiceStatusCode"]);
             o.InvoiceStatusDesc = Convert.ToString(row["InvoiceStatusDesc"]);
             o.MailBox = Convert.ToString(row["MailBox"]);
             o.AdminUserName = Convert.ToString(row["AdminUserName"]);
             o.AdminPassword = Convert.ToString(row["AdminPassword"]);
-            o.OfficeID = Convert.ToInt32(row["OfficeId"]);
+            o.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
             o.BankCode = Convert.ToString(row["BankCode"]);
             o.BankAppStatus = Convert.ToString(row["BankAppStatus"]);
         }

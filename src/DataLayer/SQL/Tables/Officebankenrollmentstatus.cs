@@ -17,7 +17,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		try
 		{
-            o.StatusID = Convert.ToInt32(row["StatusId"]);
+            o.StatusID = Convert.ToInt32(DbValue(row["StatusId"]));
             o.Description = Convert.ToString(row["Description"]);
         }
 		catch (Exception ex)

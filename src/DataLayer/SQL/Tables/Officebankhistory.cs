@@ -17,20 +17,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		try
 		{
-            o.OfficeBankHistoryID = Convert.ToInt32(row["OfficeBankHistoryId"]);
-            o.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+            o.OfficeBankHistoryID = Convert.ToInt32(DbValue(row["OfficeBankHistoryId"]));
+            o.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             o.SentXML = Convert.ToString(row["SentXML"]);
             o.RecordedXML = Convert.ToString(row["RecdXML"]);
             o.TradingPID = Convert.ToString(row["TradingPId"]);
             o.TradingPStatus = Convert.ToString(row["TradingPStatus"]);
-            o.SentTransmissionID = Convert.ToInt64(row["SentTransmissionID"]);
-            o.RecordedTransmissionID = Convert.ToInt64(row["RecdTransmissionID"]);
-            o.Timestamp = Convert.ToDateTime(row["Timestamp"]);
-            o.CreatedTimestamp = Convert.ToDateTime(row["CreatedTimestamp"]);
-            o.SendInvoiceCount = Convert.ToInt64(row["SendInvoiceCnt"]);
-            o.RecordedInvoiceCnt = Convert.ToInt64(row["RecdInvoiceCnt"]);
+            o.SentTransmissionID = Convert.ToInt64(DbValue(row["SentTransmissionID"]));
+            o.RecordedTransmissionID = Convert.ToInt64(DbValue(row["RecdTransmissionID"]));
+            o.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
+            o.CreatedTimestamp = Convert.ToDateTime(DbValue(row["CreatedTimestamp"]));
+            o.SendInvoiceCount = Convert.ToInt64(DbValue(row["SendInvoiceCnt"]));
+            o.RecordedInvoiceCnt = Convert.ToInt64(DbValue(row["RecdInvoiceCnt"]));
             o.RecordType = Convert.ToString(row["RecordType"]);
-            o.OfficeBankID = Convert.ToInt32(row["OfficeBankId"]);
+            o.OfficeBankID = Convert.ToInt32(DbValue(row["OfficeBankId"]));
         }
 		catch (Exception ex)
 		{

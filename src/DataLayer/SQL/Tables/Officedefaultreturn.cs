@@ -17,7 +17,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 		try
 		{
-            o.OfficeID = Convert.ToInt32(row["OfficeId"]);
+            o.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
             o.Name = Convert.ToString(row["Name"]);
             o.Data = Convert.ToString(row["Data"]);
         }

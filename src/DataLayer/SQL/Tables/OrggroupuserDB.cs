@@ -17,10 +17,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         Orggroupuser model = new Orggroupuser();
         try
         {
-            model.OrgGroupID = Convert.ToInt32(row["OrgGroupId"]);
-            model.UserID = Convert.ToInt32(row["UserId"]);
-            model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-            model.RoleID = Convert.ToInt32(row["RoleId"]);
+            model.OrgGroupID = Convert.ToInt32(DbValue(row["OrgGroupId"]));
+            model.UserID = Convert.ToInt32(DbValue(row["UserId"]));
+            model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
+            model.RoleID = Convert.ToInt32(DbValue(row["RoleId"]));
         }
         catch (Exception ex)
         {

@@ -17,7 +17,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         Page model = new Page();
         try
         {
-            model.PageID = Convert.ToInt32(row["PageId"]);
+            model.PageID = Convert.ToInt32(DbValue(row["PageId"]));
             model.PageName = Convert.ToString(row["PageName"]);
             model.Source = Convert.ToString(row["Source"]);
             model.ParentPageID = row.IsNull("ParentPageId") ? model.ParentPageID : Convert.ToInt32(row["ParentPageId"]);

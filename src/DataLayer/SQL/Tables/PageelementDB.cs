@@ -17,8 +17,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         Pageelement model = new Pageelement();
         try
         {
-            model.PageID = Convert.ToInt32(row["PageId"]);
-            model.ElementID = Convert.ToInt32(row["ElementId"]);
+            model.PageID = Convert.ToInt32(DbValue(row["PageId"]));
+            model.ElementID = Convert.ToInt32(DbValue(row["ElementId"]));
         }
         catch (Exception ex)
         {

@@ -17,13 +17,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         PaymentType model = new PaymentType();
         try
         {
-            model.PaymentTypeID = Convert.ToInt32(row["PAYMENT_TYPEID"]);
+            model.PaymentTypeID = Convert.ToInt32(DbValue(row["PAYMENT_TYPEID"]));
             model.TypePayment = Convert.ToString(row["PAYMENT_TYPE"]);
             model.PaymentDescription = Convert.ToString(row["PAYMENT_DESC"]);
             model.AddInt = Convert.ToString(row["ADDINT"]);
-            model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+            model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
             model.UpdateInt = Convert.ToString(row["UPDINT"]);
-            model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+            model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
             model.Notes = Convert.ToString(row["NOTES"]);
             model.Comments = Convert.ToString(row["COMMENTS"]);
         }

@@ -17,14 +17,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         PortalSecurityGroup model = new PortalSecurityGroup();
         try
         {
-            model.PortalSecurityGroupID = Convert.ToInt32(row["PORTAL_SECURITY_GROUPID"]);
+            model.PortalSecurityGroupID = Convert.ToInt32(DbValue(row["PORTAL_SECURITY_GROUPID"]));
             model.SecurityGroup = Convert.ToString(row["SECURITY_GROUP"]);
             model.Description = Convert.ToString(row["DESCRIPTION"]);
             model.MoreDetailDescription = Convert.ToString(row["MORE_DETAIL_DESCRIPTION"]);
             model.AddInt = Convert.ToString(row["ADDINT"]);
-            model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+            model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
             model.UpdateInt = Convert.ToString(row["UPDINT"]);
-            model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+            model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
             model.Notes = Convert.ToString(row["NOTES"]);
         }
         catch (Exception ex)

@@ -20,11 +20,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ReturnID = Convert.ToInt32(row["ReturnId"]);
+                model.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
                 model.SubmittedData = Convert.ToString(row["SubmittedData"])!;
                 model.Signature = Convert.ToString(row["Signature"])!;
                 model.Fingerprint = Convert.ToString(row["Fingerprint"])!;
-                model.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+                model.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
             }
             catch(Exception ex)
             {

@@ -20,14 +20,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ReturnLogID = Convert.ToInt32(row["ReturnLogId"]);
-                model.ReturnID = Convert.ToInt32(row["ReturnId"]);
-                model.ClientID = Convert.ToInt32(row["ClientId"]);
-                model.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-                model.SSN = Convert.ToInt32(row["SSN"]);
+                model.ReturnLogID = Convert.ToInt32(DbValue(row["ReturnLogId"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
+                model.ClientID = Convert.ToInt32(DbValue(row["ClientId"]));
+                model.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
+                model.SSN = Convert.ToInt32(DbValue(row["SSN"]));
                 model.LogType = Convert.ToString(row["LogType"])!;
-                model.TransmissionStatus = Convert.ToInt32(row["TransmissionStatus"]);
-                model.TimeStamp = Convert.ToDateTime(row["TimeStamp"]);
+                model.TransmissionStatus = Convert.ToInt32(DbValue(row["TransmissionStatus"]));
+                model.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
             }
             catch(Exception ex)
             {

@@ -20,10 +20,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ReturnID = Convert.ToInt32(row["ReturnId"]);
-                model.PageID = Convert.ToInt32(row["PageId"]);
-                model.Instance = Convert.ToInt32(row["Instance"]);
-                model.ParentInstance = Convert.ToInt32(row["ParentInstance"]);
+                model.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
+                model.PageID = Convert.ToInt32(DbValue(row["PageId"]));
+                model.Instance = Convert.ToInt32(DbValue(row["Instance"]));
+                model.ParentInstance = Convert.ToInt32(DbValue(row["ParentInstance"]));
             }
             catch(Exception ex)
             {

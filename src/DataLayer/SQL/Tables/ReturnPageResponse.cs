@@ -20,12 +20,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ReturnID = Convert.ToInt32(row["ReturnId"]);
-                model.PageID = Convert.ToInt32(row["PageId"]);
-                model.Instance = Convert.ToInt32(row["Instance"]);
-                model.ElementID = Convert.ToInt32(row["ElementId"]);
+                model.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
+                model.PageID = Convert.ToInt32(DbValue(row["PageId"]));
+                model.Instance = Convert.ToInt32(DbValue(row["Instance"]));
+                model.ElementID = Convert.ToInt32(DbValue(row["ElementId"]));
                 model.Response = Convert.ToString(row["Response"])!;
-                model.IsOverride = Convert.ToBoolean(row["IsOverride"]);
+                model.IsOverride = Convert.ToBoolean(DbValue(row["IsOverride"]));
             }
             catch(Exception ex)
             {

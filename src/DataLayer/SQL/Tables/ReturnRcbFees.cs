@@ -20,28 +20,28 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.RCBFeeID = Convert.ToInt32(row["RCBFeeID"]);
-                model.ReturnID = Convert.ToInt32(row["ReturnId"]);
+                model.RCBFeeID = Convert.ToInt32(DbValue(row["RCBFeeID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
                 model.SSN = Convert.ToString(row["Ssn"])!;
                 model.ProductType = Convert.ToString(row["ProductType"])!;
-                model.PrepFee = Convert.ToInt32(row["PrepFee"]);
-                model.EFileFee = Convert.ToInt32(row["EFileFee"]);
-                model.FilingFee1 = Convert.ToInt32(row["FilingFee1"]);
-                model.FillingFee2 = Convert.ToInt32(row["FillingFee2"]);
+                model.PrepFee = Convert.ToInt32(DbValue(row["PrepFee"]));
+                model.EFileFee = Convert.ToInt32(DbValue(row["EFileFee"]));
+                model.FilingFee1 = Convert.ToInt32(DbValue(row["FilingFee1"]));
+                model.FillingFee2 = Convert.ToInt32(DbValue(row["FillingFee2"]));
                 model.FeeDate = Convert.ToString(row["FeeDate"])!;
-                model.FillingFee3 = Convert.ToInt32(row["FillingFee3"]);
-                model.PrepDeposit = Convert.ToInt32(row["PrepDeposit"]);
+                model.FillingFee3 = Convert.ToInt32(DbValue(row["FillingFee3"]));
+                model.PrepDeposit = Convert.ToInt32(DbValue(row["PrepDeposit"]));
                 model.RecordDate = Convert.ToString(row["RecDate"])!;
-                model.Direct2CashFee = Convert.ToInt32(row["Direct2CashFee"]);
-                model.FillingFee5 = Convert.ToInt32(row["FillingFee5"]);
-                model.FillingFee6 = Convert.ToInt32(row["FillingFee6"]);
-                model.CRNTPrepFee = Convert.ToInt32(row["CrntPrepFee"]);
-                model.CRNTEFileFee = Convert.ToInt32(row["CrntEFileFee"]);
-                model.CRNTSrvcBurFee = Convert.ToInt32(row["CrntSrvcBurFee"]);
-                model.CRNTSwCoFee = Convert.ToInt32(row["CrntSwCoFee"]);
-                model.CRNTAdtShldFee = Convert.ToInt32(row["CrntAdtShldFee"]);
-                model.CRNTDirect2CashFee = Convert.ToInt32(row["CrntDirect2CashFee"]);
-                model.Timestamp = Convert.ToDateTime(row["Timestamp"]);
+                model.Direct2CashFee = Convert.ToInt32(DbValue(row["Direct2CashFee"]));
+                model.FillingFee5 = Convert.ToInt32(DbValue(row["FillingFee5"]));
+                model.FillingFee6 = Convert.ToInt32(DbValue(row["FillingFee6"]));
+                model.CRNTPrepFee = Convert.ToInt32(DbValue(row["CrntPrepFee"]));
+                model.CRNTEFileFee = Convert.ToInt32(DbValue(row["CrntEFileFee"]));
+                model.CRNTSrvcBurFee = Convert.ToInt32(DbValue(row["CrntSrvcBurFee"]));
+                model.CRNTSwCoFee = Convert.ToInt32(DbValue(row["CrntSwCoFee"]));
+                model.CRNTAdtShldFee = Convert.ToInt32(DbValue(row["CrntAdtShldFee"]));
+                model.CRNTDirect2CashFee = Convert.ToInt32(DbValue(row["CrntDirect2CashFee"]));
+                model.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
             }
             catch(Exception ex)
             {

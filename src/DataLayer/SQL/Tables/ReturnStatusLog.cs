@@ -20,15 +20,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                model.ReturnStatusLogID = Convert.ToInt32(row["RETURN_STATUS_LOGID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                model.ReturnID = Convert.ToInt32(row["RETURNID"]);
-                model.ReturnTypeID = Convert.ToInt32(row["RETURNTYPEID"]);
-                model.ReturnStatus = Convert.ToInt32(row["RETURN_STATUS"]);
+                model.ReturnStatusLogID = Convert.ToInt32(DbValue(row["RETURN_STATUS_LOGID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
+                model.ReturnTypeID = Convert.ToInt32(DbValue(row["RETURNTYPEID"]));
+                model.ReturnStatus = Convert.ToInt32(DbValue(row["RETURN_STATUS"]));
                 model.AddInt = Convert.ToString(row["ADDINT"])!;
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"])!;
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Comments = Convert.ToString(row["COMMENTS"])!;
                 model.Notes = Convert.ToString(row["NOTES"])!;
             }

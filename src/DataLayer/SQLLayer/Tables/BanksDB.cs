@@ -26,7 +26,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			        
 			try
 			{
-				model.BanksID = Convert.ToInt32(row["BANKSID"]);
+				model.BanksID = Convert.ToInt32(DbValue(row["BANKSID"]));
 				model.BankCode = Convert.ToString(row["BANK_CODE"]);
 				model.BankName = Convert.ToString(row["BANK_NAME"]);
 				model.ContactFirstName = Convert.ToString(row["CONTACT_FIRST_NAME"]);
@@ -37,7 +37,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.ZipCode = Convert.ToString(row["ZIP"]);
 				model.PhoneNumber = Convert.ToString(row["PHONE"]);
 				model.EmailAddress = Convert.ToString(row["EMAIL_ADDRESS"]);
-				model.TradingPartnerID = Convert.ToInt32(row["TRADING_PARTNER_ID"]);
+				model.TradingPartnerID = Convert.ToInt32(DbValue(row["TRADING_PARTNER_ID"]));
 				model.RTN = Convert.ToString(row["RTN"]);
 				model.CashCardRtn = Convert.ToString(row["CASH_CARD_RTN"]);
 				model.DAN = Convert.ToString(row["DAN"]);
@@ -48,7 +48,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.DirectDeposit = Convert.ToString(row["DIRECT_DEPOSIT"]);
 				model.CashCard = Convert.ToString(row["CASH_CARD"]);
 				model.CashCardPrefix = Convert.ToString(row["CASH_CARD_PREFIX"]);
-				model.MinAdvanceAge = Convert.ToInt32(row["MIN_ADVANCE_AGE"]);
+				model.MinAdvanceAge = Convert.ToInt32(DbValue(row["MIN_ADVANCE_AGE"]));
 				model.FtpAddress = Convert.ToString(row["FTP_ADDRESS"]);
 				model.FtpUsername = Convert.ToString(row["FTP_USERNAME"]);
 				model.FtpPassword = Convert.ToString(row["FTP_PASSWORD"]);
@@ -56,21 +56,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.JsonTransmitterCode = Convert.ToString(row["JSON_TRANSMITTER_CODE"]);
 				model.JsonRegion = Convert.ToString(row["JSON_REGION"]);
 				model.JsonBaseUrl = Convert.ToString(row["JSON_BASE_URL"]);
-				model.EnrollmentBeginDate = Convert.ToDateTime(row["ENROLLMENT_BEGIN_DATE"]);
-				model.EnrollmentEndDate = Convert.ToDateTime(row["ENROLLMENT_END_DATE"]);
-				model.PreAckAdvanceBeginDate = Convert.ToDateTime(row["PRE_ACK_ADVANCE_BEGIN_DATE"]);
-				model.PreAckAdvanceEndDate = Convert.ToDateTime(row["PRE_ACK_ADVANCE_END_DATE"]);
-				model.AdvanceBeginDate = Convert.ToDateTime(row["ADVANCE_BEGIN_DATE"]);
-				model.AdvanceEndDate = Convert.ToDateTime(row["ADVANCE_END_DATE"]);
-				model.EnrollmentBatchCounter = Convert.ToInt32(row["ENROLLMENT_BATCH_COUNTER"]);
-				model.BankappBatchCounter = Convert.ToInt32(row["BANKAPP_BATCH_COUNTER"]);
+				model.EnrollmentBeginDate = Convert.ToDateTime(DbValue(row["ENROLLMENT_BEGIN_DATE"]));
+				model.EnrollmentEndDate = Convert.ToDateTime(DbValue(row["ENROLLMENT_END_DATE"]));
+				model.PreAckAdvanceBeginDate = Convert.ToDateTime(DbValue(row["PRE_ACK_ADVANCE_BEGIN_DATE"]));
+				model.PreAckAdvanceEndDate = Convert.ToDateTime(DbValue(row["PRE_ACK_ADVANCE_END_DATE"]));
+				model.AdvanceBeginDate = Convert.ToDateTime(DbValue(row["ADVANCE_BEGIN_DATE"]));
+				model.AdvanceEndDate = Convert.ToDateTime(DbValue(row["ADVANCE_END_DATE"]));
+				model.EnrollmentBatchCounter = Convert.ToInt32(DbValue(row["ENROLLMENT_BATCH_COUNTER"]));
+				model.BankappBatchCounter = Convert.ToInt32(DbValue(row["BANKAPP_BATCH_COUNTER"]));
 				model.AddInt = Convert.ToString(row["ADDINT"]);
-				model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+				model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row["UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+				model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				model.Comments = Convert.ToString(row["COMMENTS"]);
 				model.Notes = Convert.ToString(row["NOTES"]);
-				model.MaxServiceBureauFee = Convert.ToSingle(row["MAX_SERVICE_BUREAU_FEE"]);
+				model.MaxServiceBureauFee = Convert.ToSingle(DbValue(row["MAX_SERVICE_BUREAU_FEE"]));
             }
 			catch(Exception ex)
 			{

@@ -26,10 +26,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			        
 			try
 			{
-				model.BillingScheduleID = Convert.ToInt32(row["BillingSchedId"]);
+				model.BillingScheduleID = Convert.ToInt32(DbValue(row["BillingSchedId"]));
 				model.ScheduleName = Convert.ToString(row["ScheduleName"]);
-				model.IsActive = Convert.ToBoolean(row["IsActive"]);
-				model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+				model.IsActive = Convert.ToBoolean(DbValue(row["IsActive"]));
+				model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             }
 			catch(Exception ex)
 			{

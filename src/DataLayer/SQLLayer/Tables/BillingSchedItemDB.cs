@@ -27,14 +27,14 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			        
 			try
 			{
-				model.BillingScheduleID = Convert.ToInt32(row["BillingSchedId"]);
+				model.BillingScheduleID = Convert.ToInt32(DbValue(row["BillingSchedId"]));
 				model.ItemCode = Convert.ToString(row["ItemCode"]);
-				model.RowID = Convert.ToInt32(row["RowID"]);
+				model.RowID = Convert.ToInt32(DbValue(row["RowID"]));
 				model.Name = Convert.ToString(row["Name"]);
 				model.Description = Convert.ToString(row["Description"]);
-				model.Rate = Convert.ToSingle(row["Rate"]);
-				model.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-				model.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
+				model.Rate = Convert.ToSingle(DbValue(row["Rate"]));
+				model.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
+				model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
             }
 			catch(Exception ex)
 			{

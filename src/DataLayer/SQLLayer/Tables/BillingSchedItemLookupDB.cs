@@ -30,10 +30,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				model.ItemCode = Convert.ToString(row["ItemCode"]);
 				model.Name = Convert.ToString(row["Name"]);
 				model.Description = Convert.ToString(row["Description"]);
-				model.TypeID = Convert.ToInt32(row["TypeID"]);
-				model.ValueTypeID = Convert.ToInt32(row["ValueTypeID"]);
-				model.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-				model.IsReadOnly = Convert.ToBoolean(row["IsReadOnly"]);
+				model.TypeID = Convert.ToInt32(DbValue(row["TypeID"]));
+				model.ValueTypeID = Convert.ToInt32(DbValue(row["ValueTypeID"]));
+				model.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
+				model.IsReadOnly = Convert.ToBoolean(DbValue(row["IsReadOnly"]));
             }
 			catch(Exception ex)
 			{

@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			        
 			try
 			{
-				model.ItemTypeID = Convert.ToInt32(row["ItemTypeID"]);
+				model.ItemTypeID = Convert.ToInt32(DbValue(row["ItemTypeID"]));
 				model.Description = Convert.ToString(row["Description"]);
             }
 			catch(Exception ex)

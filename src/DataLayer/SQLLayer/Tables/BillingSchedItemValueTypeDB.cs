@@ -27,7 +27,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			        
 			try
 			{
-				model.ItemValueTypeID = Convert.ToInt32(row["ItemValueTypeID"]);
+				model.ItemValueTypeID = Convert.ToInt32(DbValue(row["ItemValueTypeID"]));
 				model.Description = Convert.ToString(row["Description"]);
             }
 			catch(Exception ex)

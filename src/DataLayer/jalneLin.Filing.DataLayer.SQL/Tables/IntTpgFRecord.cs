@@ -17,10 +17,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             IntTpgFRecord returnVal = new IntTpgFRecord();
             try
             {
-                returnVal.IntTpgFRecordID = Convert.ToInt32(row["INT_TPG_F_RECORDID"]);
+                returnVal.IntTpgFRecordID = Convert.ToInt32(DbValue(row["INT_TPG_F_RECORDID"]));
                 returnVal.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                returnVal.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                returnVal.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                returnVal.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                returnVal.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 returnVal.Type = Convert.ToString(row["TYPE"]);
                 returnVal.SubType = Convert.ToString(row["SUBTYPE"]);
                 returnVal.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -80,9 +80,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 returnVal.Filler3 = Convert.ToString(row["FILLER3"]);
                 returnVal.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 returnVal.AddInt = Convert.ToString(row["ADDINT"]);
-                returnVal.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                returnVal.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 returnVal.UpdateInt = Convert.ToString(row["UPDINT"]);
-                returnVal.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                returnVal.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 returnVal.Notes = Convert.ToString(row["NOTES"]);
 
             }

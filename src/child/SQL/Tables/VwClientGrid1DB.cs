@@ -21,7 +21,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VwClientGrid1 vwclientgrid1 = new VwClientGrid1();
 			try
 			{
-				vwclientgrid1.ReturnID = Convert.ToInt32(row["ReturnID"]);
+				vwclientgrid1.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
 				vwclientgrid1.OfficeID = Convert.ToString(row["OfficeID"]);
 				vwclientgrid1.ReturnTypeID = Convert.ToString(row["ReturnTypeID"]);
 				vwclientgrid1.InvoiceID = Convert.ToString(row["InvoiceID"]);
@@ -29,7 +29,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				vwclientgrid1.Status = Convert.ToString(row["Status"]);
 				vwclientgrid1.EFileStatus = Convert.ToString(row["EFileStatus"]);
 				vwclientgrid1.ClientID = Convert.ToString(row["ClientId"]);
-                vwclientgrid1.AdjustedGrossIncomeAmt = Convert.ToInt32(row["AdjustedGrossIncomeAmt"]);
+                vwclientgrid1.AdjustedGrossIncomeAmt = Convert.ToInt32(DbValue(row["AdjustedGrossIncomeAmt"]));
                 vwclientgrid1.AmountOwedAmt = Convert.ToString(row["AmountOwedAmt"]);
 				vwclientgrid1.City = Convert.ToString(row["City"]);
 				vwclientgrid1.IndividualReturnFilingStatusCode = Convert.ToString(row["IndividualReturnFilingStatusCd"]);

@@ -21,7 +21,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			VwClientGrid vwclientgrid = new VwClientGrid();
 			try
 			{
-                vwclientgrid.ReturnID = Convert.ToInt32(row["ReturnId"]);
+                vwclientgrid.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
 				vwclientgrid.OfficeID = Convert.ToString(row["OfficeID"]);
 				vwclientgrid.ReturnTypeID = Convert.ToString(row["ReturnTypeID"]);
 				vwclientgrid.InvoiceID = Convert.ToString(row["InvoiceID"]);
@@ -29,7 +29,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 				vwclientgrid.Status = Convert.ToString(row["Status"]);
 				vwclientgrid.EFileStatus = Convert.ToString(row["EFileStatus"]);
 				vwclientgrid.ClientID = Convert.ToString(row["ClientId"]);
-                vwclientgrid.AdjustedGrossIncomeAmt = Convert.ToInt32(row["AdjustedGrossIncomeAmt"]);
+                vwclientgrid.AdjustedGrossIncomeAmt = Convert.ToInt32(DbValue(row["AdjustedGrossIncomeAmt"]));
                 vwclientgrid.AmountOwedAmt = Convert.ToString(row["AmountOwedAmt"]);
 				vwclientgrid.City = Convert.ToString(row["City"]);
 				vwclientgrid.IndividualReturnFilingStatusCode = Convert.ToString(row["IndividualReturnFilingStatusCd"]);

@@ -23,11 +23,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {  
-                    item.OfficeTpgID = Convert.ToInt32(row["OFFICE_TPGID"]); 
-                    item.OfficeID = Convert.ToInt32(row["OFFICEID"]); 
-                    item.Status = Convert.ToInt32(row["STATUS"]); 
+                    item.OfficeTpgID = Convert.ToInt32(DbValue(row["OFFICE_TPGID"])); 
+                    item.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"])); 
+                    item.Status = Convert.ToInt32(DbValue(row["STATUS"])); 
                     item.ProcessStatus = Convert.ToString(row["PROCSTAT"]); 
-                    item.ProcessDate = Convert.ToDateTime(row["PROCDTE"]); 
+                    item.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"])); 
                     item.RecordType = Convert.ToString(row["RECORD_TYPE"]); 
                     item.RecordSubtype = Convert.ToString(row["RECORD_SUBTYPE"]); 
                     item.FilingYear = Convert.ToString(row["FILING_YEAR"]); 
@@ -107,7 +107,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                     item.TransactionalTextingConsent = Convert.ToString(row["TRANSACTIONAL_TEXTING_CONSENT"]); 
                     item.MarketingTextingConsent = Convert.ToString(row["MARKETING_TEXTING_CONSENT"]); 
                     item.Filler0 = Convert.ToString(row["FILLER0"]); 
-                    item.ServiceBureauFEE = Convert.ToSingle(row["SBFEE"]); 
+                    item.ServiceBureauFEE = Convert.ToSingle(DbValue(row["SBFEE"])); 
                     item.RTApprovalStatus = Convert.ToString(row["RT_APPROVAL_STATUS"]); 
                     item.AdvanceApprovalStatus = Convert.ToString(row["ADVANCE_APPROVAL_STATUS"]); 
                     item.CardDisbursement = Convert.ToString(row["CARD_DISBURSEMENT"]); 
@@ -117,9 +117,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                     item.RecordData = Convert.ToString(row["RECORDDATA"]); 
                     item.TpgResponse = Convert.ToString(row["TPG_RESPONSE"]); 
                     item.AddInt = Convert.ToString(row["ADDINT"]); 
-                    item.AddDate = Convert.ToDateTime(row["ADDDTE"]); 
+                    item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"])); 
                     item.UpdateInt = Convert.ToString(row["UPDINT"]); 
-                    item.UpdateDate = Convert.ToDateTime(row["UPDDTE"]); 
+                    item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"])); 
                     item.Notes = Convert.ToString(row["NOTES"]); 
                     item.ChangeSb = Convert.ToString(row["CHANGE_SB"]); 
             } catch (Exception x) {

@@ -23,11 +23,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {  
-                    item.OrgGroupID = Convert.ToInt32(row["OrgGroupId"]); 
-                    item.CreatedUserID = Convert.ToInt32(row["CreatedUserId"]); 
+                    item.OrgGroupID = Convert.ToInt32(DbValue(row["OrgGroupId"])); 
+                    item.CreatedUserID = Convert.ToInt32(DbValue(row["CreatedUserId"])); 
                     item.Description = Convert.ToString(row["Description"]); 
-                    item.SharedByOffice = Convert.ToBoolean(row["SharedByOffice"]); 
-                    item.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]); 
+                    item.SharedByOffice = Convert.ToBoolean(DbValue(row["SharedByOffice"])); 
+                    item.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"])); 
             } catch (Exception x) {
                 Console.WriteLine(x.Message);
             }

@@ -23,9 +23,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {  
-                    item.OrgGroupID = Convert.ToInt32(row["OrgGroupId"]); 
-                    item.OfficeID = Convert.ToInt32(row["OfficeId"]); 
-                    item.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]); 
+                    item.OrgGroupID = Convert.ToInt32(DbValue(row["OrgGroupId"])); 
+                    item.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"])); 
+                    item.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"])); 
             } catch (Exception x) {
                 Console.WriteLine(x.Message);
             }

@@ -24,7 +24,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returnValue.FOIAExtractPartnerID = Convert.ToInt32(row["FOIA_EXTRACT_PARTNERID"]);
+                returnValue.FOIAExtractPartnerID = Convert.ToInt32(DbValue(row["FOIA_EXTRACT_PARTNERID"]));
                 returnValue.CustID = Convert.ToString(row["CUST_ID"]);
                 returnValue.FirstName = Convert.ToString(row["FIRST_NAME"]);
                 returnValue.MiddleName = Convert.ToString(row["MIDDLE_NAME"]);
@@ -35,9 +35,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 returnValue.ProfType = Convert.ToString(row["PROF_TYPE"]);
                 returnValue.EmailAddress = Convert.ToString(row["EMAIL_ADDR"]);
                 returnValue.AddInt = Convert.ToString(row["ADDINT"]);
-                returnValue.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                returnValue.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 returnValue.UpdateInt = Convert.ToString(row["UPDINT"]);
-                returnValue.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                returnValue.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 returnValue.Notes = Convert.ToString(row["NOTES"]);
                 returnValue.Comments = Convert.ToString(row["COMMENTS"]);
             }

@@ -24,21 +24,21 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returnValue.FolderID = Convert.ToInt64(row["FolderId"]);
-                returnValue.ParentFolderID = Convert.ToInt64(row["ParentFolderId"]);
+                returnValue.FolderID = Convert.ToInt64(DbValue(row["FolderId"]));
+                returnValue.ParentFolderID = Convert.ToInt64(DbValue(row["ParentFolderId"]));
                 returnValue.FolderName = Convert.ToString(row["FolderName"]);
-                returnValue.IsFolder = Convert.ToBoolean(row["IsFolder"]);
+                returnValue.IsFolder = Convert.ToBoolean(DbValue(row["IsFolder"]));
                 returnValue.FilePath = Convert.ToString(row["FilePath"]);
                 returnValue.FileExt = Convert.ToString(row["FileExt"]);
-                returnValue.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
-                returnValue.LastModifiedDate = Convert.ToDateTime(row["LastModifiedDate"]);
-                returnValue.ReadPermission = Convert.ToBoolean(row["ReadPermission"]);
-                returnValue.WritePermission = Convert.ToBoolean(row["WritePermission"]);
-                returnValue.IsActive = Convert.ToBoolean(row["IsActive"]);
-                returnValue.UserID = Convert.ToInt32(row["UserId"]);
+                returnValue.CreatedDate = Convert.ToDateTime(DbValue(row["CreatedDate"]));
+                returnValue.LastModifiedDate = Convert.ToDateTime(DbValue(row["LastModifiedDate"]));
+                returnValue.ReadPermission = Convert.ToBoolean(DbValue(row["ReadPermission"]));
+                returnValue.WritePermission = Convert.ToBoolean(DbValue(row["WritePermission"]));
+                returnValue.IsActive = Convert.ToBoolean(DbValue(row["IsActive"]));
+                returnValue.UserID = Convert.ToInt32(DbValue(row["UserId"]));
                 returnValue.Data = row["Data"];
-                returnValue.OfficeID = Convert.ToInt32(row["OfficeId"]);
-                returnValue.IsScanned = Convert.ToBoolean(row["IsScanned"]);
+                returnValue.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
+                returnValue.IsScanned = Convert.ToBoolean(DbValue(row["IsScanned"]));
             }
             catch (Exception e)
             {

@@ -24,10 +24,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returnValue.PrintSetID = Convert.ToInt32(row["PrintSetId"]);
-                returnValue.Form = Convert.ToInt32(row["Form"]);
-                returnValue.PrintSequence = Convert.ToInt32(row["PrintSequence"]);
-                returnValue.NumberOfCopies = Convert.ToInt32(row["NumberOfCopies"]);
+                returnValue.PrintSetID = Convert.ToInt32(DbValue(row["PrintSetId"]));
+                returnValue.Form = Convert.ToInt32(DbValue(row["Form"]));
+                returnValue.PrintSequence = Convert.ToInt32(DbValue(row["PrintSequence"]));
+                returnValue.NumberOfCopies = Convert.ToInt32(DbValue(row["NumberOfCopies"]));
             }
             catch (Exception e)
             {

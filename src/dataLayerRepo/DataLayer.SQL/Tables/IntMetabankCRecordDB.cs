@@ -24,30 +24,30 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returnValue.IntMetabankCRecordID = Convert.ToInt32(row["INT_METABANK_C_RECORDID"]);
+                returnValue.IntMetabankCRecordID = Convert.ToInt32(DbValue(row["INT_METABANK_C_RECORDID"]));
                 returnValue.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                returnValue.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                returnValue.OfficeID = Convert.ToInt32(row["OFFICEID"]);
-                returnValue.ReturnID = Convert.ToInt32(row["RETURNID"]);
+                returnValue.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                returnValue.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                returnValue.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
                 returnValue.Type = Convert.ToString(row["TYPE"]);
                 returnValue.SubType = Convert.ToString(row["SUBTYPE"]);
                 returnValue.OfficeEfin = Convert.ToString(row["OFFICE_EFIN"]);
                 returnValue.ParentOfficeEfin = Convert.ToString(row["PARENT_OFFICE_EFIN"]);
-                returnValue.CustomerId = Convert.ToInt32(row["CUSTOMER_ID"]);
+                returnValue.CustomerId = Convert.ToInt32(DbValue(row["CUSTOMER_ID"]));
                 returnValue.SocialSecurityNumber = Convert.ToString(row["SOCIAL_SECURITY_NUMBER"]);
                 returnValue.CheckNumber = Convert.ToString(row["CHECK_NUMBER"]);
                 returnValue.CheckDate = Convert.ToString(row["CHECK_DATE"]);
-                returnValue.Amount = Convert.ToSingle(row["AMOUNT"]);
+                returnValue.Amount = Convert.ToSingle(DbValue(row["AMOUNT"]));
                 returnValue.PriorCheckNumber = Convert.ToString(row["PRIOR_CHECK_NUMBER"]);
-                returnValue.AuthorizationNumber = Convert.ToInt32(row["AUTHORIZATION_NUMBER"]);
+                returnValue.AuthorizationNumber = Convert.ToInt32(DbValue(row["AUTHORIZATION_NUMBER"]));
                 returnValue.ActionDate = Convert.ToString(row["ACTION_DATE"]);
                 returnValue.ReasonCode = Convert.ToString(row["REASON_CODE"]);
                 returnValue.AlternateTaxpayerId = Convert.ToString(row["ALTERNATE_TAXPAYER_ID"]);
                 returnValue.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
                 returnValue.AddInt = Convert.ToString(row["ADDINT"]);
-                returnValue.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                returnValue.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 returnValue.UpdateInt = Convert.ToString(row["UPDINT"]);
-                returnValue.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                returnValue.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 returnValue.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception e)

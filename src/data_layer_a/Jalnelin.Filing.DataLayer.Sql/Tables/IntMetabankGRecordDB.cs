@@ -18,10 +18,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var retVal = new IntMetabankGRecord();
             try 
             {
-                 retVal.IntMetabankFileresponseRecordID = Convert.ToInt32(row["INT_METABANK_FILERESPONSE_RECORDID"]);
+                 retVal.IntMetabankFileresponseRecordID = Convert.ToInt32(DbValue(row["INT_METABANK_FILERESPONSE_RECORDID"]));
                  retVal.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
                  retVal.ProcessDate = ToDate(row["PROCDTE"]);
-                 retVal.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                 retVal.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                  retVal.Type = Convert.ToString(row["TYPE"]);
                  retVal.SubType = Convert.ToString(row["SUBTYPE"]);
                  retVal.ResponseCode = Convert.ToString(row["RESPONSE_CODE"]);

@@ -17,10 +17,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var result = new IntRcb9Record();
             try
             {
-                result.IntRcb9RecordID = Convert.ToInt32(row["INT_RCB_9_RECORDID"]);
+                result.IntRcb9RecordID = Convert.ToInt32(DbValue(row["INT_RCB_9_RECORDID"]));
                 result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                result.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                result.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                result.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 result.RecordType = Convert.ToString(row["RECTYPE"]);
                 result.SubType = Convert.ToString(row["SUBTYPE"]);
                 result.ReceivedSubType = Convert.ToString(row["RCVDSUBTYPE"]);
@@ -46,9 +46,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 result.IsPREAck = Convert.ToString(row["ISPREACK"]);
                 result.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 result.AddInt = Convert.ToString(row["ADDINT"]);
-                result.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                result.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 result.UpdateInt = Convert.ToString(row["UPDINT"]);
-                result.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                result.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 result.Notes = Convert.ToString(row["NOTES"]);
             }
             catch(Exception e)

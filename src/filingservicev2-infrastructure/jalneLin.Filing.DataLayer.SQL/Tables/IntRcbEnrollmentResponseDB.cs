@@ -17,10 +17,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             var result = new IntRcbEnrollmentResponse();
             try
             {
-                result.IntRcbEnrollmentResponseID = Convert.ToInt32(row["INT_RCB_ENROLLMENT_RESPONSEID"]);
+                result.IntRcbEnrollmentResponseID = Convert.ToInt32(DbValue(row["INT_RCB_ENROLLMENT_RESPONSEID"]));
                 result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                result.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                result.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                result.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 result.MasterEFIN = Convert.ToString(row["MASTEREFIN"]);
                 result.EFIN = Convert.ToString(row["EFIN"]);
                 result.ProcessingYear = Convert.ToString(row["PROCESSING_YEAR"]);
@@ -33,12 +33,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 result.RcbProgramName = Convert.ToString(row["RCB_PROGRAM_NAME"]);
                 result.RcbProgramApprovedStatus = Convert.ToString(row["RCB_PROGRAM_APPROVED_STATUS"]);
                 result.ComplianceIndicator = Convert.ToString(row["COMPLIANCE_INDICATOR"]);
-                result.BankFee = Convert.ToSingle(row["BANKFEE"]);
+                result.BankFee = Convert.ToSingle(DbValue(row["BANKFEE"]));
                 result.XmlResponse = Convert.ToString(row["XML_RESPONSE"]);
                 result.AddInt = Convert.ToString(row["ADDINT"]);
-                result.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                result.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 result.UpdateInt = Convert.ToString(row["UPDINT"]);
-                result.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                result.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 result.Notes = Convert.ToString(row["NOTES"]);
             }
             catch(Exception e)

@@ -22,18 +22,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returntradingp.ReturnID = Convert.ToInt32(row["ReturnID"]);
-                returntradingp.TradingPID = Convert.ToInt32(row["TradingPID"]);
+                returntradingp.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
+                returntradingp.TradingPID = Convert.ToInt32(DbValue(row["TradingPID"]));
                 returntradingp.SubmissionID = Convert.ToString(row["SubmissionID"]);
-                returntradingp.TradingPStatus = Convert.ToInt32(row["TradingPStatus"]);
-                returntradingp.SentTransmissionID = Convert.ToInt64(row["SentTransmissionID"]);
-                returntradingp.RecordedTransmissionID = Convert.ToInt64(row["RecdTransmissionID"]);
+                returntradingp.TradingPStatus = Convert.ToInt32(DbValue(row["TradingPStatus"]));
+                returntradingp.SentTransmissionID = Convert.ToInt64(DbValue(row["SentTransmissionID"]));
+                returntradingp.RecordedTransmissionID = Convert.ToInt64(DbValue(row["RecdTransmissionID"]));
                 returntradingp.AckResponse = Convert.ToString(row["AckResponse"]);
                 returntradingp.SubResponse = Convert.ToString(row["SubResponse"]);
                 returntradingp.PackResponse = Convert.ToString(row["PackResponse"]);
-                returntradingp.RetryCount = Convert.ToInt32(row["RetryCount"]);
-                returntradingp.Timestamp = Convert.ToDateTime(row["Timestamp"]);
-                returntradingp.CreatedTimestamp = Convert.ToDateTime(row["CreatedTimestamp"]);
+                returntradingp.RetryCount = Convert.ToInt32(DbValue(row["RetryCount"]));
+                returntradingp.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
+                returntradingp.CreatedTimestamp = Convert.ToDateTime(DbValue(row["CreatedTimestamp"]));
                 returntradingp.UpdateSource = Convert.ToString(row["UpdateSource"]);
 
             }

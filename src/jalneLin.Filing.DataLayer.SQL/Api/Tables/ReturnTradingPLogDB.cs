@@ -22,19 +22,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returntradingplog.LogID = Convert.ToInt64(row["LogID"]);
-                returntradingplog.ReturnID = Convert.ToInt32(row["ReturnID"]);
-                returntradingplog.TradingPID = Convert.ToInt32(row["TradingPID"]);
+                returntradingplog.LogID = Convert.ToInt64(DbValue(row["LogID"]));
+                returntradingplog.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
+                returntradingplog.TradingPID = Convert.ToInt32(DbValue(row["TradingPID"]));
                 returntradingplog.SubmissionID = Convert.ToString(row["SubmissionID"]);
-                returntradingplog.TradingPStatus = Convert.ToInt32(row["TradingPStatus"]);
-                returntradingplog.SentTransmissionID = Convert.ToInt64(row["SentTransmissionID"]);
-                returntradingplog.RecordedTransmissionID = Convert.ToInt64(row["RecdTransmissionID"]);
+                returntradingplog.TradingPStatus = Convert.ToInt32(DbValue(row["TradingPStatus"]));
+                returntradingplog.SentTransmissionID = Convert.ToInt64(DbValue(row["SentTransmissionID"]));
+                returntradingplog.RecordedTransmissionID = Convert.ToInt64(DbValue(row["RecdTransmissionID"]));
                 returntradingplog.AckResponse = Convert.ToString(row["AckResponse"]);
                 returntradingplog.SubResponse = Convert.ToString(row["SubResponse"]);
                 returntradingplog.PackResponse = Convert.ToString(row["PackResponse"]);
-                returntradingplog.RetryCount = Convert.ToInt32(row["RetryCount"]);
-                returntradingplog.Timestamp = Convert.ToDateTime(row["Timestamp"]);
-                returntradingplog.CreatedTimestamp = Convert.ToDateTime(row["CreatedTimestamp"]);
+                returntradingplog.RetryCount = Convert.ToInt32(DbValue(row["RetryCount"]));
+                returntradingplog.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
+                returntradingplog.CreatedTimestamp = Convert.ToDateTime(DbValue(row["CreatedTimestamp"]));
                 returntradingplog.UpdateSource = Convert.ToString(row["UpdateSource"]);
 
             }

@@ -22,17 +22,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returntradingpqueue.ReturnID = Convert.ToInt32(row["ReturnID"]);
-                returntradingpqueue.TradingPID = Convert.ToInt32(row["TradingPID"]);
-                returntradingpqueue.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-                returntradingpqueue.SentTransmissionID = Convert.ToInt64(row["SentTransmissionID"]);
-                returntradingpqueue.RecordedTransmissionID = Convert.ToInt64(row["RecdTransmissionID"]);
+                returntradingpqueue.ReturnID = Convert.ToInt32(DbValue(row["ReturnID"]));
+                returntradingpqueue.TradingPID = Convert.ToInt32(DbValue(row["TradingPID"]));
+                returntradingpqueue.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
+                returntradingpqueue.SentTransmissionID = Convert.ToInt64(DbValue(row["SentTransmissionID"]));
+                returntradingpqueue.RecordedTransmissionID = Convert.ToInt64(DbValue(row["RecdTransmissionID"]));
                 returntradingpqueue.SubmissionID = Convert.ToString(row["SubmissionID"]);
-                returntradingpqueue.Status = Convert.ToInt32(row["Status"]);
-                returntradingpqueue.GetAckAttempts = Convert.ToInt32(row["GetAckAttempts"]);
-                returntradingpqueue.SendSubmissionAttempts = Convert.ToInt32(row["SendSubmissionAttempts"]);
-                returntradingpqueue.Timestamp = Convert.ToDateTime(row["Timestamp"]);
-                returntradingpqueue.CreatedTimestamp = Convert.ToDateTime(row["CreatedTimestamp"]);
+                returntradingpqueue.Status = Convert.ToInt32(DbValue(row["Status"]));
+                returntradingpqueue.GetAckAttempts = Convert.ToInt32(DbValue(row["GetAckAttempts"]));
+                returntradingpqueue.SendSubmissionAttempts = Convert.ToInt32(DbValue(row["SendSubmissionAttempts"]));
+                returntradingpqueue.Timestamp = Convert.ToDateTime(DbValue(row["Timestamp"]));
+                returntradingpqueue.CreatedTimestamp = Convert.ToDateTime(DbValue(row["CreatedTimestamp"]));
 
             }
             catch(System.Exception ex)

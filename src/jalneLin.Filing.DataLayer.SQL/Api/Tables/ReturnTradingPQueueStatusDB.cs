@@ -22,7 +22,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returntradingpqueuestatus.StatusID = Convert.ToInt32(row["StatusID"]);
+                returntradingpqueuestatus.StatusID = Convert.ToInt32(DbValue(row["StatusID"]));
                 returntradingpqueuestatus.Description = Convert.ToString(row["Description"]);
 
             }

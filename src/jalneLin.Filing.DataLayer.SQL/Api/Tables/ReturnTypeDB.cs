@@ -22,7 +22,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                returntype.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
+                returntype.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
                 returntype.Description = Convert.ToString(row["Description"]);
                 returntype.TaxedEntity = Convert.ToString(row["TaxedEntity"]);
                 returntype.JurisdictionGroup = Convert.ToString(row["JurisGroup"]);
@@ -31,7 +31,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 returntype.Classification = Convert.ToString(row["Classification"]);
                 returntype.PackageDescription = Convert.ToString(row["PackageDescription"]);
                 returntype.SchemaFile = Convert.ToString(row["SchemaFile"]);
-                returntype.Approved = Convert.ToBoolean(row["Approved"]);
+                returntype.Approved = Convert.ToBoolean(DbValue(row["Approved"]));
                 returntype.CanResubmit = Convert.ToString(row["CanResubmit"]);
 
             }

@@ -22,8 +22,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TempRefundoPriorYearFunding model = new TempRefundoPriorYearFunding();
             try
             {
-                model.TempRefundoPriorYearFundingID = Convert.ToInt32(row["TEMP_REFUNDO_PRIOR_YEAR_FUNDINGID"]);
-                model.PRPriorYearFundingID = Convert.ToInt32(row["PR_PRIOR_YEAR_FUNDINGID"]);
+                model.TempRefundoPriorYearFundingID = Convert.ToInt32(DbValue(row["TEMP_REFUNDO_PRIOR_YEAR_FUNDINGID"]));
+                model.PRPriorYearFundingID = Convert.ToInt32(DbValue(row["PR_PRIOR_YEAR_FUNDINGID"]));
                 model.PriorYearFundingEROEFIN = Convert.ToString(row["PRIOR_YEAR_ERO_EFIN"]);
                 model.PriorYearFundingTaxpayerName = Convert.ToString(row["PRIOR_YEAR_FUNDING_TAXPAYER_NAME"]);
                 model.PriorYearFundingTaxpayerSsn = Convert.ToString(row["PRIOR_YEAR_FUNDING_TAXPAYER_SSN"]);

@@ -22,13 +22,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TempRejectedReturnsAckRuleNumbers model = new TempRejectedReturnsAckRuleNumbers();
             try
             {
-                model.TempRejectedReturnsAckRuleNumbersID = Convert.ToInt32(row["TEMP_REJECTED_RETURNS_ACK_RULE_NUMBERSID"]);
-                model.ReturnID = Convert.ToInt32(row["RETURN_ID"]);
-                model.OfficeID = Convert.ToInt32(row["OFFICE_ID"]);
+                model.TempRejectedReturnsAckRuleNumbersID = Convert.ToInt32(DbValue(row["TEMP_REJECTED_RETURNS_ACK_RULE_NUMBERSID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURN_ID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICE_ID"]));
                 model.ReturnType = Convert.ToString(row["RETURN_TYPE"]);
                 model.RuleNumbers = Convert.ToString(row["RULE_NUMBERS"]);
                 model.AckResponse = Convert.ToString(row["ACK_RESPONSE"]);
-                model.ApproximateAckDateTime = Convert.ToDateTime(row["APPROXIMATE_ACK_DATE_TIME"]);
+                model.ApproximateAckDateTime = Convert.ToDateTime(DbValue(row["APPROXIMATE_ACK_DATE_TIME"]));
                 model.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
                 
             }

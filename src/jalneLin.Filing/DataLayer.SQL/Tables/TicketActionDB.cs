@@ -22,12 +22,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TicketAction model = new TicketAction();
             try
             {
-                model.TicketActionID = Convert.ToInt32(row["TICKETACTIONID"]);
-                model.TicketID = Convert.ToInt32(row["TICKETID"]);
+                model.TicketActionID = Convert.ToInt32(DbValue(row["TICKETACTIONID"]));
+                model.TicketID = Convert.ToInt32(DbValue(row["TICKETID"]));
                 model.Action = Convert.ToString(row["TICKETACTION"]);
                 model.Username = Convert.ToString(row["USERNAME"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 
             }

@@ -53,9 +53,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.TechLevel = Convert.ToInt32(NullToDefault(row["TECH_LEVEL"]));
                 model.Comments = Convert.ToString(row["COMMENTS"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdateInt = Convert.ToString(row["UPDINT"]);
-                model.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 
             }

@@ -19,10 +19,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-                intRcbRecord.IntRcb1RecordID = Convert.ToInt32(row["INT_RCB_1_RECORDID"]);
+                intRcbRecord.IntRcb1RecordID = Convert.ToInt32(DbValue(row["INT_RCB_1_RECORDID"]));
                 intRcbRecord.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                intRcbRecord.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-                intRcbRecord.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+                intRcbRecord.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+                intRcbRecord.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                 intRcbRecord.RecordType = Convert.ToString(row["RECTYPE"]);
                 intRcbRecord.SubType = Convert.ToString(row["SUBTYPE"]);
                 intRcbRecord.Filler0 = Convert.ToString(row["FILLER0"]);
@@ -111,9 +111,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 intRcbRecord.Filler6 = Convert.ToString(row["FILLER6"]);
                 intRcbRecord.RecordData = Convert.ToString(row["RECORD_DATA"]);
                 intRcbRecord.AddInt = Convert.ToString(row["ADDINT"]);
-                intRcbRecord.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                intRcbRecord.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 intRcbRecord.UpdateInt = Convert.ToString(row["UPDINT"]);
-                intRcbRecord.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                intRcbRecord.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 intRcbRecord.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

@@ -15,7 +15,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			var item = new AllowResubmit();
 			try
 			{
-				item.ID = Convert.ToInt32(row["ID"]);
+				item.ID = Convert.ToInt32(DbValue(row["ID"]));
 				item.Code = Convert.ToString(row["CODE"]);
 				item.Description = Convert.ToString(row["DESCRIPTION"]);
 			}

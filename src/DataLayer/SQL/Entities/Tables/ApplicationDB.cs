@@ -15,10 +15,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			var item = new Application();
 			try
 			{
-				item.ApplicationID = Convert.ToInt32(row["ApplicationId"]);
+				item.ApplicationID = Convert.ToInt32(DbValue(row["ApplicationId"]));
 				item.ApplicationName = Convert.ToString(row["ApplicationName"]);
-				item.ProcessMef = Convert.ToBoolean(row["ProcessMef"]);
-				item.ProcessImage = Convert.ToBoolean(row["ProcessImage"]);
+				item.ProcessMef = Convert.ToBoolean(DbValue(row["ProcessMef"]));
+				item.ProcessImage = Convert.ToBoolean(DbValue(row["ProcessImage"]));
 			}
 			catch (Exception e)
 			{

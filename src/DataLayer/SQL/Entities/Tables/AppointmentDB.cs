@@ -15,22 +15,22 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			var item = new Appointment();
 			try
 			{
-				item.AppointmentID = Convert.ToInt64(row["AppointmentId"]);
-				item.Type = Convert.ToInt32(row["Type"]);
-				item.StartDate = Convert.ToDateTime(row["StartDate"]);
-				item.EndDate = Convert.ToDateTime(row["EndDate"]);
-				item.AllDay = Convert.ToBoolean(row["AllDay"]);
+				item.AppointmentID = Convert.ToInt64(DbValue(row["AppointmentId"]));
+				item.Type = Convert.ToInt32(DbValue(row["Type"]));
+				item.StartDate = Convert.ToDateTime(DbValue(row["StartDate"]));
+				item.EndDate = Convert.ToDateTime(DbValue(row["EndDate"]));
+				item.AllDay = Convert.ToBoolean(DbValue(row["AllDay"]));
 				item.Subject = Convert.ToString(row["Subject"]);
 				item.Location = Convert.ToString(row["Location"]);
 				item.Description = Convert.ToString(row["Description"]);
-				item.Status = Convert.ToInt32(row["Status"]);
-				item.Label = Convert.ToInt32(row["Label"]);
-				item.ResourceID = Convert.ToInt32(row["ResourceID"]);
+				item.Status = Convert.ToInt32(DbValue(row["Status"]));
+				item.Label = Convert.ToInt32(DbValue(row["Label"]));
+				item.ResourceID = Convert.ToInt32(DbValue(row["ResourceID"]));
 				item.ResourceIDs = Convert.ToString(row["ResourceIDs"]);
 				item.ReminderInfo = Convert.ToString(row["ReminderInfo"]);
 				item.RecurrenceInfo = Convert.ToString(row["RecurrenceInfo"]);
 				item.OfficeID = Convert.ToString(row["OfficeId"]);
-				item.UserID = Convert.ToInt32(row["UserID"]);
+				item.UserID = Convert.ToInt32(DbValue(row["UserID"]));
 			}
 			catch (Exception e)
 			{

@@ -15,7 +15,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			var item = new AtlasGuid();
 			try
 			{
-				item.ReturnID = Convert.ToInt32(row["returnId"]);
+				item.ReturnID = Convert.ToInt32(DbValue(row["returnId"]));
 				item.GuidString = Convert.ToString(row["GuidString"]);
 			}
 			catch (Exception e)

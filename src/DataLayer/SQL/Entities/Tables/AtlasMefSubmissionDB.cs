@@ -16,9 +16,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			try
 			{
 				item.Mailbox = Convert.ToString(row["MAILBOX"]);
-				item.ReturnID = Convert.ToInt32(row["ReturnId"]);
+				item.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
 				item.NTSRSN = Convert.ToString(row["NTSRSN"]);
-				item.AckSend = Convert.ToBoolean(row["AckSend"]);
+				item.AckSend = Convert.ToBoolean(DbValue(row["AckSend"]));
 				item.AckRequestXml = Convert.ToString(row["AckRequestXml"]);
 				item.AckResponseXml = Convert.ToString(row["AckResponseXml"]);
 			}

@@ -15,7 +15,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			var item = new AtlasReturnGuid();
 			try
 			{
-				item.ReturnID = Convert.ToInt32(row["ReturnId"]);
+				item.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
 				item.GuidString = Convert.ToString(row["GuidString"]);
 			}
 			catch (Exception e)

@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-            result.StateStatusID = Convert.ToInt32(row["STATE_STATUSID"]);
+            result.StateStatusID = Convert.ToInt32(DbValue(row["STATE_STATUSID"]));
             result.Status = Convert.ToString(row["STATUS"]);
             result.Description = Convert.ToString(row["DESCRIPTION"]);
 

@@ -20,20 +20,20 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-            result.SYSSetID = Convert.ToInt32(row["SYSSETID"]);
-            result.TaxYear = Convert.ToInt32(row["TAXYEAR"]);
+            result.SYSSetID = Convert.ToInt32(DbValue(row["SYSSETID"]));
+            result.TaxYear = Convert.ToInt32(DbValue(row["TAXYEAR"]));
             result.PortalSupportEmailAddress = Convert.ToString(row["PORTAL_SUPPORT_EMAIL_ADDRESS"]);
             result.PortalSupportEmailPassword = Convert.ToString(row["PORTAL_SUPPORT_EMAIL_PASSWORD"]);
-            result.PortalSupportEmailPort = Convert.ToInt32(row["PORTAL_SUPPORT_EMAIL_PORT"]);
+            result.PortalSupportEmailPort = Convert.ToInt32(DbValue(row["PORTAL_SUPPORT_EMAIL_PORT"]));
             result.PortalSupportEmailSmtp = Convert.ToString(row["PORTAL_SUPPORT_EMAIL_SMTP"]);
             result.PortalSupportOnboardingEmailAddress = Convert.ToString(row["PORTAL_SUPPORT_ONBOARDING_EMAIL_ADDRESS"]);
             result.PortalSupportOnboardingEmailPassword = Convert.ToString(row["PORTAL_SUPPORT_ONBOARDING_EMAIL_PASSWORD"]);
-            result.PortalSupportOnboardingEmailPort = Convert.ToInt32(row["PORTAL_SUPPORT_ONBOARDING_EMAIL_PORT"]);
+            result.PortalSupportOnboardingEmailPort = Convert.ToInt32(DbValue(row["PORTAL_SUPPORT_ONBOARDING_EMAIL_PORT"]));
             result.PortalSupportOnboardingEmailSmtp = Convert.ToString(row["PORTAL_SUPPORT_ONBOARDING_EMAIL_SMTP"]);
             result.TwilioAccountSid = Convert.ToString(row["TWILIO_ACCOUNT_SID"]);
             result.TwilioAccountToken = Convert.ToString(row["TWILIO_ACCOUNT_TOKEN"]);
             result.TwilioAccountPhoneNumber = Convert.ToString(row["TWILIO_ACCOUNT_PHONE_NUMBER"]);
-            result.MaximumPasswordResetCount = Convert.ToInt32(row["MAXIMUM_PASSWORD_RESET_COUNT"]);
+            result.MaximumPasswordResetCount = Convert.ToInt32(DbValue(row["MAXIMUM_PASSWORD_RESET_COUNT"]));
             result.AuthorizeNetApiLoginId = Convert.ToString(row["AUTHORIZE_NET_API_LOGIN_ID"]);
             result.AuthorizeNetApiTransactionKey = Convert.ToString(row["AUTHORIZE_NET_API_TRANSACTION_KEY"]);
             result.AuthorizeNetApiEnvironment = Convert.ToString(row["AUTHORIZE_NET_API_ENVIRONMENT"]);

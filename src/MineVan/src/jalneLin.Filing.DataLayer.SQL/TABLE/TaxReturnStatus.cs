@@ -20,13 +20,13 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-            result.StatusTaxReturn = Convert.ToInt32(row["TAX_RETURN_STATUS"]);
-            result.Status = Convert.ToInt32(row["STATUS"]);
+            result.StatusTaxReturn = Convert.ToInt32(DbValue(row["TAX_RETURN_STATUS"]));
+            result.Status = Convert.ToInt32(DbValue(row["STATUS"]));
             result.Description = Convert.ToString(row["DESCRIPTION"]);
             result.AddInt = Convert.ToString(row["ADDINT"]);
-            result.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+            result.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
             result.UpdateInt = Convert.ToString(row["UPDINT"]);
-            result.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+            result.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
             result.Notes = Convert.ToString(row["NOTES"]);
 
             }

@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-            result.TaxSeasonChecklistID = Convert.ToInt32(row["TAX_SEASON_CHECKLISTID"]);
+            result.TaxSeasonChecklistID = Convert.ToInt32(DbValue(row["TAX_SEASON_CHECKLISTID"]));
             result.ChecklistItemDesc = Convert.ToString(row["CHECKLIST_ITEM_DESC"]);
             if (row["CHECKLIST_ITEM_COMPLETED"] != DBNull.Value)
                 result.ChecklistItemCompleted = Convert.ToDateTime(row["CHECKLIST_ITEM_COMPLETED"]);

@@ -20,11 +20,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-            result.TempBankAppCurrentRejectsCPID = Convert.ToInt32(row["TEMP_BANK_APP_CURRENT_REJECTS_CPID"]);
+            result.TempBankAppCurrentRejectsCPID = Convert.ToInt32(DbValue(row["TEMP_BANK_APP_CURRENT_REJECTS_CPID"]));
             result.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
             result.TaxpayerName = Convert.ToString(row["TAXPAYER_NAME"]);
             result.Bank = Convert.ToString(row["BANK"]);
-            result.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+            result.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
             result.EroPhoneNumber = Convert.ToString(row["ERO_PHONE_NUMBER"]);
             result.EroCity = Convert.ToString(row["ERO_CITY"]);
             result.EroState = Convert.ToString(row["ERO_STATE"]);
@@ -38,7 +38,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             result.RejectCode8 = Convert.ToString(row["REJECT_CODE_8"]);
             result.RejectCode9 = Convert.ToString(row["REJECT_CODE_9"]);
             result.RejectCode10 = Convert.ToString(row["REJECT_CODE_10"]);
-            result.LatestRejectAdddte = Convert.ToDateTime(row["LATEST_REJECT_ADDDTE"]);
+            result.LatestRejectAdddte = Convert.ToDateTime(DbValue(row["LATEST_REJECT_ADDDTE"]));
             result.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
 
             }

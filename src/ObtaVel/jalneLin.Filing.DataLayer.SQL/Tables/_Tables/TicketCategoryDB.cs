@@ -22,23 +22,23 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TicketCategory r = new TicketCategory();
             try
             {
-                r.TicketCategoryID = Convert.ToInt32(row["TICKETCATEGORYID"]);
+                r.TicketCategoryID = Convert.ToInt32(DbValue(row["TICKETCATEGORYID"]));
 
                 r.TicketCategoryCode = Convert.ToString(row["TICKETCATEGORYCODE"]);
 
                 r.TicketCategoryDescription = Convert.ToString(row["TICKETCATEGORYDESC"]);
 
-                r.SortOrder = Convert.ToInt32(row["SORTORDER"]);
+                r.SortOrder = Convert.ToInt32(DbValue(row["SORTORDER"]));
 
-                r.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                r.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 r.AddInt = Convert.ToString(row["ADDINT"]);
 
-                r.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                r.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 
                 r.UpdateInt = Convert.ToString(row["UPDINT"]);
 
-                r.CategoryParentID = Convert.ToInt32(row["CATEGORYPARENTID"]);
+                r.CategoryParentID = Convert.ToInt32(DbValue(row["CATEGORYPARENTID"]));
 
             }
             catch (Exception ex)

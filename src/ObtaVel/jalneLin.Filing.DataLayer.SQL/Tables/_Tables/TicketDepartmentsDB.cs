@@ -22,7 +22,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TicketDepartments r = new TicketDepartments();
             try
             {
-                r.TicketDepartmentsID = Convert.ToInt32(row["TICKETDEPARTMENTSID"]);
+                r.TicketDepartmentsID = Convert.ToInt32(DbValue(row["TICKETDEPARTMENTSID"]));
 
                 r.DepartmentCode = Convert.ToString(row["DEPARTMENT_CODE"]);
 
@@ -30,11 +30,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
                 r.ResponsibleInitials = Convert.ToString(row["RESPONSIBLE_INITIALS"]);
 
-                r.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                r.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 r.AddInt = Convert.ToString(row["ADDINT"]);
 
-                r.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                r.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 
                 r.UpdateInt = Convert.ToString(row["UPDINT"]);
 

@@ -22,9 +22,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TicketFiles r = new TicketFiles();
             try
             {
-                r.TicketFilesID = Convert.ToInt32(row["TICKETFILESID"]);
+                r.TicketFilesID = Convert.ToInt32(DbValue(row["TICKETFILESID"]));
 
-                r.TicketID = Convert.ToInt32(row["TICKETID"]);
+                r.TicketID = Convert.ToInt32(DbValue(row["TICKETID"]));
 
                 r.Name = Convert.ToString(row["NAME"]);
 
@@ -34,11 +34,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
                 r.AddInt = Convert.ToString(row["ADDINT"]);
 
-                r.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                r.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 r.UpdateInt = Convert.ToString(row["UPDINT"]);
 
-                r.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                r.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 
                 r.Notes = Convert.ToString(row["NOTES"]);
 

@@ -22,17 +22,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TicketPriority r = new TicketPriority();
             try
             {
-                r.TicketPriorityID = Convert.ToInt32(row["TICKETPRIORITYID"]);
+                r.TicketPriorityID = Convert.ToInt32(DbValue(row["TICKETPRIORITYID"]));
 
-                r.PriorityTicket = Convert.ToInt32(row["TICKETPRIORITY"]);
+                r.PriorityTicket = Convert.ToInt32(DbValue(row["TICKETPRIORITY"]));
 
                 r.TicketPriorityDescription = Convert.ToString(row["TICKETPRIORITYDESC"]);
 
-                r.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                r.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 r.AddInt = Convert.ToString(row["ADDINT"]);
 
-                r.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                r.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 
                 r.UpdateInt = Convert.ToString(row["UPDINT"]);
 

@@ -22,15 +22,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TicketStatusCode r = new TicketStatusCode();
             try
             {
-                r.TicketStatusCodeID = Convert.ToInt32(row["TICKETSTATUSCODEID"]);
+                r.TicketStatusCodeID = Convert.ToInt32(DbValue(row["TICKETSTATUSCODEID"]));
 
                 r.CodeTicketStatus = Convert.ToString(row["TICKETSTATUSCODE"]);
 
                 r.TicketStatusDescription = Convert.ToString(row["TICKETSTATUSDESCRIPTION"]);
 
-                r.SortOrder = Convert.ToInt32(row["SORTORDER"]);
+                r.SortOrder = Convert.ToInt32(DbValue(row["SORTORDER"]));
 
-                r.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                r.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 r.AddInt = Convert.ToString(row["ADDINT"]);
 

@@ -22,7 +22,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TpgErrorCodes r = new TpgErrorCodes();
             try
             {
-                r.TpgErrorCodesID = Convert.ToInt32(row["TPG_ERROR_CODESID"]);
+                r.TpgErrorCodesID = Convert.ToInt32(DbValue(row["TPG_ERROR_CODESID"]));
 
                 r.ErrorCode = Convert.ToString(row["ERROR_CODE"]);
 
@@ -32,11 +32,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
                 r.AddInt = Convert.ToString(row["ADDINT"]);
 
-                r.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                r.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 
                 r.UpdateInt = Convert.ToString(row["UPDINT"]);
 
-                r.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                r.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 
                 r.Notes = Convert.ToString(row["NOTES"]);
 

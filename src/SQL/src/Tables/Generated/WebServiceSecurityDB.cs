@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             WebServiceSecurity webservicesecurity = new WebServiceSecurity();
             try
             {
-                webservicesecurity.WebServiceSecurityID = Convert.ToInt32(row["WEB_SERVICE_SECURITYID"]);
+                webservicesecurity.WebServiceSecurityID = Convert.ToInt32(DbValue(row["WEB_SERVICE_SECURITYID"]));
                 webservicesecurity.Username = Convert.ToString(row["USERNAME"]);
                 webservicesecurity.Password = Convert.ToString(row["PASSWORD"]);
                 webservicesecurity.Active = Convert.ToString(row["ACTIVE"]);
@@ -42,9 +42,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 webservicesecurity.TaxReturnReceive = Convert.ToString(row["TAXRETURNRECEIVE"]);
                 webservicesecurity.TaxpayerNotificationSend = Convert.ToString(row["TAXPAYERNOTIFICATIONSEND"]);
                 webservicesecurity.AddInt = Convert.ToString(row["ADDINT"]);
-                webservicesecurity.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                webservicesecurity.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 webservicesecurity.UpdateInt = Convert.ToString(row["UPDINT"]);
-                webservicesecurity.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                webservicesecurity.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 webservicesecurity.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

@@ -19,12 +19,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             WebServiceType webservicetype = new WebServiceType();
             try
             {
-                webservicetype.WebServiceTypeID = Convert.ToInt32(row["WEB_SERVICETYPEID"]);
+                webservicetype.WebServiceTypeID = Convert.ToInt32(DbValue(row["WEB_SERVICETYPEID"]));
                 webservicetype.ServiceType = Convert.ToString(row["SERVICETYPE"]);
                 webservicetype.URL = Convert.ToString(row["URL"]);
                 webservicetype.Token = Convert.ToString(row["TOKEN"]);
-                webservicetype.TokenExpireMinutes = Convert.ToInt32(row["TOKEN_EXPIRE_MINUTES"]);
-                webservicetype.LastTokenDate = Convert.ToDateTime(row["LAST_TOKEN_DATE"]);
+                webservicetype.TokenExpireMinutes = Convert.ToInt32(DbValue(row["TOKEN_EXPIRE_MINUTES"]));
+                webservicetype.LastTokenDate = Convert.ToDateTime(DbValue(row["LAST_TOKEN_DATE"]));
             }
             catch (Exception ex)
             {

@@ -19,11 +19,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             YesNo yesno = new YesNo();
             try
             {
-                yesno.YesNoID = Convert.ToInt32(row["YESNOID"]);
+                yesno.YesNoID = Convert.ToInt32(DbValue(row["YESNOID"]));
                 yesno.Value = Convert.ToString(row["VALUE"]);
                 yesno.Description = Convert.ToString(row["DESCRIPTION"]);
                 yesno.Color = Convert.ToString(row["COLOR"]);
-                yesno.IntegerValue = Convert.ToInt32(row["INTEGER_VALUE"]);
+                yesno.IntegerValue = Convert.ToInt32(DbValue(row["INTEGER_VALUE"]));
             }
             catch (Exception ex)
             {

@@ -19,7 +19,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             ZipCode zipcode = new ZipCode();
             try
             {
-                zipcode.CodeZip = Convert.ToInt32(row[TABLE_NAME]);
+                zipcode.CodeZip = Convert.ToInt32(DbValue(row[TABLE_NAME]));
                 zipcode.City = Convert.ToString(row["City"]);
                 zipcode.State = Convert.ToString(row["State"]);
                 zipcode.County = Convert.ToString(row["County"]);

@@ -31,7 +31,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TradingPTransmissionStatus obj = new TradingPTransmissionStatus();
             try
             {
-                obj.TradingPTransmissionStatusID = Convert.ToInt32(row["TradingPTransmissionStatusID"]);
+                obj.TradingPTransmissionStatusID = Convert.ToInt32(DbValue(row["TradingPTransmissionStatusID"]));
                 obj.Description = Convert.ToString(row["Description"]);
 
             }

@@ -31,7 +31,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TradingPTransmissionType obj = new TradingPTransmissionType();
             try
             {
-                obj.TransmissionTypeID = Convert.ToInt32(row["TransmissionTypeID"]);
+                obj.TransmissionTypeID = Convert.ToInt32(DbValue(row["TransmissionTypeID"]));
                 obj.Description = Convert.ToString(row["Description"]);
 
             }

@@ -36,7 +36,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             Traffic obj = new Traffic();
             try
             {
-                obj.TrafficID = Convert.ToInt32(row["TRAFFICID"]);
+                obj.TrafficID = Convert.ToInt32(DbValue(row["TRAFFICID"]));
                 obj.ProcessName = Convert.ToString(row["PROCNAME"]);
                 obj.ProcessAudit = Convert.ToString(row["PROCAUDIT"]);
                 obj.Running = Convert.ToString(row["RUNNING"]);

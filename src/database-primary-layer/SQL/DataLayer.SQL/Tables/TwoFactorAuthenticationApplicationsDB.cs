@@ -31,15 +31,15 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TwoFactorAuthenticationApplications obj = new TwoFactorAuthenticationApplications();
             try
             {
-                obj.TwoFactorAuthenticationApplicationsID = Convert.ToInt32(row["TWO_FACTOR_AUTHENTICATION_APPLICATIONSID"]);
+                obj.TwoFactorAuthenticationApplicationsID = Convert.ToInt32(DbValue(row["TWO_FACTOR_AUTHENTICATION_APPLICATIONSID"]));
                 obj.ApplicationName = Convert.ToString(row["APPLICATION_NAME"]);
-                obj.TwoFactorInterval = Convert.ToInt32(row["TWO_FACTOR_INTERVAL"]);
-                obj.AccountLockoutAttempts = Convert.ToInt32(row["ACCOUNT_LOCKOUT_ATTEMPTS"]);
+                obj.TwoFactorInterval = Convert.ToInt32(DbValue(row["TWO_FACTOR_INTERVAL"]));
+                obj.AccountLockoutAttempts = Convert.ToInt32(DbValue(row["ACCOUNT_LOCKOUT_ATTEMPTS"]));
                 obj.Active = Convert.ToString(row["ACTIVE"]);
                 obj.AddInt = Convert.ToString(row["ADDINT"]);
-                obj.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                obj.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 obj.UpdateInt = Convert.ToString(row["UPDINT"]);
-                obj.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                obj.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 obj.Notes = Convert.ToString(row["NOTES"]);
                 obj.Comments = Convert.ToString(row["COMMENTS"]);
 

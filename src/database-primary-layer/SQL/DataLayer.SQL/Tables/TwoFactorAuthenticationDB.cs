@@ -31,19 +31,19 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             TwoFactorAuthentication obj = new TwoFactorAuthentication();
             try
             {
-                obj.TwoFactorAuthenticationID = Convert.ToInt32(row["TWO_FACTOR_AUTHENTICATIONID"]);
+                obj.TwoFactorAuthenticationID = Convert.ToInt32(DbValue(row["TWO_FACTOR_AUTHENTICATIONID"]));
                 obj.Username = Convert.ToString(row["USERNAME"]);
                 obj.ApplicationName = Convert.ToString(row["APPLICATION_NAME"]);
                 obj.SecurityToken = Convert.ToString(row["SECURITY_TOKEN"]);
                 obj.SecurityTokenValid = Convert.ToString(row["SECURITY_TOKEN_VALID"]);
-                obj.SecurityTokenExpires = Convert.ToDateTime(row["SECURITY_TOKEN_EXPIRES"]);
+                obj.SecurityTokenExpires = Convert.ToDateTime(DbValue(row["SECURITY_TOKEN_EXPIRES"]));
                 obj.CommunicationMethod = Convert.ToString(row["COMMUNICATION_METHOD"]);
                 obj.EmailAddress = Convert.ToString(row["EMAIL_ADDRESS"]);
                 obj.SmsNumber = Convert.ToString(row["SMS_NUMBER"]);
                 obj.AddInt = Convert.ToString(row["ADDINT"]);
-                obj.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+                obj.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 obj.UpdateInt = Convert.ToString(row["UPDINT"]);
-                obj.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+                obj.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 obj.Notes = Convert.ToString(row["NOTES"]);
                 obj.Comments = Convert.ToString(row["COMMENTS"]);
 

@@ -18,10 +18,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             IntRefundo2Record item = new IntRefundo2Record();
             try
             {
-	            item.IntRefundo2RecordID = Convert.ToInt32(row["INT_REFUNDO_2_RECORDID"]);
+	            item.IntRefundo2RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_2_RECORDID"]));
 	            item.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-	            item.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-	            item.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+	            item.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+	            item.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
 	            item.Type = Convert.ToString(row["TYPE"]);
 	            item.SubType = Convert.ToString(row["SUBTYPE"]);
 	            item.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -64,9 +64,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 	            item.AuditProductFee = Convert.ToString(row["AUDIT_PRODUCT_FEE"]);
 	            item.RecordData = Convert.ToString(row["RECORD_DATA"]);
 	            item.AddInt = Convert.ToString(row["ADDINT"]);
-	            item.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+	            item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 	            item.UpdateInt = Convert.ToString(row["UPDINT"]);
-	            item.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+	            item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 	            item.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

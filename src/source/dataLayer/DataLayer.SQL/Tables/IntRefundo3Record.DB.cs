@@ -18,10 +18,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             IntRefundo3Record item = new IntRefundo3Record();
             try
             {
-	            item.IntRefundo3RecordID = Convert.ToInt32(row["INT_REFUNDO_3_RECORDID"]);
+	            item.IntRefundo3RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_3_RECORDID"]));
 	            item.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-	            item.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-	            item.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+	            item.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+	            item.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
 	            item.Type = Convert.ToString(row["TYPE"]);
 	            item.SubType = Convert.ToString(row["SUBTYPE"]);
 	            item.MasterEfin = Convert.ToString(row["MASTER_EFIN"]);
@@ -44,9 +44,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 	            item.ProductEroAdv = Convert.ToString(row["PRODUCT_ERO_ADV"]);
 	            item.RecordData = Convert.ToString(row["RECORD_DATA"]);
 	            item.AddInt = Convert.ToString(row["ADDINT"]);
-	            item.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+	            item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 	            item.UpdateInt = Convert.ToString(row["UPDINT"]);
-	            item.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+	            item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 	            item.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)

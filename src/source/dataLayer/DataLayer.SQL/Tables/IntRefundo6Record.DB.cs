@@ -18,7 +18,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             IntRefundo6Record item = new IntRefundo6Record();
             try
             {
-	            item.IntRefundo6RecordID = Convert.ToInt32(row["INT_REFUNDO_6_RECORDID"]);
+	            item.IntRefundo6RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_6_RECORDID"]));
 	            item.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
 	            item.ProcessDate = row["PROCDTE"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(row["PROCDTE"]);
 	            item.OfficeID = row["OFFICEID"] == DBNull.Value ? 0 : Convert.ToInt32(row["OFFICEID"]);

@@ -17,10 +17,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
             try
             {
-            retVal.IntTpgARecordID = Convert.ToInt32(row["INT_TPG_A_RECORDID"]);
+            retVal.IntTpgARecordID = Convert.ToInt32(DbValue(row["INT_TPG_A_RECORDID"]));
             retVal.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-            retVal.ProcessDate = Convert.ToDateTime(row["PROCDTE"]);
-            retVal.OfficeID = Convert.ToInt32(row["OFFICEID"]);
+            retVal.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+            retVal.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
             retVal.Type = Convert.ToString(row["TYPE"]);
             retVal.SubType = Convert.ToString(row["SUBTYPE"]);
             retVal.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -98,9 +98,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             retVal.Filler2 = Convert.ToString(row["FILLER2"]);
             retVal.RecordData = Convert.ToString(row["RECORD_DATA"]);
             retVal.AddInt = Convert.ToString(row["ADDINT"]);
-            retVal.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+            retVal.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
             retVal.UpdateInt = Convert.ToString(row["UPDINT"]);
-            retVal.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+            retVal.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
             retVal.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)
