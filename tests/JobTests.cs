@@ -1,5 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.DataLayer.SQL.Tables;
@@ -118,8 +119,17 @@ namespace jalneLin.Filing.DataLayer.SQL.Tests
             var db = new ServiceBureauDB();
             var date = new DateTime(2026, 12, 10, 17, 45, 30);
 
-            db.Add(new ServiceBureau { ServiceBureauID = 1, Name = "O'Neil & Co", EmailAddress = "o'neil@example.com", IsMaster = true, SBSplitFee = 42, Multiplier = 1.25f, CreatedDate = date, UpdatedDate = date, DeletedDate = date, AddDate = date, UpdateDate = date });
-            db.Add(new List<ServiceBureau> { new ServiceBureau { ServiceBureauID = 2, Name = "Second", SBSplitFee = 7, CreatedDate = date, UpdatedDate = date, DeletedDate = date, AddDate = date.AddDays(1), UpdateDate = date } });
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                db.Add(new ServiceBureau { ServiceBureauID = 1, Name = "O'Neil & Co", EmailAddress = "o'neil@example.com", IsMaster = true, SBSplitFee = 42, Multiplier = 1.25f, CreatedDate = date, UpdatedDate = date, DeletedDate = date, AddDate = date, UpdateDate = date });
+                db.Add(new List<ServiceBureau> { new ServiceBureau { ServiceBureauID = 2, Name = "Second", SBSplitFee = 7, CreatedDate = date, UpdatedDate = date, DeletedDate = date, AddDate = date.AddDays(1), UpdateDate = date } });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             ServiceBureau first = db.Get(1);
             Assert.Equal("O'Neil & Co", first.Name);

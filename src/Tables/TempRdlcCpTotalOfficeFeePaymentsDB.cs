@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 
@@ -114,9 +115,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"'{Temprdlccptotalofficefeepayments.Bank.ToString()}', ");
 
 			sb.Append($"'{Temprdlccptotalofficefeepayments.PrimarySSN?.Replace("'", "''")}', ");
-			sb.Append($"'{Temprdlccptotalofficefeepayments.TaxPrepFee.ToString()}', ");
-			sb.Append($"'{Temprdlccptotalofficefeepayments.TechTranFee.ToString()}', ");
-			sb.Append($"'{Temprdlccptotalofficefeepayments.ServiceBureauFee.ToString()}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.TaxPrepFee.ToString(CultureInfo.InvariantCulture)}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.TechTranFee.ToString(CultureInfo.InvariantCulture)}', ");
+			sb.Append($"'{Temprdlccptotalofficefeepayments.ServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
 			sb.Append($"'{Temprdlccptotalofficefeepayments.ProcessStatus?.Replace("'", "''")}', ");
 			sb.Length -= 2;
 			sb.Append(")");

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -112,7 +113,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             SQL.Append($"'{Feepayments.EFIN?.Replace("'", "''")}', ");
             SQL.Append($"'{Feepayments.PaymentType?.Replace("'", "''")}', ");
             SQL.Append($"'{Feepayments.PayTo?.Replace("'", "''")}', ");
-            SQL.Append($"'{Feepayments.FeeAmount.ToString()}', ");
+            SQL.Append($"'{Feepayments.FeeAmount.ToString(CultureInfo.InvariantCulture)}', ");
             SQL.Append($"'{Feepayments.CheckNumber?.Replace("'", "''")}', ");
             SQL.Append($"'{Feepayments.AchNumber?.Replace("'", "''")}', ");
             SQL.Append($"'{Feepayments.ConfirmationNumber?.Replace("'", "''")}', ");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
@@ -98,7 +99,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append($"'{Invoice.BillingSchedID.ToString()}', ");
             builder.Append($"'{Invoice.InvoiceStatus.ToString()}', ");
             builder.Append($"'{Invoice.Notes?.Replace("'", "''")}', ");
-            builder.Append($"'{Invoice.TotalAmount.ToString()}', ");
+            builder.Append($"'{Invoice.TotalAmount.ToString(CultureInfo.InvariantCulture)}', ");
             builder.Append($"'{Invoice.UpdatedSessionID.ToString()}', ");
             builder.Append($"'{Invoice.GeneratedSessionID.ToString()}', ");
             builder.Length -= 2;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
@@ -93,7 +94,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append($"'{Invoicedetail.RowID.ToString()}', ");
             builder.Append($"'{Invoicedetail.Name?.Replace("'", "''")}', ");
             builder.Append($"'{Invoicedetail.Description?.Replace("'", "''")}', ");
-            builder.Append($"'{Invoicedetail.Amount.ToString()}', ");
+            builder.Append($"'{Invoicedetail.Amount.ToString(CultureInfo.InvariantCulture)}', ");
             builder.Append($"'{Invoicedetail.UpdatedSessionID.ToString()}', ");
             builder.Length -= 2;
             builder.Append($")");

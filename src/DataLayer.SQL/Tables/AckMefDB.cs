@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
@@ -231,12 +232,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"'{Ackmef.CompletedValidation?.Replace("'", "''")}', ");
             sb.Append($"'{Ackmef.EmbeddedCRC?.Replace("'", "''")}', ");
             sb.Append($"'{Ackmef.ComputedCRC?.Replace("'", "''")}', ");
-            sb.Append($"'{Ackmef.TaxableIncome.ToString()}', ");
-            sb.Append($"'{Ackmef.TotalTax.ToString()}', ");
-            sb.Append($"'{Ackmef.NetIncomeLoss.ToString()}', ");
+            sb.Append($"'{Ackmef.TaxableIncome.ToString(CultureInfo.InvariantCulture)}', ");
+            sb.Append($"'{Ackmef.TotalTax.ToString(CultureInfo.InvariantCulture)}', ");
+            sb.Append($"'{Ackmef.NetIncomeLoss.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Ackmef.ReservedIPAddressCode?.Replace("'", "''")}', ");
-            sb.Append($"'{Ackmef.ExpectedRefund.ToString()}', ");
-            sb.Append($"'{Ackmef.BalanceDue.ToString()}', ");
+            sb.Append($"'{Ackmef.ExpectedRefund.ToString(CultureInfo.InvariantCulture)}', ");
+            sb.Append($"'{Ackmef.BalanceDue.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Ackmef.DateOfBirthValidityCode?.Replace("'", "''")}', ");
             sb.Append($"'{Ackmef.PINPresentCode?.Replace("'", "''")}', ");
             sb.Append($"'{Ackmef.ITINMismatchCode?.Replace("'", "''")}', ");

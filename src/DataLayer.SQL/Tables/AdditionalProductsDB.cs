@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
@@ -124,7 +125,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"'{Additionalproducts.ProductDesc?.Replace("'", "''")}', ");
             sb.Append($"'{Additionalproducts.MoreDetail?.Replace("'", "''")}', ");
             sb.Append($"'{Additionalproducts.Active?.Replace("'", "''")}', ");
-            sb.Append($"'{Additionalproducts.ProductPrice.ToString()}', ");
+            sb.Append($"'{Additionalproducts.ProductPrice.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Additionalproducts.AddInt?.Replace("'", "''")}', ");
             sb.Append($"'{Additionalproducts.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Additionalproducts.UpdateInt?.Replace("'", "''")}', ");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using IntMetabankRRecordFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.IntMetabankRRecord;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;
@@ -184,8 +185,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append($"'{Intmetabankrrecord.CardsApproved?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankrrecord.KyckCashApproved?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankrrecord.CustomerAccountNumber?.Replace("'", "''")}', ");
-            sqlBuilder.Append($"'{Intmetabankrrecord.ServiceBureauFee.ToString()}', ");
-            sqlBuilder.Append($"'{Intmetabankrrecord.TransmitterFee.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankrrecord.ServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
+            sqlBuilder.Append($"'{Intmetabankrrecord.TransmitterFee.ToString(CultureInfo.InvariantCulture)}', ");
             sqlBuilder.Append($"'{Intmetabankrrecord.XMLResponse?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankrrecord.AddInt?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankrrecord.AddDate:yyyy-MM-ddTHH:mm:ss}', ");

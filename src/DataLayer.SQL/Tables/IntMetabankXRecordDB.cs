@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using IntMetabankXRecordFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.IntMetabankXRecord;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;
@@ -157,7 +158,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append($"'{Intmetabankxrecord.DestinationAccountNumber?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.DestinationAccountType?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.DestinationAccountOwner?.Replace("'", "''")}', ");
-            sqlBuilder.Append($"'{Intmetabankxrecord.Amount.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankxrecord.Amount.ToString(CultureInfo.InvariantCulture)}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.AlternateTaxpayerId?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.XMLResponse?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankxrecord.AddInt?.Replace("'", "''")}', ");

@@ -5,6 +5,7 @@ using System.Data;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -445,11 +446,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append($"'{Officemetabank.BankAccountnumber?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.BankRelationshipType?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.BankAccountType?.Replace("'", "''")}', ");
-            builder.Append($"'{Officemetabank.ServiceBureauFee.ToString()}', ");
-            builder.Append($"'{Officemetabank.TransmitterFee.ToString()}', ");
+            builder.Append($"'{Officemetabank.ServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
+            builder.Append($"'{Officemetabank.TransmitterFee.ToString(CultureInfo.InvariantCulture)}', ");
             builder.Append($"'{Officemetabank.SoftwarePurchase?.Replace("'", "''")}', ");
-            builder.Append($"'{Officemetabank.SoftwarePurchaseFee.ToString()}', ");
-            builder.Append($"'{Officemetabank.TotalPriorYearPrepFeeAmountPaid.ToString()}', ");
+            builder.Append($"'{Officemetabank.SoftwarePurchaseFee.ToString(CultureInfo.InvariantCulture)}', ");
+            builder.Append($"'{Officemetabank.TotalPriorYearPrepFeeAmountPaid.ToString(CultureInfo.InvariantCulture)}', ");
             builder.Append($"'{Officemetabank.YearsInBusiness?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.YearsAtCurrentAddress?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.YearsDoingBankProducts?.Replace("'", "''")}', ");
@@ -474,7 +475,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             builder.Append($"'{Officemetabank.PrimaryContactPtin?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.EfinOwnerPtin?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.AuditProtectionProgram?.Replace("'", "''")}', ");
-            builder.Append($"'{Officemetabank.AuditProtectionProgramAddonFee.ToString()}', ");
+            builder.Append($"'{Officemetabank.AuditProtectionProgramAddonFee.ToString(CultureInfo.InvariantCulture)}', ");
             builder.Append($"'{Officemetabank.Website?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.ShippingAddressLine1?.Replace("'", "''")}', ");
             builder.Append($"'{Officemetabank.ShippingAddressLine2?.Replace("'", "''")}', ");

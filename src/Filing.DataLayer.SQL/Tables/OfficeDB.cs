@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 using OfficeFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.Office;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;
@@ -238,11 +239,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             
             sb.Append($"'{Office.ImportDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Office.TrackingNumber?.Replace("'", "''")}', ");
-            sb.Append($"'{Office.SoftwareFee.ToString()}', ");
+            sb.Append($"'{Office.SoftwareFee.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Office.AtlasData?.Replace("'", "''")}', ");
             sb.Append($"'{Office.RCBData?.Replace("'", "''")}', ");
             sb.Append($"'{Office.RefundoData?.Replace("'", "''")}', ");
-            sb.Append($"'{Office.SoftwarePurchasePrice.ToString()}', ");
+            sb.Append($"'{Office.SoftwarePurchasePrice.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Office.SoftwarePackage?.Replace("'", "''")}', ");
             sb.Append($"0x{Convert.ToHexString(Office.OfficeLogo as byte[] ?? [])}, ");
             sb.Append($"'{Office.PreviousSoftware?.Replace("'", "''")}', ");

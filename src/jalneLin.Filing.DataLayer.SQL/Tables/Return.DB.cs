@@ -3,6 +3,7 @@ using ReturnFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.Return;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using System.Data;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -144,7 +145,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"'{Return.Status.ToString()}', ");
             sb.Append($"'{Return.ApplicationID.ToString()}', ");
             sb.Append($"'{Return.EFIN?.Replace("'", "''")}', ");
-            sb.Append($"'{Return.RefundAmount.ToString()}', ");
+            sb.Append($"'{Return.RefundAmount.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Return.IsArc.ToString()}', ");
             sb.Append($"'{Return.ArcDate:yyyy-MM-ddTHH:mm:ss}', ");
             sb.Append($"'{Return.UploadMefID.ToString()}', ");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 
@@ -139,7 +140,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			value.Append($"'{State.Notes?.Replace("'", "''")}', ");
 			value.Append($"'{State.ALLOW_RESUBMIT?.Replace("'", "''")}', ");
 			value.Append($"'{State.ReturnTypeID.ToString()}', ");
-			value.Append($"'{State.SchemaId.ToString()}', ");
+			value.Append($"'{State.SchemaId.ToString(CultureInfo.InvariantCulture)}', ");
 			value.Length -= 2;
 			value.Append(")");
 			string sql = value.ToString();

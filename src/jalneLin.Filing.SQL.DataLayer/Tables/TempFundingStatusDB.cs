@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -90,9 +91,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 stringBuilder.Append($"'{Tempfundingstatus.TaxpayerPrimarySsn?.Replace("'", "''")}', ");
                 stringBuilder.Append($"'{Tempfundingstatus.FundingStatus?.Replace("'", "''")}', ");
                 stringBuilder.Append($"'{Tempfundingstatus.FundingAmountStatus?.Replace("'", "''")}', ");
-                stringBuilder.Append($"'{Tempfundingstatus.SBFee.ToString()}', ");
-                stringBuilder.Append($"'{Tempfundingstatus.RequestedRefund.ToString()}', ");
-                stringBuilder.Append($"'{Tempfundingstatus.FundingRecordRefundAmount.ToString()}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.SBFee.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.RequestedRefund.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Tempfundingstatus.FundingRecordRefundAmount.ToString(CultureInfo.InvariantCulture)}', ");
                 stringBuilder.Append($"'{Tempfundingstatus.ProcessStatus?.Replace("'", "''")}', ");
                 stringBuilder.Length -= 2;
                 stringBuilder.Append(")");

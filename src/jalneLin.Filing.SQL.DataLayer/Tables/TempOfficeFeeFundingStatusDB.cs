@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -88,9 +89,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 stringBuilder.Append($"'{Tempofficefeefundingstatus.TaxpayerName?.Replace("'", "''")}', ");
                 stringBuilder.Append($"'{Tempofficefeefundingstatus.TaxpayerPrimarySsn?.Replace("'", "''")}', ");
                 stringBuilder.Append($"'{Tempofficefeefundingstatus.FundingStatus?.Replace("'", "''")}', ");
-                stringBuilder.Append($"'{Tempofficefeefundingstatus.AuditProtectionFee.ToString()}', ");
-                stringBuilder.Append($"'{Tempofficefeefundingstatus.IDTheftProtectionFee.ToString()}', ");
-                stringBuilder.Append($"'{Tempofficefeefundingstatus.SBFee.ToString()}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.AuditProtectionFee.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.IDTheftProtectionFee.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Tempofficefeefundingstatus.SBFee.ToString(CultureInfo.InvariantCulture)}', ");
                 stringBuilder.Append($"'{Tempofficefeefundingstatus.ProcessStatus?.Replace("'", "''")}', ");
                 stringBuilder.Length -= 2;
                 stringBuilder.Append(")");

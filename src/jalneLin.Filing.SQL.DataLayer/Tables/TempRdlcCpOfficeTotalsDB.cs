@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -83,10 +84,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 stringBuilder.Append($"'{Temprdlccpofficetotals.OfficeID.ToString()}', ");
                 stringBuilder.Append($"'{Temprdlccpofficetotals.ServiceBureauiD.ToString()}', ");
                 stringBuilder.Append($"'{Temprdlccpofficetotals.EFIN?.Replace("'", "''")}', ");
-                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalTaxPrepFee.ToString()}', ");
-                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalTechTranFee.ToString()}', ");
-                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalServiceBureauFee.ToString()}', ");
-                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalFeesPaid.ToString()}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalTaxPrepFee.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalTechTranFee.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
+                stringBuilder.Append($"'{Temprdlccpofficetotals.TotalFeesPaid.ToString(CultureInfo.InvariantCulture)}', ");
                 stringBuilder.Append($"'{Temprdlccpofficetotals.TotalBankApps}', ");                stringBuilder.Append(")");
                 stringBuilder.Length -= 1;
                 stringBuilder.Append($"'{Temprdlccpofficetotals.ProcessStatus?.Replace("'", "''")}', ");

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
@@ -535,7 +536,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sql.Append($"'{Clientintakeform.Dependent4FullTimeStudentLastYear?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.Dependent4TotallyAndPermanentlyDisabled?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.WagesOrSalaryFromJobs?.Replace("'", "''")}', ");
-			sql.Append($"'{Clientintakeform.WagesOrSalaryFromJobsAmount.ToString()}', ");
+			sql.Append($"'{Clientintakeform.WagesOrSalaryFromJobsAmount.ToString(CultureInfo.InvariantCulture)}', ");
 			sql.Append($"'{Clientintakeform.TipIncome?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.Scholarships?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.ScholarshipsFormW2?.Replace("'", "''")}', ");
@@ -591,11 +592,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sql.Append($"'{Clientintakeform.CreditCardOrMortgageDebtCancelledForm1099A?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.AdoptAChild?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.HaveEarnedIncomeCredit?.Replace("'", "''")}', ");
-			sql.Append($"'{Clientintakeform.HaveEarnedIncomeCreditAmount.ToString()}', ");
+			sql.Append($"'{Clientintakeform.HaveEarnedIncomeCreditAmount.ToString(CultureInfo.InvariantCulture)}', ");
 			sql.Append($"'{Clientintakeform.PurchaseAndInstallEnergyEfficient?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.ReceiveTheFirstTimeHomebuyers?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.MakeEstimatedTaxPayments?.Replace("'", "''")}', ");
-			sql.Append($"'{Clientintakeform.MakeEstimatedTaxPaymentsAmount.ToString()}', ");
+			sql.Append($"'{Clientintakeform.MakeEstimatedTaxPaymentsAmount.ToString(CultureInfo.InvariantCulture)}', ");
 			sql.Append($"'{Clientintakeform.FileAFederalReturnLastYearWithCapitalLossCarryover?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.HaveHealthCoverageThroughTheMarketplace?.Replace("'", "''")}', ");
 			sql.Append($"'{Clientintakeform.ReceiveAnEconomicImpactPayment?.Replace("'", "''")}', ");

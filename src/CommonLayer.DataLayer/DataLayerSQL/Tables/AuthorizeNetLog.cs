@@ -4,6 +4,7 @@ using jalneLin.Filing.CommonLayer.Core.Utility;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -145,9 +146,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"'{Authorizenetlog.BillingInformationCardExpirationYear?.Replace("'", "''")}', ");
 			sb.Append($"'{Authorizenetlog.ProductName?.Replace("'", "''")}', ");
 			sb.Append($"'{Authorizenetlog.ProductQuantity.ToString()}', ");
-            sb.Append($"'{Authorizenetlog.ProductPrice.ToString()}', ");
-            sb.Append($"'{Authorizenetlog.ProductAddon.ToString()}', ");
-            sb.Append($"'{Authorizenetlog.ProductTotal.ToString()}', ");
+            sb.Append($"'{Authorizenetlog.ProductPrice.ToString(CultureInfo.InvariantCulture)}', ");
+            sb.Append($"'{Authorizenetlog.ProductAddon.ToString(CultureInfo.InvariantCulture)}', ");
+            sb.Append($"'{Authorizenetlog.ProductTotal.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Authorizenetlog.AuthorizeNetRequest?.Replace("'", "''")}', ");
             sb.Append($"'{Authorizenetlog.AuthorizeNetResponse?.Replace("'", "''")}', ");
             sb.Append($"'{Authorizenetlog.AuthorizeNetTransactionId?.Replace("'", "''")}', ");

@@ -3,6 +3,7 @@ using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 using System;
 using System.Collections.Generic;
 using System.Data; // DataTable, DataRow
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -511,10 +512,10 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       commandText.Append($"'{Enrollmentinformation.PriorYearActualNumberOfBankProducts.ToString()}', ");
       commandText.Append($"'{Enrollmentinformation.PriorYearActualNumberOfBankProductsFunded.ToString()}', ");
       commandText.Append($"'{Enrollmentinformation.PriorYearActualNumberOfAdvances.ToString()}', ");
-      commandText.Append($"'{Enrollmentinformation.PriorYearFundingRatePercentage.ToString()}', ");
+      commandText.Append($"'{Enrollmentinformation.PriorYearFundingRatePercentage.ToString(CultureInfo.InvariantCulture)}', ");
       commandText.Append($"'{Enrollmentinformation.PriorBankVolumeSource?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.PriorReturnVolumeSource?.Replace("'", "''")}', ");
-      commandText.Append($"'{Enrollmentinformation.PriorYearTotalPrepFeeAmountPaid.ToString()}', ");
+      commandText.Append($"'{Enrollmentinformation.PriorYearTotalPrepFeeAmountPaid.ToString(CultureInfo.InvariantCulture)}', ");
       commandText.Append($"'{Enrollmentinformation.PriorYearEfin?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.ProjectedNumberOfBankProductsForThisYear.ToString()}', ");
       commandText.Append($"'{Enrollmentinformation.NewThisYearToSoftwareCompanyProvider?.Replace("'", "''")}', ");
@@ -523,7 +524,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       commandText.Append($"'{Enrollmentinformation.YearsDoingBankProducts?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.YearsDoingEfile?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.SoftwarePurchaseAssistance?.Replace("'", "''")}', ");
-      commandText.Append($"'{Enrollmentinformation.SoftwarePurchaseAssistanceAmountRequested.ToString()}', ");
+      commandText.Append($"'{Enrollmentinformation.SoftwarePurchaseAssistanceAmountRequested.ToString(CultureInfo.InvariantCulture)}', ");
       commandText.Append($"'{Enrollmentinformation.SoftwarePurchaseAssistanceAgreementDateTimeStamp?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.ComputerDeviceId?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.PreparationFeeBankName?.Replace("'", "''")}', ");
@@ -533,11 +534,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
       commandText.Append($"'{Enrollmentinformation.PreparationFeeBankAccountType?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.CreateSecurityQuestion?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.CreateSecurityAnswer?.Replace("'", "''")}', ");
-      commandText.Append($"'{Enrollmentinformation.ServiceBureauFee.ToString()}', ");
-      commandText.Append($"'{Enrollmentinformation.EroShareOfServiceBureauFee.ToString()}', ");
-      commandText.Append($"'{Enrollmentinformation.TechnologyFee.ToString()}', ");
-      commandText.Append($"'{Enrollmentinformation.TransmissionFee.ToString()}', ");
-      commandText.Append($"'{Enrollmentinformation.SoftwareFee.ToString()}', ");
+      commandText.Append($"'{Enrollmentinformation.ServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
+      commandText.Append($"'{Enrollmentinformation.EroShareOfServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
+      commandText.Append($"'{Enrollmentinformation.TechnologyFee.ToString(CultureInfo.InvariantCulture)}', ");
+      commandText.Append($"'{Enrollmentinformation.TransmissionFee.ToString(CultureInfo.InvariantCulture)}', ");
+      commandText.Append($"'{Enrollmentinformation.SoftwareFee.ToString(CultureInfo.InvariantCulture)}', ");
       commandText.Append($"'{Enrollmentinformation.CheckPrintingPreferenceTpgOnly?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.CheckMailingAddressType?.Replace("'", "''")}', ");
       commandText.Append($"'{Enrollmentinformation.BankCheckStockRefundoOnly?.Replace("'", "''")}', ");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
@@ -248,7 +249,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"'{Banks.UpdateDate:yyyy-MM-ddTHH:mm:ss}', ");
 			sb.Append($"'{Banks.Comments?.Replace("'", "''")}', ");
 			sb.Append($"'{Banks.Notes?.Replace("'", "''")}', ");
-			sb.Append($"'{Banks.MaxServiceBureauFee.ToString()}', ");
+			sb.Append($"'{Banks.MaxServiceBureauFee.ToString(CultureInfo.InvariantCulture)}', ");
 			sb.Length -= 2;
 			sb.Append(")");
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
 
@@ -135,7 +136,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 			sb.Append($"'{Billingscheditem.RowID.ToString()}', ");
 			sb.Append($"'{Billingscheditem.Name?.Replace("'", "''")}', ");
 			sb.Append($"'{Billingscheditem.Description?.Replace("'", "''")}', ");
-			sb.Append($"'{Billingscheditem.Rate.ToString()}', ");
+			sb.Append($"'{Billingscheditem.Rate.ToString(CultureInfo.InvariantCulture)}', ");
 			sb.Append($"'{Billingscheditem.ReturnTypeID.ToString()}', ");
 			sb.Append($"'{Billingscheditem.UpdatedSessionID.ToString()}', ");
 

@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using System.Globalization;
 using static jalneLin.Filing.DataLayer.SQL.Tables.OfficeTpgDB;
 using OfficeTpgFilter = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables.OfficeTpg;
 
@@ -347,7 +348,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlInsert.Append($"'{Officetpg.TransactionalTextingConsent?.Replace("'", "''")}', ");
             sqlInsert.Append($"'{Officetpg.MarketingTextingConsent?.Replace("'", "''")}', ");
             sqlInsert.Append($"'{Officetpg.Filler0?.Replace("'", "''")}', ");
-            sqlInsert.Append($"'{Officetpg.ServiceBureauFEE.ToString()}', ");
+            sqlInsert.Append($"'{Officetpg.ServiceBureauFEE.ToString(CultureInfo.InvariantCulture)}', ");
             sqlInsert.Append($"'{Officetpg.RTApprovalStatus?.Replace("'", "''")}', ");
             sqlInsert.Append($"'{Officetpg.AdvanceApprovalStatus?.Replace("'", "''")}', ");
             sqlInsert.Append($"'{Officetpg.CardDisbursement?.Replace("'", "''")}', ");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 using jalneLin.Filing.CommonLayer.Core.Utility;
 using Filters = jalneLin.Filing.CommonLayer.Data.Filter.SQL.Tables;
 using jalneLin.Filing.CommonLayer.Data.Model.SQL.Tables;
@@ -160,7 +161,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sqlBuilder.Append($"'{Intmetabankcrecord.SocialSecurityNumber?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.CheckNumber?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.CheckDate?.Replace("'", "''")}', ");
-            sqlBuilder.Append($"'{Intmetabankcrecord.Amount.ToString()}', ");
+            sqlBuilder.Append($"'{Intmetabankcrecord.Amount.ToString(CultureInfo.InvariantCulture)}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.PriorCheckNumber?.Replace("'", "''")}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.AuthorizationNumber.ToString()}', ");
             sqlBuilder.Append($"'{Intmetabankcrecord.ActionDate?.Replace("'", "''")}', ");

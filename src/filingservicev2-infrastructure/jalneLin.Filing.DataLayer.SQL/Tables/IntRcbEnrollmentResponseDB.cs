@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using System.Globalization;
 
 namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
@@ -116,7 +117,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             sb.Append($"'{Intrcbenrollmentresponse.RcbProgramName?.Replace("'", "''")}', ");
             sb.Append($"'{Intrcbenrollmentresponse.RcbProgramApprovedStatus?.Replace("'", "''")}', ");
             sb.Append($"'{Intrcbenrollmentresponse.ComplianceIndicator?.Replace("'", "''")}', ");
-            sb.Append($"'{Intrcbenrollmentresponse.BankFee.ToString()}', ");
+            sb.Append($"'{Intrcbenrollmentresponse.BankFee.ToString(CultureInfo.InvariantCulture)}', ");
             sb.Append($"'{Intrcbenrollmentresponse.XmlResponse?.Replace("'", "''")}', ");
             sb.Append($"'{Intrcbenrollmentresponse.AddInt?.Replace("'", "''")}', ");
             sb.Append($"'{Intrcbenrollmentresponse.AddDate:yyyy-MM-ddTHH:mm:ss}', ");
