@@ -17,9 +17,9 @@ item.ErrorCode =System.Convert.ToString(row["ERROR_CODE"]);
 item.ErrorDescription =System.Convert.ToString(row["ERROR_DESCRIPTION"]);
 item.RecordType =System.Convert.ToString(row["RECORD_TYPE"]);
 item.AddInt =System.Convert.ToString(row["ADDINT"]);
-item.AddDate =row["ADDDTE"] == System.DBNull.Value ? default(System.DateTime) : System.Convert.ToDateTime(row["ADDDTE"]);
+item.AddDate =System.Convert.ToDateTime(DbValue(row["ADDDTE"]));
 item.UpdateInt =System.Convert.ToString(row["UPDINT"]);
-item.UpdateDate =row["UPDDTE"] == System.DBNull.Value ? default(System.DateTime) : System.Convert.ToDateTime(row["UPDDTE"]);
+item.UpdateDate =System.Convert.ToDateTime(DbValue(row["UPDDTE"]));
 item.Notes =System.Convert.ToString(row["NOTES"]);
       }
       catch (System.Exception ex)

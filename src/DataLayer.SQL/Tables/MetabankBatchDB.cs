@@ -20,16 +20,16 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.MBBatchID = Convert.ToInt32(DbValue(row["METABANK_BATCHID"]));
                 model.Status = Convert.ToInt32(DbValue(row["STATUS"]));
                 model.ProcStatus = Convert.ToString(row["PROCSTAT"]);
-                model.ProcDttm = row.IsNull("PROCDTE") ? default(DateTime) : Convert.ToDateTime(row["PROCDTE"]);
+                model.ProcDttm = Convert.ToDateTime(DbValue(row["PROCDTE"]));
                 model.SituationalDataOfficialCode = Convert.ToString(row["SITUATIONAL_DATA_OFFICIAL_CODE"]);
                 model.OfficeFilename = Convert.ToString(row["OFFICE_FILENAME"]);
-                model.OfficeCount = row.IsNull("OFFICE_COUNT") ? 0 : Convert.ToInt32(row["OFFICE_COUNT"]);
+                model.OfficeCount = Convert.ToInt32(DbValue(row["OFFICE_COUNT"]));
                 model.UserFilename = Convert.ToString(row["USER_FILENAME"]);
-                model.UserCount = row.IsNull("USER_COUNT") ? 0 : Convert.ToInt32(row["USER_COUNT"]);
+                model.UserCount = Convert.ToInt32(DbValue(row["USER_COUNT"]));
                 model.AddInt = Convert.ToString(row["ADDINT"]);
-                model.AddDate = row.IsNull("ADDDTE") ? default(DateTime) : Convert.ToDateTime(row["ADDDTE"]);
+                model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 model.UpdInt = Convert.ToString(row["UPDINT"]);
-                model.UpdDate = row.IsNull("UPDDTE") ? default(DateTime) : Convert.ToDateTime(row["UPDDTE"]);
+                model.UpdDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 model.Notes = Convert.ToString(row["NOTES"]);
                 return model;
             }

@@ -14,65 +14,60 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
     { 
 		public const string TABLE_NAME = "User";
 
-		private static object ValueOf(DataRow row, string column)
-		{
-			return row.IsNull(column) ? null : row[column];
-		}
-
        	private User ToModel(DataRow row)
         {
 			User model = new User();
 			try
 			{
-				model.UserID = Convert.ToInt32(ValueOf(row, "UserId"));
+				model.UserID = Convert.ToInt32(DbValue(row["UserId"]));
 				model.LoginId = Convert.ToString(row["LoginId"]);
 				model.Password = Convert.ToString(row["Password"]);
 				model.FirstName = Convert.ToString(row["FirstName"]);
 				model.LastName = Convert.ToString(row["LastName"]);
-				model.SSN = Convert.ToInt32(ValueOf(row, "SSN"));
+				model.SSN = Convert.ToInt32(DbValue(row["SSN"]));
 				model.EmailAddress = Convert.ToString(row["Email"]);
 				model.PhoneNumber = Convert.ToString(row["Phone"]);
 				model.PTIN = Convert.ToString(row["PTIN"]);
 				model.EROPIN = Convert.ToString(row["EROPIN"]);
-				model.SelfEmployed = Convert.ToBoolean(ValueOf(row, "SelfEmployed"));
-				model.DefaultOfficeId = Convert.ToInt32(ValueOf(row, "DefaultOfficeId"));
-				model.IsServiceBureauUser = Convert.ToBoolean(ValueOf(row, "IsSvbUser"));
-				model.IsActive = Convert.ToBoolean(ValueOf(row, "IsActive"));
-				model.IsPredefined = Convert.ToBoolean(ValueOf(row, "IsPredefined"));
-				model.UpdatedSessionID = Convert.ToInt32(ValueOf(row, "UpdatedSessionId"));
+				model.SelfEmployed = Convert.ToBoolean(DbValue(row["SelfEmployed"]));
+				model.DefaultOfficeId = Convert.ToInt32(DbValue(row["DefaultOfficeId"]));
+				model.IsServiceBureauUser = Convert.ToBoolean(DbValue(row["IsSvbUser"]));
+				model.IsActive = Convert.ToBoolean(DbValue(row["IsActive"]));
+				model.IsPredefined = Convert.ToBoolean(DbValue(row["IsPredefined"]));
+				model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
 				model.PreferedLanguage = Convert.ToString(row["PreferedLanguage"]);
 				model.SecurityQuestion = Convert.ToString(row["SecurityQuestion"]);
 				model.SecurityAnswer = Convert.ToString(row["SecurityAnswer"]);
-				model.ServiceBureauID = Convert.ToInt32(ValueOf(row, "ServiceBureauId"));
-				model.TimeStamp = Convert.ToDateTime(ValueOf(row, "TimeStamp"));
+				model.ServiceBureauID = Convert.ToInt32(DbValue(row["ServiceBureauId"]));
+				model.TimeStamp = Convert.ToDateTime(DbValue(row["TimeStamp"]));
 				model.EULA = Convert.ToString(row["EULA"]);
-				model.InvalidLogins = Convert.ToInt32(ValueOf(row, "InvalidLogins"));
-				model.InterviewStartupMode = Convert.ToBoolean(ValueOf(row, "InterviewStartupMode"));
+				model.InvalidLogins = Convert.ToInt32(DbValue(row["InvalidLogins"]));
+				model.InterviewStartupMode = Convert.ToBoolean(DbValue(row["InterviewStartupMode"]));
 				model.NavID = Convert.ToString(row["NAVID"]);
-				model.SecurityLevel = Convert.ToInt32(ValueOf(row, "SECURITY_LEVEL"));
+				model.SecurityLevel = Convert.ToInt32(DbValue(row["SECURITY_LEVEL"]));
 				model.SecurityGroup = Convert.ToString(row["SECURITY_GROUP"]);
-				model.LastLogin = Convert.ToDateTime(ValueOf(row, "LASTLOGIN"));
+				model.LastLogin = Convert.ToDateTime(DbValue(row["LASTLOGIN"]));
 				model.BrowserInfo = Convert.ToString(row["BROWSER_INFO"]);
 				model.IPAddress = Convert.ToString(row["IP_ADDRESS"]);
-				model.PrimaryOfficeLogin = Convert.ToInt32(ValueOf(row, "PRIMARY_OFFICE_LOGIN"));
-				model.ClientPortalLoginAllowed = Convert.ToInt32(ValueOf(row, "CLIENT_PORTAL_LOGIN_ALLOWED"));
-				model.ClientPortalLastLogin = Convert.ToDateTime(ValueOf(row, "CLIENT_PORTAL_LAST_LOGIN"));
-				model.PasswordResetCount = Convert.ToInt32(ValueOf(row, "PASSWORD_RESET_COUNT"));
+				model.PrimaryOfficeLogin = Convert.ToInt32(DbValue(row["PRIMARY_OFFICE_LOGIN"]));
+				model.ClientPortalLoginAllowed = Convert.ToInt32(DbValue(row["CLIENT_PORTAL_LOGIN_ALLOWED"]));
+				model.ClientPortalLastLogin = Convert.ToDateTime(DbValue(row["CLIENT_PORTAL_LAST_LOGIN"]));
+				model.PasswordResetCount = Convert.ToInt32(DbValue(row["PASSWORD_RESET_COUNT"]));
 				model.AddInt = Convert.ToString(row["ADDINT"]);
-				model.AddDate = Convert.ToDateTime(ValueOf(row, "ADDDTE"));
+				model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 				model.UpdateInt = Convert.ToString(row["UPDINT"]);
-				model.UpdateDate = Convert.ToDateTime(ValueOf(row, "UPDDTE"));
+				model.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 				model.Notes = Convert.ToString(row["NOTES"]);
 				model.Comments = Convert.ToString(row["COMMENTS"]);
 				model.AllowedIP = Convert.ToString(row["AllowedIP"]);
-				model.PermIgnoreButton = Convert.ToInt32(ValueOf(row, "PERM_IGNORE_BUTTON"));
+				model.PermIgnoreButton = Convert.ToInt32(DbValue(row["PERM_IGNORE_BUTTON"]));
 				model.PreparerType = Convert.ToString(row["PREPARER_TYPE"]);
 				model.TwoFactorEnabled = Convert.ToString(row["TWO_FACTOR_ENABLED"]);
 				model.TwoFactorCommunicationMethod = Convert.ToString(row["TWO_FACTOR_COMMUNICATION_METHOD"]);
 				model.LockoutEnabled = Convert.ToString(row["LOCKOUT_ENABLED"]);
-				model.AccessFailedCount = Convert.ToInt32(ValueOf(row, "ACCESS_FAILED_COUNT"));
-				model.LockoutEndDate = Convert.ToDateTime(ValueOf(row, "LOCKOUT_END_DATE"));
-				model.LastSuccessfulTwoFactorLogin = Convert.ToDateTime(ValueOf(row, "LAST_SUCCESSFUL_TWO_FACTOR_LOGIN"));
+				model.AccessFailedCount = Convert.ToInt32(DbValue(row["ACCESS_FAILED_COUNT"]));
+				model.LockoutEndDate = Convert.ToDateTime(DbValue(row["LOCKOUT_END_DATE"]));
+				model.LastSuccessfulTwoFactorLogin = Convert.ToDateTime(DbValue(row["LAST_SUCCESSFUL_TWO_FACTOR_LOGIN"]));
 			} catch (System.Exception e)
             {
 				System.Console.WriteLine(e.Message);

@@ -21,25 +21,25 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             try
             {
                dataModel.ReturnID = Convert.ToInt32(DbValue(row["ReturnId"]));
-               if (!row.IsNull("SSN")) dataModel.SSN = Convert.ToInt32(row["SSN"]);
-               if (!row.IsNull("ReturnTypeId")) dataModel.ReturnTypeID = Convert.ToInt32(row["ReturnTypeId"]);
-               if (!row.IsNull("OfficeId")) dataModel.OfficeID = Convert.ToInt32(row["OfficeId"]);
+               dataModel.SSN = Convert.ToInt32(DbValue(row["SSN"]));
+               dataModel.ReturnTypeID = Convert.ToInt32(DbValue(row["ReturnTypeId"]));
+               dataModel.OfficeID = Convert.ToInt32(DbValue(row["OfficeId"]));
                dataModel.BankProduct = Convert.ToString(row["BankProduct"]);
-               if (!row.IsNull("Active")) dataModel.Active = Convert.ToBoolean(row["Active"]);
-               if (!row.IsNull("CreatedSessionId")) dataModel.CreatedSessionID = Convert.ToInt32(row["CreatedSessionId"]);
-               if (!row.IsNull("UpdatedSessionId")) dataModel.UpdatedSessionID = Convert.ToInt32(row["UpdatedSessionId"]);
-               if (!row.IsNull("ClientId")) dataModel.ClientID = Convert.ToInt32(row["ClientId"]);
-               if (!row.IsNull("Status")) dataModel.Status = Convert.ToInt32(row["Status"]);
-               if (!row.IsNull("ApplicationId")) dataModel.ApplicationID = Convert.ToInt32(row["ApplicationId"]);
+               dataModel.Active = Convert.ToBoolean(DbValue(row["Active"]));
+               dataModel.CreatedSessionID = Convert.ToInt32(DbValue(row["CreatedSessionId"]));
+               dataModel.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
+               dataModel.ClientID = Convert.ToInt32(DbValue(row["ClientId"]));
+               dataModel.Status = Convert.ToInt32(DbValue(row["Status"]));
+               dataModel.ApplicationID = Convert.ToInt32(DbValue(row["ApplicationId"]));
                dataModel.EFIN = Convert.ToString(row["EFIN"]);
-               if (!row.IsNull("RefundAmt")) dataModel.RefundAmount = Convert.ToSingle(row["RefundAmt"]);
-               if (!row.IsNull("IsArc")) dataModel.IsArc = Convert.ToBoolean(row["IsArc"]);
-               if (!row.IsNull("ArcDate")) dataModel.ArcDate = Convert.ToDateTime(row["ArcDate"]);
-               if (!row.IsNull("UploadMefID")) dataModel.UploadMefID = Convert.ToInt32(row["UploadMefID"]);
-               if (!row.IsNull("ProcessPackage")) dataModel.ProcessPackage = Convert.ToBoolean(row["ProcessPackage"]);
+               dataModel.RefundAmount = Convert.ToSingle(DbValue(row["RefundAmt"]));
+               dataModel.IsArc = Convert.ToBoolean(DbValue(row["IsArc"]));
+               dataModel.ArcDate = Convert.ToDateTime(DbValue(row["ArcDate"]));
+               dataModel.UploadMefID = Convert.ToInt32(DbValue(row["UploadMefID"]));
+               dataModel.ProcessPackage = Convert.ToBoolean(DbValue(row["ProcessPackage"]));
                dataModel.SchemaFile = Convert.ToString(row["SchemaFile"]);
                dataModel.XML = Convert.ToString(row["Xml"]);
-               if (!row.IsNull("CreatedDate")) dataModel.CreatedDate = Convert.ToDateTime(row["CreatedDate"]);
+               dataModel.CreatedDate = Convert.ToDateTime(DbValue(row["CreatedDate"]));
                dataModel.CreatedBy = Convert.ToString(row["CreatedBy"]);
                dataModel.CanResubmit = Convert.ToString(row["CanResubmit"]);
             }

@@ -10,29 +10,24 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 {
     public class RoleDB : BaseSQLTable
     {
-        private static object Value(DataRow row, string column)
-        {
-            return row[column] == DBNull.Value ? null : row[column];
-        }
-
         private Role ToModel(DataRow row)
         {
             Role model = new Role();
             try
             {
-                model.RoleID = Convert.ToInt32(Value(row, "RoleId"));
+                model.RoleID = Convert.ToInt32(DbValue(row["RoleId"]));
                 model.Name = Convert.ToString(row["Name"]);
                 model.Description = Convert.ToString(row["Description"]);
-                model.IsPredefined = Convert.ToBoolean(Value(row, "IsPredefined"));
-                model.CreatedByUserId = Convert.ToInt32(Value(row, "CreatedByUserId"));
-                model.UpdatedSessionID = Convert.ToInt32(Value(row, "UpdatedSessionId"));
-                model.CreatedDate = Convert.ToDateTime(Value(row, "CreatedDate"));
-                model.CreatedBy = Convert.ToInt32(Value(row, "CreatedBy"));
-                model.UpdatedDate = Convert.ToDateTime(Value(row, "UpdatedDate"));
-                model.UpdatedBy = Convert.ToInt32(Value(row, "UpdatedBy"));
-                model.DeletedDate = Convert.ToDateTime(Value(row, "DeletedDate"));
-                model.DeletedBy = Convert.ToInt32(Value(row, "DeletedBy"));
-                model.IsDeleted = Convert.ToBoolean(Value(row, "IsDeleted"));
+                model.IsPredefined = Convert.ToBoolean(DbValue(row["IsPredefined"]));
+                model.CreatedByUserId = Convert.ToInt32(DbValue(row["CreatedByUserId"]));
+                model.UpdatedSessionID = Convert.ToInt32(DbValue(row["UpdatedSessionId"]));
+                model.CreatedDate = Convert.ToDateTime(DbValue(row["CreatedDate"]));
+                model.CreatedBy = Convert.ToInt32(DbValue(row["CreatedBy"]));
+                model.UpdatedDate = Convert.ToDateTime(DbValue(row["UpdatedDate"]));
+                model.UpdatedBy = Convert.ToInt32(DbValue(row["UpdatedBy"]));
+                model.DeletedDate = Convert.ToDateTime(DbValue(row["DeletedDate"]));
+                model.DeletedBy = Convert.ToInt32(DbValue(row["DeletedBy"]));
+                model.IsDeleted = Convert.ToBoolean(DbValue(row["IsDeleted"]));
             }
             catch (Exception ex)
             {

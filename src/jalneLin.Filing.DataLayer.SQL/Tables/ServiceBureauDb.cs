@@ -18,14 +18,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             {
                 model.ServiceBureauID = Convert.ToInt32(DbValue(row["ServiceBureauId"]));
                 model.Name = Convert.ToString(row["Name"]);
-                if (!row.IsNull("Parent_ServiceBureauId"))
-                    model.ParentServiceBureauId = Convert.ToInt32(row["Parent_ServiceBureauId"]);
+                model.ParentServiceBureauId = Convert.ToInt32(DbValue(row["Parent_ServiceBureauId"]));
                 model.CreatedDate = Convert.ToDateTime(DbValue(row["CreatedDate"]));
                 model.CreatedBy = Convert.ToInt32(DbValue(row["CreatedBy"]));
                 model.UpdatedDate = Convert.ToDateTime(DbValue(row["UpdatedDate"]));
                 model.UpdatedBy = Convert.ToInt32(DbValue(row["UpdatedBy"]));
-                if (!row.IsNull("DeletedDate"))
-                    model.DeletedDate = Convert.ToDateTime(row["DeletedDate"]);
+                model.DeletedDate = Convert.ToDateTime(DbValue(row["DeletedDate"]));
                 model.DeletedBy = Convert.ToInt32(DbValue(row["DeletedBy"]));
                 model.IsDeleted = Convert.ToBoolean(DbValue(row["IsDeleted"]));
                 model.EmailAddress = Convert.ToString(row["Email"]);

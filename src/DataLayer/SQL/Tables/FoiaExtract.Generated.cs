@@ -33,9 +33,9 @@ public class FoiaExtractDB : BaseSQLTable
 			item.Profession = Convert.ToString(row["PROFESSION"]);
 			item.AFSPIndicator = Convert.ToString(row["AFSP_INDICATOR"]);
 			item.AddInt = Convert.ToString(row["ADDINT"]);
-			if (!row.IsNull("ADDDTE")) item.AddDate = Convert.ToDateTime(row["ADDDTE"]);
+			item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 			item.UpdateInt = Convert.ToString(row["UPDINT"]);
-			if (!row.IsNull("UPDDTE")) item.UpdateDate = Convert.ToDateTime(row["UPDDTE"]);
+			item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 			item.Notes = Convert.ToString(row["NOTES"]);
 			item.Comments = Convert.ToString(row["COMMENTS"]);
         }

@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             model.PageID = Convert.ToInt32(DbValue(row["PageId"]));
             model.PageName = Convert.ToString(row["PageName"]);
             model.Source = Convert.ToString(row["Source"]);
-            model.ParentPageID = row.IsNull("ParentPageId") ? model.ParentPageID : Convert.ToInt32(row["ParentPageId"]);
+            model.ParentPageID = Convert.ToInt32(DbValue(row["ParentPageId"]));
             model.SingleInstanceOnly = Convert.ToString(row["SingleInstanceOnly"]);
         }
         catch (Exception ex)

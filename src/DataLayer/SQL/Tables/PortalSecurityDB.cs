@@ -43,8 +43,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             model.TwoFactorCommunicationMethod = Convert.ToString(row["TWO_FACTOR_COMMUNICATION_METHOD"]);
             model.LockoutEnabled = Convert.ToString(row["LOCKOUT_ENABLED"]);
             model.AccessFailedCount = Convert.ToInt32(DbValue(row["ACCESS_FAILED_COUNT"]));
-            model.LockoutEndDate = row.IsNull("LOCKOUT_END_DATE") ? DateTime.MinValue : Convert.ToDateTime(row["LOCKOUT_END_DATE"]);
-            model.LastSuccessfulTwoFactorLogin = row.IsNull("LAST_SUCCESSFUL_TWO_FACTOR_LOGIN") ? DateTime.MinValue : Convert.ToDateTime(row["LAST_SUCCESSFUL_TWO_FACTOR_LOGIN"]);
+            model.LockoutEndDate = Convert.ToDateTime(DbValue(row["LOCKOUT_END_DATE"]));
+            model.LastSuccessfulTwoFactorLogin = Convert.ToDateTime(DbValue(row["LAST_SUCCESSFUL_TWO_FACTOR_LOGIN"]));
             model.PhoneNumber = Convert.ToString(row["PHONE"]);
         }
         catch (Exception ex)

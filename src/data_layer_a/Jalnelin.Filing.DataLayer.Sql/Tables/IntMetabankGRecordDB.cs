@@ -20,7 +20,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             {
                  retVal.IntMetabankFileresponseRecordID = Convert.ToInt32(DbValue(row["INT_METABANK_FILERESPONSE_RECORDID"]));
                  retVal.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-                 retVal.ProcessDate = ToDate(row["PROCDTE"]);
+                 retVal.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
                  retVal.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
                  retVal.Type = Convert.ToString(row["TYPE"]);
                  retVal.SubType = Convert.ToString(row["SUBTYPE"]);
@@ -29,9 +29,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                  retVal.ErrorDetails = Convert.ToString(row["ERROR_DETAILS"]);
                  retVal.XMLResponse = Convert.ToString(row["XMLRESPONSE"]);
                  retVal.AddInt = Convert.ToString(row["ADDINT"]);
-                 retVal.AddDate = ToDate(row["ADDDTE"]);
+                 retVal.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                  retVal.UpdateInt = Convert.ToString(row["UPDINT"]);
-                 retVal.UpdateDate = ToDate(row["UPDDTE"]);
+                 retVal.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                  retVal.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)
@@ -40,11 +40,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             }
 
             return retVal;
-        }
-
-        private static DateTime ToDate(object value)
-        {
-            return value == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(value);
         }
 
         public IEnumerable<IntMetabankGRecord> GetPage(int pageSize, int pageNumber)

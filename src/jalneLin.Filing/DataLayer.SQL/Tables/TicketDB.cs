@@ -13,11 +13,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
     public class TicketDB : BaseSQLTable
     {
         public const string TABLE_NAME = "TICKET";
-
-        private static object NullToDefault(object value)
-        {
-            return value == DBNull.Value ? null : value;
-        }
         
         /// <summary>
         /// This function converts a row to a datamodel
@@ -27,11 +22,11 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             Ticket model = new Ticket();
             try
             {
-                model.TicketID = Convert.ToInt32(NullToDefault(row["TICKETID"]));
-                model.OfficeID = Convert.ToInt32(NullToDefault(row["OFFICEID"]));
-                model.ReturnID = Convert.ToInt32(NullToDefault(row["RETURNID"]));
+                model.TicketID = Convert.ToInt32(DbValue(row["TICKETID"]));
+                model.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
+                model.ReturnID = Convert.ToInt32(DbValue(row["RETURNID"]));
                 model.EFIN = Convert.ToString(row["EFIN"]);
-                model.Priority = Convert.ToInt32(NullToDefault(row["PRIORITY"]));
+                model.Priority = Convert.ToInt32(DbValue(row["PRIORITY"]));
                 model.TicketStatusCode = Convert.ToString(row["TICKET_STATUS_CODE"]);
                 model.ShortDescription = Convert.ToString(row["SHORT_DESCRIPTION"]);
                 model.TicketCategoryCode = Convert.ToString(row["TICKET_CATEGORY_CODE"]);
@@ -39,18 +34,18 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 model.AssignedDepartment = Convert.ToString(row["ASSIGNED_DEPARTMENT"]);
                 model.AssignedByInt = Convert.ToString(row["ASSIGNED_BY_INT"]);
                 model.AssignedToInt = Convert.ToString(row["ASSIGNED_TO_INT"]);
-                model.AssignedDate = Convert.ToDateTime(NullToDefault(row["ASSIGNED_DATE"]));
-                model.ResolvedDate = Convert.ToDateTime(NullToDefault(row["RESOLVED_DATE"]));
+                model.AssignedDate = Convert.ToDateTime(DbValue(row["ASSIGNED_DATE"]));
+                model.ResolvedDate = Convert.ToDateTime(DbValue(row["RESOLVED_DATE"]));
                 model.FirstName = Convert.ToString(row["FIRST_NAME"]);
                 model.LastName = Convert.ToString(row["LAST_NAME"]);
                 model.PhoneNumber = Convert.ToString(row["PHONE"]);
                 model.SecPhone = Convert.ToString(row["SEC_PHONE"]);
                 model.EmailAddress = Convert.ToString(row["EMAIL_ADDR"]);
                 model.TicketSsn = Convert.ToString(row["TICKET_SSN"]);
-                model.KnowledgebaseID = Convert.ToInt32(NullToDefault(row["KNOWLEDGEBASE_ID"]));
+                model.KnowledgebaseID = Convert.ToInt32(DbValue(row["KNOWLEDGEBASE_ID"]));
                 model.FileName = Convert.ToString(row["FILE_NAME"]);
                 model.FilePath = Convert.ToString(row["FILE_PATH"]);
-                model.TechLevel = Convert.ToInt32(NullToDefault(row["TECH_LEVEL"]));
+                model.TechLevel = Convert.ToInt32(DbValue(row["TECH_LEVEL"]));
                 model.Comments = Convert.ToString(row["COMMENTS"]);
                 model.AddInt = Convert.ToString(row["ADDINT"]);
                 model.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));

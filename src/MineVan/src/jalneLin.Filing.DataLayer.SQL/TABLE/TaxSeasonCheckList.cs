@@ -22,8 +22,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             {
             result.TaxSeasonChecklistID = Convert.ToInt32(DbValue(row["TAX_SEASON_CHECKLISTID"]));
             result.ChecklistItemDesc = Convert.ToString(row["CHECKLIST_ITEM_DESC"]);
-            if (row["CHECKLIST_ITEM_COMPLETED"] != DBNull.Value)
-                result.ChecklistItemCompleted = Convert.ToDateTime(row["CHECKLIST_ITEM_COMPLETED"]);
+            result.ChecklistItemCompleted = Convert.ToDateTime(DbValue(row["CHECKLIST_ITEM_COMPLETED"]));
             result.ChecklistItemCompletedBy = Convert.ToString(row["CHECKLIST_ITEM_COMPLETED_BY"]);
 
             }

@@ -24,7 +24,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 webservicesecurity.Password = Convert.ToString(row["PASSWORD"]);
                 webservicesecurity.Active = Convert.ToString(row["ACTIVE"]);
                 webservicesecurity.CompanyName = Convert.ToString(row["COMPANY_NAME"]);
-                webservicesecurity.LastLoginDate = row.IsNull("LASTLOGINDATE") ? default(DateTime) : Convert.ToDateTime(row["LASTLOGINDATE"]);
+                webservicesecurity.LastLoginDate = Convert.ToDateTime(DbValue(row["LASTLOGINDATE"]));
                 webservicesecurity.EmailAddress = Convert.ToString(row["EMAIL_ADDRESS"]);
                 webservicesecurity.ServiceType = Convert.ToString(row["SERVICE_TYPE"]);
                 webservicesecurity.TicketSend = Convert.ToString(row["TICKETSEND"]);

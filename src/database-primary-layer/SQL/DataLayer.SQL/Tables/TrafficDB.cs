@@ -24,11 +24,6 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 
 
-        private static DateTime ToDate(object value)
-        {
-            return value == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(value);
-        }
-
         /// <summary> Use to translate between table and object, data source
         /// </summary>
         private Traffic ToModel(DataRow row)
@@ -40,12 +35,12 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
                 obj.ProcessName = Convert.ToString(row["PROCNAME"]);
                 obj.ProcessAudit = Convert.ToString(row["PROCAUDIT"]);
                 obj.Running = Convert.ToString(row["RUNNING"]);
-                obj.PRCSTRTDate = ToDate(row["PRCSTRTDTE"]);
-                obj.PRCEndDate = ToDate(row["PRCENDDTE"]);
+                obj.PRCSTRTDate = Convert.ToDateTime(DbValue(row["PRCSTRTDTE"]));
+                obj.PRCEndDate = Convert.ToDateTime(DbValue(row["PRCENDDTE"]));
                 obj.AddInt = Convert.ToString(row["ADDINT"]);
-                obj.AddDate = ToDate(row["ADDDTE"]);
+                obj.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
                 obj.UpdateInt = Convert.ToString(row["UPDINT"]);
-                obj.UpdateDate = ToDate(row["UPDDTE"]);
+                obj.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
                 obj.Comments = Convert.ToString(row["COMMENTS"]);
                 obj.Notes = Convert.ToString(row["NOTES"]);
 

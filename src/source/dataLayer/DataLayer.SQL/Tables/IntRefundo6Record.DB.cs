@@ -20,8 +20,8 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
             {
 	            item.IntRefundo6RecordID = Convert.ToInt32(DbValue(row["INT_REFUNDO_6_RECORDID"]));
 	            item.ProcessStatus = Convert.ToString(row["PROCSTAT"]);
-	            item.ProcessDate = row["PROCDTE"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(row["PROCDTE"]);
-	            item.OfficeID = row["OFFICEID"] == DBNull.Value ? 0 : Convert.ToInt32(row["OFFICEID"]);
+	            item.ProcessDate = Convert.ToDateTime(DbValue(row["PROCDTE"]));
+	            item.OfficeID = Convert.ToInt32(DbValue(row["OFFICEID"]));
 	            item.Type = Convert.ToString(row["TYPE"]);
 	            item.SubType = Convert.ToString(row["SUBTYPE"]);
 	            item.PrimarySSN = Convert.ToString(row["PRIMARY_SSN"]);
@@ -38,9 +38,9 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 	            item.TaxpayerID = Convert.ToString(row["TAXPAYER_ID"]);
 	            item.RecordData = Convert.ToString(row["RECORD_DATA"]);
 	            item.AddInt = Convert.ToString(row["ADDINT"]);
-	            item.AddDate = row["ADDDTE"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(row["ADDDTE"]);
+	            item.AddDate = Convert.ToDateTime(DbValue(row["ADDDTE"]));
 	            item.UpdateInt = Convert.ToString(row["UPDINT"]);
-	            item.UpdateDate = row["UPDDTE"] == DBNull.Value ? default(DateTime) : Convert.ToDateTime(row["UPDDTE"]);
+	            item.UpdateDate = Convert.ToDateTime(DbValue(row["UPDDTE"]));
 	            item.Notes = Convert.ToString(row["NOTES"]);
             }
             catch (Exception ex)
