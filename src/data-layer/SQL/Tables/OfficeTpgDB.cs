@@ -142,8 +142,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         }
 
         public IEnumerable<OfficeTpg> Search(OfficeTpgFilter filter) {
-            var results = GetPage(0,0);
-            return results;
+            return GetPage(0,0);
         }
 
         public OfficeTpg Get(int officeTpgID , int officeID ) {

@@ -47,8 +47,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         }
 
         public IEnumerable<Orggroup> Search(OrggroupFilter filter) {
-            var results = GetPage(0,0);
-            return results;
+            return GetPage(0,0);
         }
 
         public Orggroup Get(int orgGroupID , int createdUserID ) {

@@ -45,8 +45,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
         }
 
         public IEnumerable<Orggroupoffice> Search(OrggroupofficeFilter filter) {
-            var results = GetPage(0,0);
-            return results;
+            return GetPage(0,0);
         }
 
         public Orggroupoffice Get(int orgGroupID , int officeID , int updatedSessionID ) {

@@ -72,9 +72,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 
 
-            IEnumerable<TradingPTransmissionStatus> list = GetPage(0, 0);
-
-            return list;
+            return GetPage(0, 0);
 
         }
 

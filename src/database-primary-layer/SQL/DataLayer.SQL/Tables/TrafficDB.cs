@@ -82,9 +82,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 
 
-            IEnumerable<Traffic> list = GetPage(0, 0);
-
-            return list;
+            return GetPage(0, 0);
 
         }
 

@@ -81,9 +81,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 
 
-            IEnumerable<TwoFactorAuthenticationApplications> list = GetPage(0, 0);
-
-            return list;
+            return GetPage(0, 0);
 
         }
 

@@ -85,9 +85,7 @@ namespace jalneLin.Filing.DataLayer.SQL.Tables
 
 
 
-            IEnumerable<TwoFactorAuthentication> list = GetPage(0, 0);
-
-            return list;
+            return GetPage(0, 0);
 
         }
 
